@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GMap.NET.ObjectModel;
 using System.Drawing;
 using GMap.NET;
-using GMap.NET.Internals;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
@@ -15,35 +14,22 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using Map_text.CustomMarkers;
 using Map__text.CustomMarkers;
-using GMap.NET.MapProviders.CustomMapProvider;
 
 
-using CustomMarkers1;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Microsoft.Office.Interop.Excel;
-using Excel;
 using System.Drawing.Drawing2D;
-using excel转kml专家9._9;
 using MsExcel = Microsoft.Office.Interop.Excel;
 
 
-using Comm;
-using _3DMap.DataBinding;
-using _3DMap.BasicUnit;
-using _3DMap.TerrainUnit;
-using _3DMap.AttributionUnit;
-using _3DMap.NodeUnit;
 using System.Management;
 using Microsoft.VisualBasic;
 using ACCESS连接类;
-using Map__text.GIS;
-using Map__text.Models;
 
 
 
 
-using GMap.NET.Drawing;
 namespace Map__text
 {
     public partial class mapcontrol : Form
@@ -464,7 +450,7 @@ namespace Map__text
             if (e.Button == MouseButtons.Left && isDrawCircle)
             {
                 currentDrawingCircle = new GMapMarkerCircle(MainMap.FromLocalToLatLng(e.X, e.Y));
-                currentDrawingCircle.Stroke.Width = trackBar1.Value;
+                currentDrawingCircle.Stroke.Width = bugsetting.trackBar1.Value;
 
                 currentDrawingCircle.Stroke.Color = bugsetting.btn_StrokeColor.BackColor;
                 currentDrawingCircle.Fill = new SolidBrush(bugsetting.btn_FillColor.BackColor);

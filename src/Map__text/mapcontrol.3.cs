@@ -14,18 +14,15 @@ using System.Media;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Demo.WindowsForms;
-using Demo.WindowsForms.CustomMarkers;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using Map_text.CustomMarkers;
 using EARTHLib;
-using XmlExplorer.TreeViewComponents;
 using ADOX;
 using ADODB;
 using XmlExplorer.Controls;
-using MyDataConnection;
 
 namespace Map__text
 {
@@ -890,7 +887,7 @@ namespace Map__text
                     // File.Copy does not overwrite, so choosing a name whose .mdb already exists
                     // throws. The copy gets ".mdb" appended to the chosen name.
                     File.Copy(Application.StartupPath + "\\原始数据.mdb", saveFileDialog1.FileName + ".mdb");
-                    datapath = saveFileDialog1.FileName;
+                    datapath = saveFileDialog1.FileName + ".mdb";
 
                     this.textBox1.Text += Environment.NewLine + "当前数据库为:" + datapath;
                 }

@@ -76,7 +76,7 @@ namespace Map__text
         private GMap.NET.WindowsForms.GMapPolygon currentPolygon;
         private GMap.NET.WindowsForms.GMapRoute currentRoute;
         public bool drawline = false;
-        public int linepointcount = 1;
+        public int linepointcount = 0;
         public int routcount = 0;
         public int pointcount = 0;
         public int polygoncount = 0;

@@ -1558,9 +1558,8 @@ namespace WindowsFormsApplication1
                 fileNameLast = saveFileDialog.FileName;
             else
                 fileNameLast = saveFileDialog.FileName + ".xls";
-            // A name with no ':' ends the export here. After a cancelled dialog the name still
-            // lacks a drive part.
-            if (fileNameLast.IndexOf(":") < 0) return; //被点了取消   
+            // A name that is not a full path counts as a cancel, such as the ".xls" left by a cancel.
+            if (!Path.IsPathRooted(fileNameLast)) return; //被点了取消   
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
             if (xlApp == null)
             {
