@@ -4,6 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// Windows Forms tests share one display and the modal-window closer below: run them one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Map__text.Tests
 {
     // Answers the modal windows (message boxes, dialogs) that the program opens while an action runs.
