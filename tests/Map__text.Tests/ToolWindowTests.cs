@@ -6,6 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Ionic.Zip;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Xunit;
 
 namespace Map__text.Tests
@@ -94,6 +97,68 @@ namespace Map__text.Tests
                 f.保存hosts();
             }
             Assert.Equal("127.0.0.1 localhost\n203.208.46.200 kh.google.com\n", File.ReadAllText(temp));
+        }
+
+        static KML处理专家.EXCEL和KML相互转换 ConversionWindow()
+        {
+            return new KML处理专家.EXCEL和KML相互转换 { inifile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "转点设置.ini") };
+        }
+
+        [Fact]
+        public void ExcelToKmlWritesOnePlacemarkPerRow()
+        {
+            string dir = NewDir();
+            string xls = Path.Combine(dir, "点.xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Sheet1");
+            string[][] cells = { new[] { "名称", "经度", "纬度", "树种" }, new[] { "甲", "114.1", "30.5", "杨树" }, new[] { "乙", "114.2", "30.6", "柳树" } };
+            for (int r = 0; r < cells.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < 4; c++) row.CreateCell(c).SetCellValue(cells[r][c]);
+            }
+            using (FileStream fs = File.Create(xls)) book.Write(fs);
+            string kml = Path.Combine(dir, "点.kml");
+
+            using (KML处理专家.EXCEL和KML相互转换 f = ConversionWindow())
+                f.EXCEL转KML(xls, kml);
+
+            List<XElement> marks = XDocument.Load(kml).Descendants(Kml + "Placemark").ToList();
+            Assert.Equal(new[] { "甲", "乙" }, marks.Select(m => m.Element(Kml + "name").Value));
+            Assert.Equal("114.2,30.6,0", marks[1].Descendants(Kml + "coordinates").Single().Value);
+            Assert.Contains("柳树", marks[1].Element(Kml + "description").Value);
+        }
+
+        [Fact]
+        public void KmzToExcelWritesPointsLinesAndPolygonsAsThreeSheets()
+        {
+            string dir = NewDir();
+            string kmz = Path.Combine(dir, "图.kmz");
+            using (ZipFile zip = new ZipFile())
+            {
+                zip.AddEntry("doc.kml", "<kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
+                    + "<Placemark><name>点</name><Point><coordinates>114.1,30.5,0</coordinates></Point></Placemark>"
+                    + "<Placemark><name>线</name><LineString><coordinates>1,2,0 3,4,0</coordinates></LineString></Placemark>"
+                    + "<Placemark><name>面</name><Polygon><outerBoundaryIs><LinearRing><coordinates>1,2,0 3,4,0 5,6,0 1,2,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>"
+                    + "</Document></kml>");
+                zip.Save(kmz);
+            }
+            string xls = Path.Combine(dir, "图.xls");
+
+            using (KML处理专家.EXCEL和KML相互转换 f = ConversionWindow())
+                f.KML转EXCEL(kmz, xls);
+
+            HSSFWorkbook book;
+            using (FileStream fs = File.OpenRead(xls)) book = new HSSFWorkbook(fs);
+            Assert.Equal(3, book.NumberOfSheets);
+            ISheet points = book.GetSheetAt(0), lines = book.GetSheetAt(1), polygons = book.GetSheetAt(2);
+            Assert.Equal(new[] { "名称", "经度", "纬度" }, Enumerable.Range(0, 3).Select(c => points.GetRow(0).GetCell(c).ToString()));
+            Assert.Equal(new[] { "点", "114.1", "30.5" }, Enumerable.Range(0, 3).Select(c => points.GetRow(1).GetCell(c).ToString()));
+            Assert.Equal("线", lines.GetRow(1).GetCell(0).ToString());
+            Assert.Equal("1,2,0 3,4,0", lines.GetRow(1).GetCell(1).ToString());
+            Assert.Equal("面", polygons.GetRow(1).GetCell(0).ToString());
+            Assert.Equal("1,2,0 3,4,0 5,6,0 1,2,0", polygons.GetRow(1).GetCell(1).ToString());
+            Assert.Equal(1, polygons.LastRowNum);
         }
     }
 }
