@@ -52,6 +52,9 @@ namespace Map__text
             bugsetting.dataGridView6[7, polygoncount - 1].Value = bugsetting.btn_StrokeColor.BackColor.ToArgb().ToString();
             bugsetting.dataGridView6[8, polygoncount - 1].Value = bugsetting.trackBar1.Value.ToString();
             bugsetting.dataGridView6[9, polygoncount - 1].Value = bugsetting.btn_FillColor.BackColor.ToArgb().ToString();
+            // 导出所有多边形 writes these points, one separator after each polygon.
+            PolyPoints.AddRange(currentDrawPolygonpoints);
+            PolyPoints.Add(PolySpilt);
             // Cleared only after the polygon was built from it; the GMapPolygon is constructed
             // from this same list, so clearing earlier would leave the new polygon with no points.
             currentDrawPolygonpoints.Clear();

@@ -27,13 +27,9 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using System.Xml.Linq;
-using NetworkMap;
 using Map__text.CustomMarkers;
 using Map__text;
-using Excel转kml专家9._9.webservice;
 using photo2kml;
-using xybServer;
-using Excel转kml专家;
 using WindowsFormsApplication7;
 using Ionic.Zip;
 

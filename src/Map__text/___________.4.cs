@@ -225,8 +225,8 @@ namespace Map__text
                     // ".mdb" is appended to the chosen name, so a name already ending in .mdb
                     // becomes "name.mdb.mdb"; File.Copy throws if that target already exists.
                     File.Copy(Application.StartupPath + @"\原始数据.mdb", this.saveFileDialog1.FileName + ".mdb");
-                    // datapath keeps the name as chosen, without the ".mdb" added to the copy.
-                    this.datapath = this.saveFileDialog1.FileName;
+                    // datapath is the copied database.
+                    this.datapath = this.saveFileDialog1.FileName + ".mdb";
                     this.textBox1.Text = this.textBox1.Text + "\r\n" + "当前数据库为:" + this.datapath;
                 }
             }

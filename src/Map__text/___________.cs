@@ -13,20 +13,13 @@ using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
 using KML处理专家;
-using Data;
-using almevel.excel转kml专家;
 using System.Drawing.Drawing2D;
 using Map_text.CustomMarkers;
-using 火灾新;
 using 读取EXCEL;
 
 using GMap.NET.CacheProviders;
 using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
-using 大奇地图9._9;
-using GeoCoordinateConverter;
-using CoordConvert;
-using 纠偏算法测试;
 using WindowsApplication1;
 
 
@@ -136,7 +129,7 @@ namespace Map__text
             FolderBrowserDialog dilog = new FolderBrowserDialog();
             if (dilog.ShowDialog() == DialogResult.OK)
             {
-                myfilesearch mf = new myfilesearch();
+                filesearch mf = new filesearch();
                 string[] filetype = { ".png" };
                 mf.lfilepath.Clear();
                 mf.SearchFileByExtensionReturnFileName(dilog.SelectedPath, filetype);
@@ -248,8 +241,8 @@ namespace Map__text
         public void insertPicToDataBase(string picPath)
         {
             // The path must end in zoom\x\y.png, and the last three parts must parse as integers,
-            // or Convert throws. The split is on backslash only.
-            string[] ls = picPath.Split('\\');
+            // or Convert throws. The split is on both path separators.
+            string[] ls = picPath.Split('\\', '/');
             int zoom = Convert.ToInt32(ls[ls.Length - 3]);
 
             GPoint p;
@@ -263,8 +256,8 @@ namespace Map__text
             p.X = Convert.ToInt32(ls[ls.Length - 2]);
             // Folders give tiles a bottom-up row number, while the cache wants top-down rows, so
             // the row is flipped. For example, at zoom 3 the matrix is 8 tiles high, so file 2.png
-            // goes to row 8 - 2 = 6.
-            p.Y = img.Height - Convert.ToInt32(ls[ls.Length - 1].Replace(".png", ""));
+            // goes to row 8 - 2 - 1 = 5.
+            p.Y = img.Height - Convert.ToInt32(ls[ls.Length - 1].Replace(".png", "")) - 1;
 
             // The value 253259331 is stored as the tile's type id. Tiles are only read back for a
             // provider whose DbId is that number.
@@ -710,6 +703,9 @@ namespace Map__text
             bugsetting.dataGridView5[1, routcount - 1].Value = s;
             bugsetting.dataGridView5[7, routcount-1].Value = bugsetting.btn_FillColor.BackColor.ToArgb().ToString();
             bugsetting.dataGridView5[8, routcount - 1].Value = bugsetting.trackBar1.Value.ToString();
+            // 导出所有测距直线 writes these points, one separator after each line.
+            LinePoints.AddRange(currentDrawRoutepoints);
+            LinePoints.Add(LineSpilt);
             // Reset so the next line starts counting segments from zero again.
             currentDrawRoutepoints.Clear();
             linepointcount = 0;

@@ -1275,9 +1275,8 @@ namespace WindowsFormsApplication1
             {
                 saveFileName = saveDialog.FileName + ".xls";
             }
-            // A name without a drive colon counts as a cancel. This also covers the ".xls" left by
-            // a cancel, and a UNC path.
-            if (saveFileName.IndexOf(":") < 0) return; //被点了取消 
+            // A name that is not a full path counts as a cancel, such as the ".xls" left by a cancel.
+            if (!Path.IsPathRooted(saveFileName)) return; //被点了取消 
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
             if (xlApp == null)
             {

@@ -605,7 +605,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.DataGridView dataGridView1;
         public System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.ToolStripMenuItem 导出面到地图ToolStripMenuItem;
-        public Map__text.病虫害管理地理信息平台 buggis;
+        public Map__text.林业病虫害地理信息系统 buggis;
 
         string currentdatabase;
         public DataTable dt1;

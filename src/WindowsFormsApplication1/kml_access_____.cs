@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using ADODB;
 using XmlExplorer.Controls;
-using XmlExplorer.TreeView;
 using System.Data.OleDb;
 using System.IO;
 using ADOX;
@@ -1142,7 +1141,7 @@ namespace WindowsFormsApplication1
                 saveFileName = saveDialog.FileName + ".xls";
             }
             //若为"",即没有选择文件名称则退出
-            if (saveFileName.IndexOf(":") < 0) return;
+            if (!Path.IsPathRooted(saveFileName)) return;
             //建立Microsoft Office Excel 对象
             Microsoft.Office.Interop.Excel.Application newExcel = new Microsoft.Office.Interop.Excel.ApplicationClass();
             //判断是否以建立Microsfot Office Excel 对象
