@@ -16,6 +16,9 @@ namespace Map__text
             Form form;
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "mapcontrol":
+                    form = new mapcontrol();
+                    break;
                 case "kml转access数据库查询":
                     form = new WindowsFormsApplication1.kml转access数据库查询();
                     break;

@@ -368,7 +368,7 @@ namespace Map__text
         /// start to end and fills path with the vertices in order from start to end. path must hold
         /// at least `length` entries.
         /// </summary>
-        private static double getShortedPath(double[,] G, int start, int end, int[] path)
+        internal static double getShortedPath(double[,] G, int start, int end, int[] path)
         {
             double min;
             int i, j;
