@@ -52,7 +52,7 @@ namespace Map__text.CustomMarkers
             {
                 // Any failure of the search is swallowed, so filepath stays empty and the fallback
                 // branches below are used instead.
-                myfilesearch.SearchFile(Application.StartupPath + Path.DirectorySeparatorChar + "图标", bitmapName, ref filepath);
+                filesearch.SearchFile(Application.StartupPath + Path.DirectorySeparatorChar + "图标", bitmapName, ref filepath);
 
             }
             catch
