@@ -9,8 +9,8 @@ namespace Map__text.CustomMarkers
     /// </summary>
     public class GMapMarkerCurve : GMapMarker
     {
-        public Pen Pen = new Pen(Color.Blue, 2);
-        GPoint to;
+        readonly Pen pen = new Pen(Color.Blue, 2);
+        readonly GPoint to;
 
         public GMapMarkerCurve(PointLatLng p, GPoint to) : base(p)
         {
@@ -23,7 +23,7 @@ namespace Map__text.CustomMarkers
             PointF b = new PointF(to.X, to.Y);
             // 中点沿连线的垂直方向偏出四分之一长度,使线弯成弧。
             PointF m = new PointF((a.X + b.X) / 2 - (b.Y - a.Y) / 4, (a.Y + b.Y) / 2 + (b.X - a.X) / 4);
-            g.DrawCurve(Pen, new[] { a, m, b });
+            g.DrawCurve(pen, new[] { a, m, b });
         }
     }
 }
