@@ -1,0 +1,394 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
+using AccessDb;
+using Map__text.CustomMarkers;
+using Microsoft.Win32;
+using Mono.Data.Sqlite;
+using WindowsFormsApplication1;
+using XmlExplorer.Controls;
+using Xunit;
+
+namespace Map__text.Tests
+{
+    public class MainWindowTests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private const string Kml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<kml xmlns=""http://www.opengis.net/kml/2.2""><Document>
+  <Style id=""ls""><LineStyle><color>ff0000ff</color><width>3</width></LineStyle><PolyStyle><color>7f00ff00</color></PolyStyle></Style>
+  <Placemark><name>甲</name><Point><coordinates>114.3,30.5,0</coordinates></Point></Placemark>
+  <Placemark><name>乙</name><Point><coordinates>114.4,30.6,0</coordinates></Point></Placemark>
+  <Placemark><name>线</name><styleUrl>#ls</styleUrl><LineString><coordinates>114.3,30.5,0 114.4,30.6,0 114.5,30.6,0</coordinates></LineString></Placemark>
+  <Placemark><name>面</name><styleUrl>#ls</styleUrl><Polygon><outerBoundaryIs><LinearRing><coordinates>114.3,30.5,0 114.4,30.5,0 114.4,30.6,0 114.3,30.5,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>
+</Document></kml>";
+
+        // Under dotnet test the program's StartupPath is the test host's folder: the files the build puts
+        // beside Map__text.exe are put there too.
+        static MainWindowTests()
+        {
+            string from = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            foreach (string f in new[] { "原始数据.mdb", "woman.png", Path.Combine("图标", "shapes", "placemark_circle_highlight.png"), Path.Combine("已经导入的数据库", "说明.txt") })
+            {
+                string to = Path.Combine(Application.StartupPath, f);
+                if (Application.StartupPath != from)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(to));
+                    File.Copy(Path.Combine(from, f), to, true);
+                }
+            }
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x))
+                {
+                    yield return y;
+                }
+            }
+        }
+
+        // Runs action: each file dialog gets the next of files typed into its name box and Open/Save pressed,
+        // the start-up folder dialog is cancelled, message boxes are answered with box; returns their texts.
+        private static List<string> Run(Action action, DialogResult box, params string[] files)
+        {
+            Queue<string> queue = new Queue<string>(files);
+            List<string> seen = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button ok = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+                    if (ok != null && queue.Count > 0)
+                    {
+                        // Mono's file list makes image thumbnails on a thread that calls into this one under a lock:
+                        // stop it while it is not waiting for us, then press the button.
+                        Control view = All(f).First(c => c.GetType().Name == "MWFFileView");
+                        object maker = view.GetType().GetField("thumbCreator", Any).GetValue(view);
+                        object gate = maker == null ? new object() : maker.GetType().GetField("lockobject", Any).GetValue(maker);
+                        if (Monitor.TryEnter(gate))
+                        {
+                            if (maker != null)
+                            {
+                                maker.GetType().GetField("stopped", Any).SetValue(maker, true);
+                            }
+                            Monitor.Exit(gate);
+                            All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = queue.Dequeue();
+                            ok.PerformClick();
+                        }
+                        continue;
+                    }
+                    FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                    seen.Add(f.Text + ":" + (text == null ? "" : text.GetValue(f)));
+                    f.DialogResult = ok != null || f.Text == "Browse For Folder" ? DialogResult.Cancel : box;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        private static void Handler(object o, string name, EventArgs e = null)
+        {
+            o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
+        }
+
+        private static string Temp(string ext, string text = null)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+            if (text != null)
+            {
+                File.WriteAllText(path, text);
+            }
+            return path;
+        }
+
+        // The window as the program starts it: constructor (folder dialog) and Load (start-up messages).
+        private static 林业病虫害地理信息系统 NewWindow(List<string> seen = null)
+        {
+            林业病虫害地理信息系统 w = null;
+            List<string> s = Run(() => { w = new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
+            if (seen != null)
+            {
+                seen.AddRange(s);
+            }
+            return w;
+        }
+
+        private static List<DataTable> Tables()
+        {
+            using (TabbedXmlExplorerWindow x = new TabbedXmlExplorerWindow())
+            {
+                x.Show();
+                return x.Open(Temp(".kml", Kml), true);
+            }
+        }
+
+        [Fact]
+        public void KmzOpenedInDataImportFillsTheDatabaseTheGridsAndTheMap()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            dataImport import = new dataImport { buggis = w };
+            import.Show();
+            // Under Mono the next modal dialog would end at once unless the new window's events are handled first.
+            Application.DoEvents();
+            string kmz = Temp(".kmz");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("doc.kml", Kml);
+                zip.Save(kmz);
+            }
+
+            List<string> seen = Run(() => import.openkmlorkmzfile(), DialogResult.OK, kmz);
+
+            Assert.Contains(seen, s => s.Contains("完成"));
+            string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kmz) + ".mdb");
+            Assert.Equal(2, new AccessDbClass(mdb).SelectToDataTable("select * from 点数据").Rows.Count);
+            Assert.Single(new AccessDbClass(mdb).SelectToDataTable("select * from 多边形数据").Rows.Cast<DataRow>());
+            int[] rows = new[] { "dataGridView1", "dataGridView2", "dataGridView3" }
+                .Select(g => Field<DataGridView>(import, g).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)).ToArray();
+            Assert.Equal(new[] { 2, 1, 1 }, rows);
+            Assert.Single(w.currentOverlay.Routes);
+            Assert.Single(w.currentOverlay.Polygons);
+            import.Close();
+            w.Close();
+        }
+
+        [Fact]
+        public void DataTablesPutMarkersRoutesAndPolygonsOnTheCurrentLayer()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            List<DataTable> t = Tables();
+
+            w.datatabletopoint(t[0]);
+            w.datatabletopline(t[1]);
+            w.datatabletopolygon(t[2]);
+
+            List<GMapMarkerBS> points = w.currentOverlay.Markers.OfType<GMapMarkerBS>().ToList();
+            Assert.Equal(new[] { "甲", "乙" }, points.Select(m => m.ToolTipText));
+            // WGS-84 to GCJ-02 moves a point in China by a few hundred metres.
+            Assert.InRange(points[0].Position.Lat - 30.5, -0.01, 0.01);
+            Assert.NotEqual(30.5, points[0].Position.Lat);
+            Assert.Equal("线", w.currentOverlay.Routes.Single().Name);
+            Assert.Equal(Color.FromArgb(255, 255, 0, 0).ToArgb(), w.currentOverlay.Routes[0].Stroke.Color.ToArgb());
+            Assert.Equal(3, w.currentOverlay.Routes[0].Points.Count);
+            Assert.Equal(4, w.currentOverlay.Polygons.Single().Points.Count);
+            w.Close();
+        }
+
+        [Fact]
+        public void DrawnPolygonEndsInTheToolWindowGridAndInTheExport()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            Handler(w, "鼠标勾绘ToolStripMenuItem_Click");
+            w.bugsetting.btn_drawPolygon.PerformClick();
+            Assert.True(w.drawpolygon);
+            Assert.False(w.bugsetting.btn_drawPolygon.Enabled);
+            MethodInfo up = w.GetType().GetMethod("MainMap_MouseUp", Any);
+
+            foreach (Point p in new[] { new Point(100, 100), new Point(300, 100), new Point(300, 300) })
+            {
+                up.Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+            }
+            up.Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Right, 1, 300, 300, 0) });
+
+            DataGridView grid = w.bugsetting.dataGridView6;
+            Assert.Equal("1", grid[0, 0].Value);
+            Assert.Equal(3, grid[1, 0].Value.ToString().Trim().Split(' ').Length);
+            Assert.Equal(w.bugsetting.btn_FillColor.BackColor.ToArgb().ToString(), grid[9, 0].Value);
+            Assert.Equal(3, w.currentOverlay.Polygons.Single().Points.Count);
+            Assert.False(w.drawpolygon);
+            Assert.True(w.bugsetting.btn_drawPolygon.Enabled);
+
+            // 导出所有多边形 writes the finished polygon's vertices, then its separator line.
+            string txt = Temp(".txt");
+            Run(() => Handler(w, "导出所有多边形ToolStripMenuItem_Click"), DialogResult.OK, txt);
+            string[] lines = File.ReadAllLines(txt);
+            Assert.Equal(5, lines.Length);
+            Assert.StartsWith("3号点 ", lines[3]);
+            Assert.Contains("多边形分割线", lines[4]);
+            w.bugsetting.Close();
+            w.Close();
+        }
+
+        [Fact]
+        public void TileImportStoresZoomXYPngAsATopDownTile()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            string png = Path.Combine(Temp(""), "3", "2", "5.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(png));
+            using (Bitmap b = new Bitmap(4, 4))
+            {
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+
+            w.insertPicToDataBase(png);
+
+            string db = Path.Combine(((GMap.NET.CacheProviders.SQLitePureImageCache)w.MainMap.Manager.PrimaryCache).CacheLocation, "TileDB.gmdb");
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + db))
+            {
+                c.Open();
+                SqliteCommand cmd = new SqliteCommand("select x, y, tile from Tiles where type = 253259331 and zoom = 3 and x = 2 and y = 2", c);
+                using (SqliteDataReader r = cmd.ExecuteReader())
+                {
+                    // Zoom 3 is 8 tiles high: bottom-up row 5 is top-down row 8 - 5 - 1 = 2.
+                    Assert.True(r.Read());
+                    Assert.Equal(File.ReadAllBytes(png), (byte[])r["tile"]);
+                }
+            }
+            w.Close();
+        }
+
+        [Fact]
+        public void KmlToolboxButtonsWriteTheirFiles()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            string kml = Temp(".kml", Kml);
+            string db = Temp("");
+
+            // Yes: the template is copied to the chosen name + ".mdb", which becomes the database written to.
+            Run(() => Handler(w, "button3_Click_1"), DialogResult.Yes, db, kml);
+            Assert.Equal(db + ".mdb", Field<string>(w, "datapath"));
+
+            Handler(w, "button38_Click");
+            Assert.Equal("面", new AccessDbClass(db + ".mdb").SelectToDataTable("select * from 多边形数据").Rows[0]["名称"]);
+
+            string line = Temp(".kml");
+            Run(() => Handler(w, "button20_Click_1"), DialogResult.OK, line);
+            Assert.Contains("<LineString>", File.ReadAllText(line));
+
+            string mif = Temp(".mif");
+            Run(() => Handler(w, "button42_Click"), DialogResult.OK, mif);
+            Assert.Contains("POINT 114.3 30.5", File.ReadAllText(mif));
+
+            List<string> seen = Run(() => Handler(w, "button16_Click_1"), DialogResult.OK);
+            Assert.Contains(seen, s => s.Contains("包含2个点, 包含1条线,包含1个面"));
+            w.Close();
+        }
+
+        [Fact]
+        public void ShortestPathButtonFindsTheShortestPathInTheMatrix()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            string nodes = Temp(".txt", "编号 纬度 经度\n" + string.Join("\n", Enumerable.Range(0, 6).Select(k => k + " 30." + k + " 114." + k)));
+            Dictionary<int, double> edges = new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 }, { 2, 1 }, { 203, 3 } };
+            string[] rows = new string[100];
+            for (int i = 0; i < 100; i++)
+            {
+                rows[i] = string.Join(",", Enumerable.Range(0, 100).Select(j =>
+                {
+                    double d;
+                    return edges.TryGetValue(Math.Min(i, j) * 100 + Math.Max(i, j), out d) && i != j ? d.ToString() : "2000";
+                }));
+            }
+            string matrix = Temp(".txt", string.Join("\n", rows));
+            Run(() => Handler(w, "打开坐标ToolStripMenuItem_Click"), DialogResult.OK, nodes);
+            Run(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, matrix);
+            Field<TextBox>(w, "textBox2").Text = "1";
+            Field<TextBox>(w, "textBox3").Text = "4";
+
+            List<string> seen = Run(() => Handler(w, "button8_Click"), DialogResult.OK);
+
+            Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
+            GMap.NET.WindowsForms.GMapRoute path = w.currentOverlay.Routes.Last();
+            Assert.Equal(new[] { 30.2, 30.3, 30.5 }, path.Points.Select(p => p.Lat));
+            w.Close();
+        }
+
+        [Fact]
+        public void ExportExcelWritesTheGridToAnXlsFile()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            dataImport import = new dataImport { buggis = w };
+            import.Show();
+            // Under Mono the next modal dialog would end at once unless the new window's events are handled first.
+            Application.DoEvents();
+            Field<DataGridView>(import, "dataGridView1").DataSource = Tables()[0];
+            string xls = Temp(".xls");
+
+            List<string> seen = Run(() => Handler(import, "导出点ToolStripMenuItem1_Click"), DialogResult.OK, xls);
+
+            Assert.Contains(seen, s => s.Contains("保存成功"));
+            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));
+            import.Close();
+            w.Close();
+        }
+
+        [Fact]
+        public void StartWithoutRegistrationCountsOneStart()
+        {
+            const string key = @"HKEY_LOCAL_MACHINE\SOFTWARE\yanxianluqugaochen";
+            int before = (int)(Registry.GetValue(key, "cs", 0) ?? 0);
+            List<string> seen = new List<string>();
+
+            NewWindow(seen).Close();
+
+            int after = (int)Registry.GetValue(key, "cs", 0);
+            if (before < 30)
+            {
+                Assert.Equal(before + 1, after);
+                Assert.Contains(seen, s => s.Contains("您已经使用了" + before + "次"));
+            }
+            else
+            {
+                Assert.Equal(before, after);
+                Assert.Contains(seen, s => s.Contains("试用次数已到"));
+            }
+            Assert.Contains(seen, s => s.Contains("试用版"));
+        }
+
+        [Fact]
+        public void EveryButtonAndMenuItemOfTheWindowReachesAHandler()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            PropertyInfo events = typeof(Component).GetProperty("Events", Any);
+            object buttonClick = typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            object itemClick = typeof(ToolStripItem).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+
+            List<string> silent = w.GetType().GetFields(Any)
+                .Where(f => f.FieldType == typeof(Button) || f.FieldType == typeof(ToolStripMenuItem))
+                .Where(f =>
+                {
+                    Component c = (Component)f.GetValue(w);
+                    ToolStripMenuItem item = c as ToolStripMenuItem;
+                    if (item != null && item.DropDownItems.Count > 0 && f.Name != "toolStripMenuItem1")
+                    {
+                        return false;
+                    }
+                    return ((EventHandlerList)events.GetValue(c))[c is Button ? buttonClick : itemClick] == null;
+                })
+                .Select(f => f.Name).ToList();
+
+            Assert.Empty(silent);
+            Assert.Equal(new object[] { "清除路线", "清除标记", "清除多边形", "清除所有" }, Field<ComboBox>(w, "comboBox1").Items.Cast<object>());
+            Assert.True(Field<DateTimePicker>(w, "MobileLogFrom").ShowCheckBox && Field<DateTimePicker>(w, "MobileLogTo").ShowCheckBox);
+            w.Close();
+        }
+    }
+}
