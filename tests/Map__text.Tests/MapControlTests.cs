@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using GMap.NET;
+using GMap.NET.WindowsForms;
+using Map__text.CustomMarkers;
+using Xunit;
+
+namespace Map__text.Tests
+{
+    // The windows read their files beside the program (Application.StartupPath), which in a test run is the
+    // test host's folder: what a test needs is copied there from the build output and removed afterwards.
+    sealed class BesideProgram : IDisposable
+    {
+        readonly List<string> added = new List<string>();
+
+        public BesideProgram(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                string to = Path.Combine(Application.StartupPath, name);
+                string top = Path.Combine(Application.StartupPath, name.Split('/')[0]);
+                if (File.Exists(to) || Directory.Exists(to))
+                {
+                    continue;
+                }
+                added.Add(File.Exists(top) || Directory.Exists(top) ? to : top);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+                if (Directory.Exists(from))
+                {
+                    Directory.CreateDirectory(to);
+                }
+                else
+                {
+                    File.Copy(from, to);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (string p in added)
+            {
+                if (Directory.Exists(p))
+                {
+                    Directory.Delete(p, true);
+                }
+                else
+                {
+                    File.Delete(p);
+                }
+            }
+        }
+    }
+
+    public class MapControlTests
+    {
+        static readonly XNamespace Kml = "http://www.opengis.net/kml/2.2";
+
+        static T Field<T>(mapcontrol w, string name)
+        {
+            return (T)typeof(mapcontrol).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+        }
+
+        static void Click(mapcontrol w, string item)
+        {
+            Field<ToolStripItem>(w, item).PerformClick();
+        }
+
+        // The window with one layer added and selected in the layer manager.
+        static mapcontrol WindowWithLayer(string layer)
+        {
+            mapcontrol w = new mapcontrol();
+            w.Show();
+            Field<TabControl>(w, "tabControl1").SelectedIndex = 5;
+            Field<TextBox>(w, "textBox6").Text = layer;
+            Field<Button>(w, "button44").PerformClick();
+            TreeView tree = Field<TreeView>(w, "treeView_layerManager");
+            tree.SelectedNode = tree.Nodes[0];
+            return w;
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        // Runs action; a file dialog that opens gets file typed in and its Open/Save button pressed,
+        // every other modal window is answered OK.
+        static List<string> WithFile(string file, Action action)
+        {
+            return Dialogs.Answer(action, f =>
+            {
+                ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name != null)
+                {
+                    // let Mono's file view finish the icons of the folder it lists (closing it meanwhile deadlocks)
+                    DateTime until = DateTime.Now.AddMilliseconds(300);
+                    while (DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                    }
+                    name.Text = file;
+                    All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+                }
+                return DialogResult.OK;
+            });
+        }
+
+        static string NewFile(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
+        static XElement Placemark(string kml)
+        {
+            return XDocument.Load(kml).Descendants(Kml + "Placemark").Single();
+        }
+
+        [Fact]
+        public void ExportsAllLayersPointsLinesAndPolygonsToKml()
+        {
+            using (new BesideProgram("大奇地图转点设置.ini", "大奇地图转线设置.ini", "大奇地图转面设置.ini"))
+            using (mapcontrol w = WindowWithLayer("图层1"))
+            {
+                GMapMarkerBS point = new GMapMarkerBS(new PointLatLng(30.5, 114.4), new Bitmap(8, 8), 0) { ToolTipText = "甲", IconPath = "woman.png" };
+                w.currentOverlay.Markers.Add(point);
+                w.MainMap.Overlays[0].Routes.Add(new GMapRoute(new[] { new PointLatLng(30.5, 114.4), new PointLatLng(30.6, 114.5) }, "路一"));
+                GMapPolygon polygon = new GMapPolygon(new List<PointLatLng> { new PointLatLng(30.5, 114.4), new PointLatLng(30.6, 114.5), new PointLatLng(30.5, 114.6) }, "面一");
+                polygon.Fill = new SolidBrush(Color.Green);
+                w.currentOverlay.Polygons.Add(polygon);
+
+                string points = NewFile("点.kml"), lines = NewFile("线.kml"), polygons = NewFile("面.kml");
+                WithFile(points, () => Click(w, "导出所有图层所有点ToolStripMenuItem"));
+                WithFile(lines, () => Click(w, "导出所有线为kmlToolStripMenuItem"));
+                WithFile(polygons, () => Click(w, "导出所有图层所有面ToolStripMenuItem"));
+
+                // GCJ-02 on the map, WGS-84 in the file: a few hundred metres apart
+                XElement p = Placemark(points);
+                Assert.Equal("甲", p.Element(Kml + "name").Value);
+                string[] c = p.Descendants(Kml + "coordinates").Single().Value.Split(',');
+                Assert.Equal(114.4, double.Parse(c[0]), 1);
+                Assert.Equal(30.5, double.Parse(c[1]), 1);
+                Assert.True(File.Exists(Path.ChangeExtension(points, ".kmz")));
+
+                XElement l = Placemark(lines);
+                Assert.Equal("路一", l.Element(Kml + "name").Value);
+                Assert.Equal(2, l.Descendants(Kml + "LineString").Single().Element(Kml + "coordinates").Value.Trim().Split(' ').Length);
+
+                XElement g = Placemark(polygons);
+                Assert.Equal("面一", g.Element(Kml + "name").Value);
+                string[] ring = g.Descendants(Kml + "LinearRing").Single().Element(Kml + "coordinates").Value.Trim().Split(' ');
+                Assert.Equal(4, ring.Length);
+                Assert.Equal(ring[0], ring[3]);
+            }
+        }
+
+        [Fact]
+        public void ClearsTheCurrentLayerThenAllLayers()
+        {
+            using (mapcontrol w = WindowWithLayer("图层1"))
+            {
+                w.currentOverlay.Markers.Add(new GMapMarkerBS(new PointLatLng(30.5, 114.4), new Bitmap(8, 8), 0));
+                GMapOverlay other = w.MainMap.Overlays[0];
+                other.Routes.Add(new GMapRoute(new[] { new PointLatLng(30.5, 114.4), new PointLatLng(30.6, 114.5) }, "路一"));
+
+                Click(w, "清空当前图层ToolStripMenuItem");
+                Assert.Empty(w.currentOverlay.Markers);
+                Assert.Single(other.Routes);
+
+                Click(w, "清空所有图层ToolStripMenuItem");
+                Assert.Empty(w.MainMap.Overlays);
+            }
+        }
+
+        [Fact]
+        public void CopiesTheMousePositionAsLongitudeCommaLatitude()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Field<TextBox>(w, "currentmouselat").Text = "30.505";
+                Field<TextBox>(w, "currentmouselon").Text = "114.397";
+                Click(w, "复制鼠标当前坐标ToolStripMenuItem");
+                Assert.Equal("114.397,30.505", Clipboard.GetText());
+            }
+        }
+
+        [Fact]
+        public void DataWindowImportsKmlOntoTheCurrentLayer()
+        {
+            string kml = NewFile("导入" + Guid.NewGuid().ToString("N") + ".kml");
+            File.WriteAllText(kml,
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>" +
+                "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>" +
+                "<Placemark><name>路一</name><LineString><coordinates>114.4,30.5,0 114.5,30.6,0</coordinates></LineString></Placemark>" +
+                "<Placemark><name>面一</name><Polygon><outerBoundaryIs><LinearRing><coordinates>114.4,30.5,0 114.5,30.6,0 114.6,30.5,0 114.4,30.5,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>" +
+                "</Document></kml>");
+            using (new BesideProgram("已经导入的数据库", "图标/shapes/placemark_circle_highlight.png"))
+            using (mapcontrol w = WindowWithLayer("导入"))
+            {
+                Click(w, "数据处理工具箱ToolStripMenuItem");
+                List<string> seen = WithFile(kml, () => Field<Button>(w, "button4").PerformClick());
+
+                Assert.Contains(seen, s => s.EndsWith("完成"));
+                GMapMarkerBS point = w.currentOverlay.Markers.OfType<GMapMarkerBS>().Single();
+                Assert.Equal("甲", point.ToolTipText);
+                // WGS-84 in the file, GCJ-02 on the map
+                Assert.Equal(30.5, point.Position.Lat, 1);
+                Assert.NotEqual(114.4, point.Position.Lng);
+                Assert.Equal("路一", w.currentOverlay.Routes.Single().Name);
+                Assert.Equal(4, w.currentOverlay.Polygons.Single().Points.Count);
+            }
+        }
+    }
+}
