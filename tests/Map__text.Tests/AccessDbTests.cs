@@ -14,15 +14,10 @@ namespace Map__text.Tests
     {
         internal static readonly List<string> Columns = new List<string> { "名称", "坐标串", "描述文本", "StyleMapId", "StyleMapIdText", "NStyleId", "HStyleId" };
 
-        internal static string NewMdb()
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mdb");
-        }
-
         [Fact]
         public void CreatedTableKeepsColumnOrderAndInsertedRowsComeBack()
         {
-            string mdb = NewMdb();
+            string mdb = Files.Temp(".mdb");
             Assert.True(AccessDbHelper.CreateAccessDb(mdb));
             AccessDbHelper.CreateAccessTable(mdb, "线数据", Columns);
             new ConnDbForAcccess(mdb).ExeSQL("insert into 线数据(名称,坐标串) values('甲','114.1,30.5,0 114.2,30.6,0')");
@@ -38,7 +33,7 @@ namespace Map__text.Tests
         [Fact]
         public void TableWithoutDescriptionColumnIsRefused()
         {
-            string mdb = NewMdb();
+            string mdb = Files.Temp(".mdb");
             List<string> noDescription = new List<string> { "名称", "坐标串", "StyleMapId", "StyleMapIdText", "NStyleId", "HStyleId" };
             Assert.ThrowsAny<Exception>(() => AccessDbHelper.CreateAccessTable(mdb, "点数据", noDescription));
         }
@@ -46,7 +41,7 @@ namespace Map__text.Tests
         [Fact]
         public void CreatingAnExistingTableLeavesItsRows()
         {
-            string mdb = NewMdb();
+            string mdb = Files.Temp(".mdb");
             AccessDbHelper.CreateAccessTable(mdb, "点数据", Columns);
             new ConnDbForAcccess(mdb).ExeSQL("insert into 点数据(名称) values('乙')");
 

@@ -58,7 +58,7 @@ namespace Map__text.Tests
         [Fact]
         public void PointsGoIntoACopyOfTheTemplateDatabase()
         {
-            string mdb = AccessDbTests.NewMdb();
+            string mdb = Files.Temp(".mdb");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "原始数据.mdb"), mdb);
 
             km.kmlpointtoaccess(Kml, mdb);
@@ -71,7 +71,7 @@ namespace Map__text.Tests
         [Fact]
         public void PointsGoIntoAnXlsFile()
         {
-            string xls = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            string xls = Files.Temp(".xls");
 
             km.kmlpointtoexcel(Kml, xls);
 
@@ -98,7 +98,7 @@ namespace Map__text.Tests
         [Fact]
         public void KmlWithoutLinesGivesZeroAndEmptyResults()
         {
-            string mdb = AccessDbTests.NewMdb();
+            string mdb = Files.Temp(".mdb");
             Assert.Equal(0, km.numberofline(OnlyPoint));
             Assert.Equal("", km.kmllinetopoint(OnlyPoint));
             Assert.Empty(XDocument.Parse(km.kmllinetomanylines(OnlyPoint)).Descendants(K + "Placemark"));

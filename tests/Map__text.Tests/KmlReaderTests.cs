@@ -35,7 +35,7 @@ namespace Map__text.Tests
 
         private static List<DataTable> Read(string kml)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kml");
+            string path = Files.Temp(".kml");
             File.WriteAllText(path, kml);
             using (TabbedXmlExplorerWindow window = new TabbedXmlExplorerWindow())
             {
@@ -105,7 +105,7 @@ namespace Map__text.Tests
         public void TablesGoIntoTheAccessCacheAndComeBack()
         {
             List<DataTable> t = Read(Kml);
-            string mdb = AccessDbTests.NewMdb();
+            string mdb = Files.Temp(".mdb");
             string[] names = { "点数据", "线数据", "多边形数据" };
             for (int i = 0; i < 3; i++)
             {

@@ -21,11 +21,6 @@ namespace Map__text.Tests
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
         }
 
-        private static string NewFile(string ext)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
-        }
-
         private static DataTable Table(params string[] columns)
         {
             DataTable dt = new DataTable();
@@ -53,7 +48,7 @@ namespace Map__text.Tests
             dt.Rows.Add("乙", "116.2", "39.8", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "柳树");
             dt.Rows.Add();
             dt.Rows.Add("丙", "1", "2");
-            string kml = NewFile(".kml");
+            string kml = Files.Temp(".kml");
 
             new Form1().createPoint20151213(Grid(dt), Ini("转点设置.ini"), kml, 18);
 
@@ -84,7 +79,7 @@ namespace Map__text.Tests
             DataTable lines = Table("名称", "坐标串", "描述文本", "线宽度", "线颜色");
             lines.Rows.Add("路", "116.1,39.9,0 116.2,39.8,0 ", "路", "3", "ff123456");
             lines.Rows.Add();
-            string lineKml = NewFile(".kml");
+            string lineKml = Files.Temp(".kml");
             new Form1().createLine20151208(Grid(lines), Ini("大奇地图转线设置.ini"), lineKml, 4);
 
             XDocument doc = XDocument.Load(lineKml);
@@ -94,7 +89,7 @@ namespace Map__text.Tests
 
             DataTable polys = Table("名称", "坐标串", "描述文本", "StyleMapId", "StyleMapIdText", "NStyleId", "HStyleId", "c7", "c8", "c9", "面积");
             polys.Rows.Add("林", "1,1,0 2,1,0 2,2,0 1,1,0", "", "", "", "", "", "ff00ff00", "5", "", "12亩");
-            string polyKml = NewFile(".kml");
+            string polyKml = Files.Temp(".kml");
             new Form1().createPolygon(Grid(polys), Ini("转多边形设置.ini"), polyKml, 10);
 
             doc = XDocument.Load(polyKml);
@@ -119,7 +114,7 @@ namespace Map__text.Tests
         [Fact]
         public void ExcelWindowLoadsASheetWrittenThroughTheExcelStandIn()
         {
-            string xls = NewFile(".xls");
+            string xls = Files.Temp(".xls");
             Excel.Application app = new Excel.ApplicationClass();
             Excel.Workbook workbook = app.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
             Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Worksheets[1];

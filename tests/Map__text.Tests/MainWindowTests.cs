@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Map__text.Tests
 {
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
@@ -33,80 +33,12 @@ namespace Map__text.Tests
 </Document></kml>";
 
         // Under dotnet test the program's StartupPath is the test host's folder: the files the build puts
-        // beside Map__text.exe are put there too.
-        static MainWindowTests()
-        {
-            string from = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-            foreach (string f in new[] { "原始数据.mdb", "woman.png", Path.Combine("图标", "shapes", "placemark_circle_highlight.png"), Path.Combine("已经导入的数据库", "说明.txt") })
-            {
-                string to = Path.Combine(Application.StartupPath, f);
-                if (Application.StartupPath != from)
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(to));
-                    File.Copy(Path.Combine(from, f), to, true);
-                }
-            }
-        }
+        // beside Map__text.exe are put there for each test and taken away after it.
+        private readonly BesideProgram beside = new BesideProgram("原始数据.mdb", "woman.png", "图标/shapes/placemark_circle_highlight.png", "已经导入的数据库");
 
-        private static IEnumerable<Control> All(Control c)
+        public void Dispose()
         {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in All(x))
-                {
-                    yield return y;
-                }
-            }
-        }
-
-        // Runs action: each file dialog gets the next of files typed into its name box and Open/Save pressed,
-        // the start-up folder dialog is cancelled, message boxes are answered with box; returns their texts.
-        private static List<string> Run(Action action, DialogResult box, params string[] files)
-        {
-            Queue<string> queue = new Queue<string>(files);
-            List<string> seen = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    Button ok = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
-                    if (ok != null && queue.Count > 0)
-                    {
-                        // Mono's file list makes image thumbnails on a thread that calls into this one under a lock:
-                        // stop it while it is not waiting for us, then press the button.
-                        Control view = All(f).First(c => c.GetType().Name == "MWFFileView");
-                        object maker = view.GetType().GetField("thumbCreator", Any).GetValue(view);
-                        object gate = maker == null ? new object() : maker.GetType().GetField("lockobject", Any).GetValue(maker);
-                        if (Monitor.TryEnter(gate))
-                        {
-                            if (maker != null)
-                            {
-                                maker.GetType().GetField("stopped", Any).SetValue(maker, true);
-                            }
-                            Monitor.Exit(gate);
-                            All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = queue.Dequeue();
-                            ok.PerformClick();
-                        }
-                        continue;
-                    }
-                    FieldInfo text = f.GetType().GetField("msgbox_text", Any);
-                    seen.Add(f.Text + ":" + (text == null ? "" : text.GetValue(f)));
-                    f.DialogResult = ok != null || f.Text == "Browse For Folder" ? DialogResult.Cancel : box;
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return seen;
+            beside.Dispose();
         }
 
         private static T Field<T>(object o, string name)
@@ -119,21 +51,11 @@ namespace Map__text.Tests
             o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
         }
 
-        private static string Temp(string ext, string text = null)
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
-            if (text != null)
-            {
-                File.WriteAllText(path, text);
-            }
-            return path;
-        }
-
         // The window as the program starts it: constructor (folder dialog) and Load (start-up messages).
         private static 林业病虫害地理信息系统 NewWindow(List<string> seen = null)
         {
             林业病虫害地理信息系统 w = null;
-            List<string> s = Run(() => { w = new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
+            List<string> s = Dialogs.Answer(() => { w = new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
             if (seen != null)
             {
                 seen.AddRange(s);
@@ -146,7 +68,7 @@ namespace Map__text.Tests
             using (TabbedXmlExplorerWindow x = new TabbedXmlExplorerWindow())
             {
                 x.Show();
-                return x.Open(Temp(".kml", Kml), true);
+                return x.Open(Files.Temp(".kml", Kml), true);
             }
         }
 
@@ -158,14 +80,14 @@ namespace Map__text.Tests
             import.Show();
             // Under Mono the next modal dialog would end at once unless the new window's events are handled first.
             Application.DoEvents();
-            string kmz = Temp(".kmz");
+            string kmz = Files.Temp(".kmz");
             using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
             {
                 zip.AddEntry("doc.kml", Kml);
                 zip.Save(kmz);
             }
 
-            List<string> seen = Run(() => import.openkmlorkmzfile(), DialogResult.OK, kmz);
+            List<string> seen = Dialogs.Answer(() => import.openkmlorkmzfile(), DialogResult.OK, kmz);
 
             Assert.Contains(seen, s => s.Contains("完成"));
             string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kmz) + ".mdb");
@@ -227,8 +149,8 @@ namespace Map__text.Tests
             Assert.True(w.bugsetting.btn_drawPolygon.Enabled);
 
             // 导出所有多边形 writes the finished polygon's vertices, then its separator line.
-            string txt = Temp(".txt");
-            Run(() => Handler(w, "导出所有多边形ToolStripMenuItem_Click"), DialogResult.OK, txt);
+            string txt = Files.Temp(".txt");
+            Dialogs.Answer(() => Handler(w, "导出所有多边形ToolStripMenuItem_Click"), DialogResult.OK, txt);
             string[] lines = File.ReadAllLines(txt);
             Assert.Equal(5, lines.Length);
             Assert.StartsWith("3号点 ", lines[3]);
@@ -241,7 +163,7 @@ namespace Map__text.Tests
         public void TileImportStoresZoomXYPngAsATopDownTile()
         {
             林业病虫害地理信息系统 w = NewWindow();
-            string png = Path.Combine(Temp(""), "3", "2", "5.png");
+            string png = Path.Combine(Files.Temp(""), "3", "2", "5.png");
             Directory.CreateDirectory(Path.GetDirectoryName(png));
             using (Bitmap b = new Bitmap(4, 4))
             {
@@ -269,25 +191,25 @@ namespace Map__text.Tests
         public void KmlToolboxButtonsWriteTheirFiles()
         {
             林业病虫害地理信息系统 w = NewWindow();
-            string kml = Temp(".kml", Kml);
-            string db = Temp("");
+            string kml = Files.Temp(".kml", Kml);
+            string db = Files.Temp("");
 
             // Yes: the template is copied to the chosen name + ".mdb", which becomes the database written to.
-            Run(() => Handler(w, "button3_Click_1"), DialogResult.Yes, db, kml);
+            Dialogs.Answer(() => Handler(w, "button3_Click_1"), DialogResult.Yes, db, kml);
             Assert.Equal(db + ".mdb", Field<string>(w, "datapath"));
 
             Handler(w, "button38_Click");
             Assert.Equal("面", new AccessDbClass(db + ".mdb").SelectToDataTable("select * from 多边形数据").Rows[0]["名称"]);
 
-            string line = Temp(".kml");
-            Run(() => Handler(w, "button20_Click_1"), DialogResult.OK, line);
+            string line = Files.Temp(".kml");
+            Dialogs.Answer(() => Handler(w, "button20_Click_1"), DialogResult.OK, line);
             Assert.Contains("<LineString>", File.ReadAllText(line));
 
-            string mif = Temp(".mif");
-            Run(() => Handler(w, "button42_Click"), DialogResult.OK, mif);
+            string mif = Files.Temp(".mif");
+            Dialogs.Answer(() => Handler(w, "button42_Click"), DialogResult.OK, mif);
             Assert.Contains("POINT 114.3 30.5", File.ReadAllText(mif));
 
-            List<string> seen = Run(() => Handler(w, "button16_Click_1"), DialogResult.OK);
+            List<string> seen = Dialogs.Answer(() => Handler(w, "button16_Click_1"), DialogResult.OK);
             Assert.Contains(seen, s => s.Contains("包含2个点, 包含1条线,包含1个面"));
             w.Close();
         }
@@ -296,7 +218,7 @@ namespace Map__text.Tests
         public void ShortestPathButtonFindsTheShortestPathInTheMatrix()
         {
             林业病虫害地理信息系统 w = NewWindow();
-            string nodes = Temp(".txt", "编号 纬度 经度\n" + string.Join("\n", Enumerable.Range(0, 6).Select(k => k + " 30." + k + " 114." + k)));
+            string nodes = Files.Temp(".txt", "编号 纬度 经度\n" + string.Join("\n", Enumerable.Range(0, 6).Select(k => k + " 30." + k + " 114." + k)));
             Dictionary<int, double> edges = new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 }, { 2, 1 }, { 203, 3 } };
             string[] rows = new string[100];
             for (int i = 0; i < 100; i++)
@@ -307,13 +229,13 @@ namespace Map__text.Tests
                     return edges.TryGetValue(Math.Min(i, j) * 100 + Math.Max(i, j), out d) && i != j ? d.ToString() : "2000";
                 }));
             }
-            string matrix = Temp(".txt", string.Join("\n", rows));
-            Run(() => Handler(w, "打开坐标ToolStripMenuItem_Click"), DialogResult.OK, nodes);
-            Run(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, matrix);
+            string matrix = Files.Temp(".txt", string.Join("\n", rows));
+            Dialogs.Answer(() => Handler(w, "打开坐标ToolStripMenuItem_Click"), DialogResult.OK, nodes);
+            Dialogs.Answer(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, matrix);
             Field<TextBox>(w, "textBox2").Text = "1";
             Field<TextBox>(w, "textBox3").Text = "4";
 
-            List<string> seen = Run(() => Handler(w, "button8_Click"), DialogResult.OK);
+            List<string> seen = Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK);
 
             Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
             GMap.NET.WindowsForms.GMapRoute path = w.currentOverlay.Routes.Last();
@@ -330,9 +252,9 @@ namespace Map__text.Tests
             // Under Mono the next modal dialog would end at once unless the new window's events are handled first.
             Application.DoEvents();
             Field<DataGridView>(import, "dataGridView1").DataSource = Tables()[0];
-            string xls = Temp(".xls");
+            string xls = Files.Temp(".xls");
 
-            List<string> seen = Run(() => Handler(import, "导出点ToolStripMenuItem1_Click"), DialogResult.OK, xls);
+            List<string> seen = Dialogs.Answer(() => Handler(import, "导出点ToolStripMenuItem1_Click"), DialogResult.OK, xls);
 
             Assert.Contains(seen, s => s.Contains("保存成功"));
             Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));

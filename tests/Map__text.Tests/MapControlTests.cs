@@ -13,52 +13,6 @@ using Xunit;
 
 namespace Map__text.Tests
 {
-    // The windows read their files beside the program (Application.StartupPath), which in a test run is the
-    // test host's folder: what a test needs is copied there from the build output and removed afterwards.
-    sealed class BesideProgram : IDisposable
-    {
-        readonly List<string> added = new List<string>();
-
-        public BesideProgram(params string[] names)
-        {
-            foreach (string name in names)
-            {
-                string to = Path.Combine(Application.StartupPath, name);
-                string top = Path.Combine(Application.StartupPath, name.Split('/')[0]);
-                if (File.Exists(to) || Directory.Exists(to))
-                {
-                    continue;
-                }
-                added.Add(File.Exists(top) || Directory.Exists(top) ? to : top);
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
-                if (Directory.Exists(from))
-                {
-                    Directory.CreateDirectory(to);
-                }
-                else
-                {
-                    File.Copy(from, to);
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            foreach (string p in added)
-            {
-                if (Directory.Exists(p))
-                {
-                    Directory.Delete(p, true);
-                }
-                else
-                {
-                    File.Delete(p);
-                }
-            }
-        }
-    }
-
     public class MapControlTests
     {
         static readonly XNamespace Kml = "http://www.opengis.net/kml/2.2";
@@ -86,40 +40,6 @@ namespace Map__text.Tests
             return w;
         }
 
-        static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        }
-
-        // Runs action; a file dialog that opens gets file typed in and its Open/Save button pressed,
-        // every other modal window is answered OK.
-        static List<string> WithFile(string file, Action action)
-        {
-            return Dialogs.Answer(action, f =>
-            {
-                ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name != null)
-                {
-                    // let Mono's file view finish the icons of the folder it lists (closing it meanwhile deadlocks)
-                    DateTime until = DateTime.Now.AddMilliseconds(300);
-                    while (DateTime.Now < until)
-                    {
-                        Application.DoEvents();
-                    }
-                    name.Text = file;
-                    All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
-                }
-                return DialogResult.OK;
-            });
-        }
-
-        static string NewFile(string name)
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return Path.Combine(dir, name);
-        }
-
         static XElement Placemark(string kml)
         {
             return XDocument.Load(kml).Descendants(Kml + "Placemark").Single();
@@ -138,10 +58,10 @@ namespace Map__text.Tests
                 polygon.Fill = new SolidBrush(Color.Green);
                 w.currentOverlay.Polygons.Add(polygon);
 
-                string points = NewFile("点.kml"), lines = NewFile("线.kml"), polygons = NewFile("面.kml");
-                WithFile(points, () => Click(w, "导出所有图层所有点ToolStripMenuItem"));
-                WithFile(lines, () => Click(w, "导出所有线为kmlToolStripMenuItem"));
-                WithFile(polygons, () => Click(w, "导出所有图层所有面ToolStripMenuItem"));
+                string points = Files.Temp("点.kml"), lines = Files.Temp("线.kml"), polygons = Files.Temp("面.kml");
+                Dialogs.Answer(() => Click(w, "导出所有图层所有点ToolStripMenuItem"), DialogResult.OK, points);
+                Dialogs.Answer(() => Click(w, "导出所有线为kmlToolStripMenuItem"), DialogResult.OK, lines);
+                Dialogs.Answer(() => Click(w, "导出所有图层所有面ToolStripMenuItem"), DialogResult.OK, polygons);
 
                 // GCJ-02 on the map, WGS-84 in the file: a few hundred metres apart
                 XElement p = Placemark(points);
@@ -197,7 +117,7 @@ namespace Map__text.Tests
         [Fact]
         public void DataWindowImportsKmlOntoTheCurrentLayer()
         {
-            string kml = NewFile("导入" + Guid.NewGuid().ToString("N") + ".kml");
+            string kml = Files.Temp("导入.kml");
             File.WriteAllText(kml,
                 "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>" +
                 "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>" +
@@ -208,7 +128,7 @@ namespace Map__text.Tests
             using (mapcontrol w = WindowWithLayer("导入"))
             {
                 Click(w, "数据处理工具箱ToolStripMenuItem");
-                List<string> seen = WithFile(kml, () => Field<Button>(w, "button4").PerformClick());
+                List<string> seen = Dialogs.Answer(() => Field<Button>(w, "button4").PerformClick(), DialogResult.OK, kml);
 
                 Assert.Contains(seen, s => s.EndsWith("完成"));
                 GMapMarkerBS point = w.currentOverlay.Markers.OfType<GMapMarkerBS>().Single();

@@ -18,7 +18,7 @@ namespace Map__text.Tests
 
         static CreateSQL PointQuery()
         {
-            string mdb = AccessDbTests.NewMdb();
+            string mdb = Files.Temp(".mdb");
             AccessDbHelper.CreateAccessTable(mdb, "点数据", PointColumns);
             ConnDbForAcccess db = new ConnDbForAcccess(mdb);
             db.ExeSQL("insert into 点数据(名称,经度,纬度) values('北京站','116.42','39.90')");
@@ -32,7 +32,7 @@ namespace Map__text.Tests
                 tablename = "点数据",
                 innertextstartnumber = 18,
                 inifile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "转点设置.ini"),
-                tempkml = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kml")
+                tempkml = Files.Temp(".kml")
             };
         }
 
@@ -79,7 +79,7 @@ namespace Map__text.Tests
             fs.tablename = "线数据";
             fs.innertextstartnumber = 10;
             fs.inifile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "转线设置.ini");
-            fs.tempkml = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kml");
+            fs.tempkml = Files.Temp(".kml");
 
             // 调用者在Show()之前用Rows.Count判断是否找到数据
             Assert.Equal(1, fs.dataGridView2.Rows.Count);

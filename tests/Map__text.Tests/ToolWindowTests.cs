@@ -19,9 +19,7 @@ namespace Map__text.Tests
 
         static string NewDir()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
+            return Directory.CreateDirectory(Files.Temp("")).FullName;
         }
 
         static void W16(List<byte> b, int v) { b.Add((byte)v); b.Add((byte)(v >> 8)); }
