@@ -467,8 +467,8 @@ namespace Map__text
             // 
             // layerSetting
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(820, 400);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.btn_drawRect);
