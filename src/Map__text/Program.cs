@@ -6,7 +6,7 @@ namespace Map__text
     static class Program
     {
         /// <summary>
-        /// 应用程序的主入口点：无参数运行林业病虫害地理信息系统，参数 kml转access数据库查询 运行该窗口。
+        /// 应用程序的主入口点：无参数运行林业病虫害地理信息系统，参数 mapcontrol 或 kml转access数据库查询 运行该窗口。
         /// </summary>
         [STAThread]
         static void Main(string[] args)
