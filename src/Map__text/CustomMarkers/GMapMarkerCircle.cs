@@ -17,21 +17,13 @@ namespace CustomMarkers1
         {
         }
 
-        // 每米对应的像素数:在标记处取 100 像素,量出其地面距离。
-        static double PixelsPerMetre(GMapControl map, PointLatLng p)
-        {
-            GPoint c = map.FromLatLngToLocal(p);
-            double metres = map.MapProvider.Projection.GetDistance(map.FromLocalToLatLng((int)c.X, (int)c.Y), map.FromLocalToLatLng((int)c.X + 100, (int)c.Y)) * 1000;
-            return 100 / metres;
-        }
-
         public override void OnRender(Graphics g)
         {
             if (Overlay == null || Overlay.Control == null)
             {
                 return;
             }
-            int r = (int)(Radius * PixelsPerMetre(Overlay.Control, Position));
+            int r = (int)(Radius * Map_text.CustomMarkers.GMapMarkerRect.PixelsPerMetre(Overlay.Control, Position));
             int cx = LocalPosition.X - Offset.X, cy = LocalPosition.Y - Offset.Y;
             // 点击范围随画出的圆走:Size 为外接正方形,Offset 使其居中。
             Size = new Size(2 * r, 2 * r);

@@ -16,7 +16,7 @@ namespace Map_text.CustomMarkers
         }
 
         // 每米对应的像素数:在标记处取 100 像素,量出其地面距离。
-        static double PixelsPerMetre(GMapControl map, PointLatLng p)
+        internal static double PixelsPerMetre(GMapControl map, PointLatLng p)
         {
             GPoint c = map.FromLatLngToLocal(p);
             double metres = map.MapProvider.Projection.GetDistance(map.FromLocalToLatLng((int)c.X, (int)c.Y), map.FromLocalToLatLng((int)c.X + 100, (int)c.Y)) * 1000;
