@@ -38,8 +38,3 @@ namespace Demo.WindowsForms
         }
     }
 }
-
-// Imported by the map window; holds nothing (its markers are the program's own).
-namespace Demo.WindowsForms.CustomMarkers
-{
-}

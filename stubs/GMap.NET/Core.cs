@@ -303,14 +303,3 @@ namespace GMap.NET
         }
     }
 }
-
-// Namespaces the code imports but takes nothing from.
-namespace GMap.NET.Internals
-{
-    internal static class InternalsNamespace { }
-}
-
-namespace GMap.NET.Drawing
-{
-    internal static class DrawingNamespace { }
-}

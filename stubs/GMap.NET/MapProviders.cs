@@ -65,8 +65,3 @@ namespace GMap.NET.MapProviders
         };
     }
 }
-
-namespace GMap.NET.MapProviders.CustomMapProvider
-{
-    internal static class CustomMapProviderNamespace { }
-}
