@@ -33,6 +33,18 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void UnregisteredDataWindowDisablesItsQueryButtons()
+        {
+            WindowsFormsApplication1.kml转access数据库查询 w = new WindowsFormsApplication1.kml转access数据库查询();
+            w.Show();
+            foreach (string name in new[] { "PointSearchBtn", "LineSearchBtn", "PolygonSearchBtn" })
+            {
+                Assert.False(((System.Windows.Forms.Button)w.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w)).Enabled);
+            }
+            w.Close();
+        }
+
+        [Fact]
         public void NoUsbDiskGivesAnEmptyListOfSerials()
         {
             Assert.NotNull(new GetUSBSerailNumber().matchDriveLetterWithSerial());
