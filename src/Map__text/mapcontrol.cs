@@ -510,6 +510,26 @@ namespace Map__text
             // boxes keep their input.
             MainMap.DisableFocusOnMouseEnter = true;
 
+            // As the main window's Form1_Load: the layers listed, the first one current, the map
+            // type and mode lists and one 在线地图 item per provider.
+            foreach (GMapOverlay val in MainMap.Overlays)
+            {
+                treeView_layerManager.Nodes.Add(val.Id);
+            }
+            currentOverlay = MainMap.Overlays[0];
+            treeView_layerManager.SelectedNode = treeView_layerManager.Nodes[0];
+            label5.Text = "当前图层为:" + MainMap.Overlays[0].Id;
+            comboBoxMapType.ValueMember = "Name";
+            comboBoxMapType.DataSource = GMapProviders.List;
+            comboBoxMode.DataSource = Enum.GetValues(typeof(AccessMode));
+            comboBoxMode.SelectedItem = GMaps.Instance.Mode;
+
+            for (int i = 0; i < GMapProviders.List.Count; i++)
+            {
+                ToolStripMenuItem tsmi = new ToolStripMenuItem(GMapProviders.List[i].Name);
+                tsmi.Click += new EventHandler(tm_Click);
+                在线地图1ToolStripMenuItem.DropDownItems.Add(tsmi);
+            }
 
         }
 

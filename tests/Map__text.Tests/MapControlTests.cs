@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using GMap.NET;
+using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using Map__text.CustomMarkers;
 using Xunit;
@@ -36,7 +37,7 @@ namespace Map__text.Tests
             Field<TextBox>(w, "textBox6").Text = layer;
             Field<Button>(w, "button44").PerformClick();
             TreeView tree = Field<TreeView>(w, "treeView_layerManager");
-            tree.SelectedNode = tree.Nodes[0];
+            tree.SelectedNode = tree.Nodes[tree.Nodes.Count - 1];
             return w;
         }
 
@@ -44,6 +45,14 @@ namespace Map__text.Tests
         {
             return XDocument.Load(kml).Descendants(Kml + "Placemark").Single();
         }
+
+        // A point 甲, a line 路一 and a polygon 面一.
+        const string ThreeShapes =
+              "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
+            + "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>"
+            + "<Placemark><name>路一</name><LineString><coordinates>114.4,30.5,0 114.5,30.6,0</coordinates></LineString></Placemark>"
+            + "<Placemark><name>面一</name><Polygon><outerBoundaryIs><LinearRing><coordinates>114.4,30.5,0 114.5,30.6,0 114.6,30.5,0 114.4,30.5,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>"
+            + "</Document></kml>";
 
         [Fact]
         public void ExportsAllLayersPointsLinesAndPolygonsToKml()
@@ -117,13 +126,7 @@ namespace Map__text.Tests
         [Fact]
         public void DataWindowImportsKmlOntoTheCurrentLayer()
         {
-            string kml = Files.Temp("导入.kml");
-            File.WriteAllText(kml,
-                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>" +
-                "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>" +
-                "<Placemark><name>路一</name><LineString><coordinates>114.4,30.5,0 114.5,30.6,0</coordinates></LineString></Placemark>" +
-                "<Placemark><name>面一</name><Polygon><outerBoundaryIs><LinearRing><coordinates>114.4,30.5,0 114.5,30.6,0 114.6,30.5,0 114.4,30.5,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>" +
-                "</Document></kml>");
+            string kml = Files.Temp("导入.kml", ThreeShapes);
             using (new BesideProgram("已经导入的数据库", "图标/shapes/placemark_circle_highlight.png"))
             using (mapcontrol w = WindowWithLayer("导入"))
             {
@@ -138,6 +141,66 @@ namespace Map__text.Tests
                 Assert.NotEqual(114.4, point.Position.Lng);
                 Assert.Equal("路一", w.currentOverlay.Routes.Single().Name);
                 Assert.Equal(4, w.currentOverlay.Polygons.Single().Points.Count);
+            }
+        }
+
+        [Fact]
+        public void StartsWithItsLayersListedAndTheFirstCurrent()
+        {
+            using (new BesideProgram("已经导入的数据库", "图标/shapes/placemark_circle_highlight.png"))
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                TreeView tree = Field<TreeView>(w, "treeView_layerManager");
+                Assert.Equal(w.MainMap.Overlays.Select(o => o.Id), tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Same(w.MainMap.Overlays[0], w.currentOverlay);
+                Assert.Same(tree.Nodes[0], tree.SelectedNode);
+                Assert.Equal("当前图层为:routes", Field<Label>(w, "label5").Text);
+
+                List<string> seen = Dialogs.Answer(() => Click(w, "打开ToolStripMenuItem"), DialogResult.OK, Files.Temp(".kml", ThreeShapes));
+                Assert.Contains(seen, s => s.EndsWith("完成"));
+                Assert.Single(w.currentOverlay.Markers.OfType<GMapMarkerBS>());
+                Assert.Single(w.currentOverlay.Routes);
+                Assert.Single(w.currentOverlay.Polygons);
+
+                Click(w, "鼠标勾绘ToolStripMenuItem");
+                Assert.True(w.bugsetting.Visible);
+                w.bugsetting.Close();
+                Click(w, "隐藏ToolStripMenuItem");
+                Assert.False(w.currentOverlay.IsVisibile);
+            }
+        }
+
+        [Fact]
+        public void ChoosesProviderAndModeFromTheListsAndTheMenu()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Field<TabControl>(w, "tabControl1").SelectedIndex = 1;
+                MethodInfo closed = typeof(ComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance);
+                ComboBox type = Field<ComboBox>(w, "comboBoxMapType"), mode = Field<ComboBox>(w, "comboBoxMode");
+                type.SelectedItem = GMapProviders.OpenStreetMap;
+                closed.Invoke(type, new object[] { EventArgs.Empty });
+                Assert.Same(GMapProviders.OpenStreetMap, w.MainMap.MapProvider);
+                mode.SelectedItem = AccessMode.CacheOnly;
+                closed.Invoke(mode, new object[] { EventArgs.Empty });
+                Assert.Equal(AccessMode.CacheOnly, GMaps.Instance.Mode);
+
+                Field<ToolStripMenuItem>(w, "在线地图1ToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "OpenCycleMap").PerformClick();
+                Assert.Same(GMapProviders.OpenCycleMap, w.MainMap.MapProvider);
+            }
+        }
+
+        [Fact]
+        public void DeletingALayerLeavesTheSelectedNodesLayerCurrent()
+        {
+            using (mapcontrol w = WindowWithLayer("图层1"))
+            {
+                Click(w, "删除ToolStripMenuItem2");
+                TreeView tree = Field<TreeView>(w, "treeView_layerManager");
+                Assert.DoesNotContain(w.MainMap.Overlays, o => o.Id == "图层1");
+                Assert.Equal(tree.SelectedNode.Text, w.currentOverlay.Id);
             }
         }
     }
