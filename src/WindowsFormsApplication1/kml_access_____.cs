@@ -274,9 +274,7 @@ namespace WindowsFormsApplication1
 
         private void 打开kml或kmzToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Threading.Thread t1 = new System.Threading.Thread(new System.Threading.ThreadStart(openkmlorkmzfile));
-            t1.SetApartmentState(System.Threading.ApartmentState.STA);
-            t1.Start();
+            openkmlorkmzfile();
 
 
         }

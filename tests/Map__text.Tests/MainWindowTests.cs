@@ -102,6 +102,30 @@ namespace Map__text.Tests
             w.Close();
         }
 
+        // As Program starts it with the argument kml转access数据库查询: the map window is its buggis.
+        [Fact]
+        public void QueryWindowImportsOnItsOwnThreadAndExportsToTheMapWindow()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            kml转access数据库查询 q = new kml转access数据库查询 { buggis = w };
+            q.Show();
+            Application.DoEvents();
+            string a = Files.Temp(".kml", Kml), b = Files.Temp(".kml", Kml);
+
+            // A file imported before is read back from its database.
+            foreach (string kml in new[] { a, b, a, Files.Temp(".kml", Kml), b })
+            {
+                List<string> seen = Dialogs.Answer(() => Handler(q, "打开kml或kmzToolStripMenuItem_Click"), DialogResult.OK, kml);
+                Assert.Contains(seen, s => s.EndsWith("完成"));
+                Assert.Equal(new[] { 2, 1, 1 }, new[] { "dataGridView1", "dataGridView2", "dataGridView3" }.Select(g => Field<DataGridView>(q, g).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)));
+            }
+
+            Handler(q, "导出面到地图ToolStripMenuItem_Click");
+            Assert.Equal(new[] { "甲", "乙" }, w.currentOverlay.Markers.OfType<GMapMarkerBS>().Select(m => m.ToolTipText));
+            q.Close();
+            w.Close();
+        }
+
         [Fact]
         public void DataTablesPutMarkersRoutesAndPolygonsOnTheCurrentLayer()
         {
