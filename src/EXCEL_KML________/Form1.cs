@@ -170,7 +170,7 @@ namespace EXCEL转KML高级模式通用版本
         }
 
         /// <summary>
-        /// 写 KML：每行（到第一个名称为空的行为止）一个样式和一个 Placemark，
+        /// 写 KML：每行（到第一个各格皆空的行为止）一个样式和一个 Placemark，
         /// 名称取第 0 列，innertextstartnumber 起的各列写入描述
         /// </summary>
         private static void WriteKml(DataGridView dgv, string outFile, int innertextstartnumber,
@@ -180,7 +180,7 @@ namespace EXCEL转KML高级模式通用版本
             List<DataRow> rows = new List<DataRow>();
             foreach (DataRow row in dt.Rows)
             {
-                if (CellValue(row, 0) == "")
+                if (Array.TrueForAll(row.ItemArray, v => Convert.ToString(v, CultureInfo.InvariantCulture).Trim() == ""))
                 {
                     break;
                 }

@@ -46,6 +46,7 @@ namespace Map__text.Tests
             DataTable dt = Table(cols);
             dt.Rows.Add("甲", "116.1", "39.9", "", "", "", "", "", "", "", "", "", "a.png", "", "", "", "", "", "杨树");
             dt.Rows.Add("乙", "116.2", "39.8", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "柳树");
+            dt.Rows.Add("", "116.3", "39.7");
             dt.Rows.Add();
             dt.Rows.Add("丙", "1", "2");
             string kml = Files.Temp(".kml");
@@ -54,7 +55,7 @@ namespace Map__text.Tests
 
             XDocument doc = XDocument.Load(kml);
             var marks = doc.Descendants(K + "Placemark").ToList();
-            Assert.Equal(new[] { "甲", "乙" }, marks.Select(m => (string)m.Element(K + "name")));
+            Assert.Equal(new[] { "甲", "乙", "" }, marks.Select(m => (string)m.Element(K + "name")));
             Assert.Equal("116.1,39.9,0", marks[0].Descendants(K + "coordinates").Single().Value);
             Assert.Equal("116.2,39.8,0", marks[1].Descendants(K + "coordinates").Single().Value);
             Assert.Contains("树种", (string)marks[0].Element(K + "description"));

@@ -54,7 +54,8 @@ namespace Map__text.Tests
                 GMapMarkerBS point = new GMapMarkerBS(new PointLatLng(30.5, 114.4), new Bitmap(8, 8), 0) { ToolTipText = "甲", IconPath = "woman.png" };
                 w.currentOverlay.Markers.Add(point);
                 w.MainMap.Overlays[0].Routes.Add(new GMapRoute(new[] { new PointLatLng(30.5, 114.4), new PointLatLng(30.6, 114.5) }, "路一"));
-                GMapPolygon polygon = new GMapPolygon(new List<PointLatLng> { new PointLatLng(30.5, 114.4), new PointLatLng(30.6, 114.5), new PointLatLng(30.5, 114.6) }, "面一");
+                // Unnamed, as a polygon imported from a KML.
+                GMapPolygon polygon = new GMapPolygon(new List<PointLatLng> { new PointLatLng(30.5, 114.4), new PointLatLng(30.6, 114.5), new PointLatLng(30.5, 114.6) }, string.Empty);
                 polygon.Fill = new SolidBrush(Color.Green);
                 w.currentOverlay.Polygons.Add(polygon);
 
@@ -76,7 +77,7 @@ namespace Map__text.Tests
                 Assert.Equal(2, l.Descendants(Kml + "LineString").Single().Element(Kml + "coordinates").Value.Trim().Split(' ').Length);
 
                 XElement g = Placemark(polygons);
-                Assert.Equal("面一", g.Element(Kml + "name").Value);
+                Assert.Equal("", g.Element(Kml + "name").Value);
                 string[] ring = g.Descendants(Kml + "LinearRing").Single().Element(Kml + "coordinates").Value.Trim().Split(' ');
                 Assert.Equal(4, ring.Length);
                 Assert.Equal(ring[0], ring[3]);
