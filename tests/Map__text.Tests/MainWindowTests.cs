@@ -229,6 +229,12 @@ namespace Map__text.Tests
             Dialogs.Answer(() => Handler(w, "button20_Click_1"), DialogResult.OK, line);
             Assert.Contains("<LineString>", File.ReadAllText(line));
 
+            // 面转点 and 线转点 write KML points, as their labels say.
+            string points = Files.Temp(".kml");
+            Dialogs.Answer(() => Handler(w, "button22_Click_1"), DialogResult.OK, points);
+            Assert.Contains("<Point><coordinates>114.4,30.5,0</coordinates></Point>", File.ReadAllText(points));
+            Assert.Equal(new[] { "面转点（KML）", "线转点（KML）" }, new[] { "button22", "button23" }.Select(b => Field<Button>(w, b).Text));
+
             string mif = Files.Temp(".mif");
             Dialogs.Answer(() => Handler(w, "button42_Click"), DialogResult.OK, mif);
             Assert.Contains("POINT 114.3 30.5", File.ReadAllText(mif));
