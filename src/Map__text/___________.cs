@@ -233,6 +233,8 @@ namespace Map__text
             // click handlers.
             currentMarker.IsHitTestVisible = false;
             top.Markers.Add(currentMarker);
+            flytomarker = new GMarkerGoogle(MainMap.Position, GMarkerGoogleType.red);
+            top.Markers.Add(flytomarker);
 
             MainMap.DisableFocusOnMouseEnter = true;
 

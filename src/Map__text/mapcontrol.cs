@@ -505,6 +505,8 @@ namespace Map__text
             // The centre marker goes in the top overlay, which is separate from objects, so marker
             // counts and exports built on objects leave it out.
             top.Markers.Add(currentMarker);
+            flytomarker = new GMarkerGoogle(MainMap.Position, GMarkerGoogleType.red);
+            top.Markers.Add(flytomarker);
 
             // The map does not take keyboard focus when the mouse passes over it, so the text
             // boxes keep their input.

@@ -10,6 +10,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using AccessDb;
+using GMap.NET.WindowsForms;
+using GMap.NET.WindowsForms.Markers;
 using Map__text.CustomMarkers;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
@@ -240,6 +242,26 @@ namespace Map__text.Tests
             Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
             GMap.NET.WindowsForms.GMapRoute path = w.currentOverlay.Routes.Last();
             Assert.Equal(new[] { 30.2, 30.3, 30.5 }, path.Points.Select(p => p.Lat));
+            w.Close();
+        }
+
+        [Fact]
+        public void GoToMovesTheMapToTheMarkerWithTheTypedName()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            Field<TextBox>(w, "textBox5").Text = "30.6";
+            Field<TextBox>(w, "textBox4").Text = "114.4";
+            Field<TextBox>(w, "textBoxGeo").Text = "武汉";
+
+            Assert.Empty(Dialogs.Answer(() => Handler(w, "button26_Click_1")));
+
+            GMarkerGoogle fly = Field<GMarkerGoogle>(w, "flytomarker");
+            Assert.Equal(new GMap.NET.PointLatLng(30.6, 114.4), w.MainMap.Position);
+            Assert.Equal(w.MainMap.Position, fly.Position);
+            Assert.Equal("武汉", fly.ToolTipText);
+            Assert.Contains(fly, Field<GMapOverlay>(w, "top").Markers);
+            Field<TextBox>(w, "textBox5").Text = "北纬30";
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "button26_Click_1")), s => s.Contains("incorrect coordinate format: Input string"));
             w.Close();
         }
 

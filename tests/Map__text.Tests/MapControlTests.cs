@@ -27,6 +27,12 @@ namespace Map__text.Tests
             Field<ToolStripItem>(w, item).PerformClick();
         }
 
+        // Runs a handler of the window; with no arguments, as a click: (null, EventArgs.Empty).
+        static void Call(mapcontrol w, string method, params object[] args)
+        {
+            typeof(mapcontrol).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
         // The window with one layer added and selected in the layer manager.
         static mapcontrol WindowWithLayer(string layer)
         {
@@ -138,6 +144,26 @@ namespace Map__text.Tests
                 Assert.NotEqual(114.4, point.Position.Lng);
                 Assert.Equal("路一", w.currentOverlay.Routes.Single().Name);
                 Assert.Equal(4, w.currentOverlay.Polygons.Single().Points.Count);
+            }
+        }
+
+        [Fact]
+        public void GoToMovesTheMapToTheMarkerWithTheTypedName()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Field<TextBox>(w, "textBox5").Text = "30.6";
+                Field<TextBox>(w, "textBox4").Text = "114.4";
+                Field<TextBox>(w, "textBoxGeo").Text = "武汉";
+
+                Assert.Empty(Dialogs.Answer(() => Call(w, "button26_Click_1")));
+
+                GMapMarker fly = Field<GMapMarker>(w, "flytomarker");
+                Assert.Equal(new PointLatLng(30.6, 114.4), fly.Position);
+                Assert.Equal(fly.Position, w.MainMap.Position);
+                Assert.Equal("武汉", fly.ToolTipText);
+                Assert.Contains(fly, Field<GMapOverlay>(w, "top").Markers);
             }
         }
     }
