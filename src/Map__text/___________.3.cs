@@ -336,13 +336,8 @@ namespace Map__text
             {
                 // Nodes are listed 1-based, e.g. "1,3,5," and then " 长度:" with the length.
                 outputtext += (path1[i] + 1) + ",";
-                // Markers are found by node index plus an offset. The offset is +2 once a matrix
-                // file has been opened, matching button13's drawing, and +1 otherwise.
-                if (isopenmatrix == true)
-
-                    points4.Add(objects.Markers[path1[i] + 2].Position);
-                else
-                    points4.Add(objects.Markers[path1[i] + 1].Position);
+                // Node k of G is objects.Markers[k], as button13 draws it.
+                points4.Add(objects.Markers[path1[i]].Position);
 
                 // path1 can run past the destination, so collection stops at the first node equal
                 // to textBox3's text. This compares text, so the box must hold the plain number
@@ -417,13 +412,13 @@ namespace Map__text
                         G[i, j] = Convert.ToDouble(c[j]);
 
                         // 2000 marks a pair with no road. Any other value draws a green segment
-                        // from marker i+2 to marker j+2, so a symmetric matrix draws each road
+                        // from marker i to marker j, so a symmetric matrix draws each road
                         // twice.
                         if (G[i, j] != 2000)
                         {
 
-                            points3.Add(objects.Markers[i + 2].Position);
-                            points3.Add(objects.Markers[j + 2].Position);
+                            points3.Add(objects.Markers[i].Position);
+                            points3.Add(objects.Markers[j].Position);
                             GMapRoute points4 = new GMapRoute(points3, "abc");
                             points4.Stroke.Color = Color.Green;
                             points4.Stroke.Width = 5;
@@ -448,7 +443,7 @@ namespace Map__text
                 a = System.IO.File.ReadAllLines(openFileDialog1.FileName);
                 // Line 0 is a header and is skipped. Later lines are space-separated with latitude
                 // in field 1 and longitude in field 2, and field 0 is not read. Labels count from
-                // 0.
+                // 1.
                 for (int i = 1; i < a.Length; i++)
                 {
                     m++;
@@ -456,7 +451,7 @@ namespace Map__text
                     c = animal.Split(' ');
 
                     GMarkerGoogle current = new GMarkerGoogle(new PointLatLng() { Lat = Convert.ToDouble(c[1]), Lng = Convert.ToDouble(c[2]) }, GMarkerGoogleType.green);
-                    current.ToolTipText = (m - 1).ToString();
+                    current.ToolTipText = m.ToString();
                     current.IsHitTestVisible = true;
                     current.ToolTipMode = MarkerTooltipMode.Always;
                     objects.Markers.Add(current);

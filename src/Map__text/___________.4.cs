@@ -131,11 +131,10 @@ namespace Map__text
                         // leaves its marker without lines.
                         if (this.G[j, m] != 2000.0)
                         {
-                            // Row and column indexes are offset by two into the objects overlay,
-                            // so markers j+2 and m+2 are the ends of edge (j, m); the overlay must
-                            // hold at least 102 markers or this index throws.
-                            this.points3.Add(this.objects.Markers[j + 2].Position);
-                            this.points3.Add(this.objects.Markers[m + 2].Position);
+                            // Markers j and m are the ends of edge (j, m); a road to a node that
+                            // was not loaded throws on the index.
+                            this.points3.Add(this.objects.Markers[j].Position);
+                            this.points3.Add(this.objects.Markers[m].Position);
                             GMapRoute item = new GMapRoute(this.points3, "abc");
                             item.Stroke.Color = Color.Green;
                             item.Stroke.Width = 5f;
@@ -162,14 +161,14 @@ namespace Map__text
                 // spaces, with field 1 as latitude and field 2 as longitude.
                 for (int i = 1; i < this.a.Length; i++)
                 {
-                    // m counts parsed lines from 1, so the tooltip shows a zero-based index that
-                    // matches the matrix row of this marker once the offset of two is allowed for.
+                    // m counts parsed lines from 1, so the tooltip shows the node's number, one
+                    // more than its matrix row.
                     this.m++;
                     string input = this.a[i];
                     this.c = Regex.Split(input, " ", RegexOptions.IgnoreCase);
                     GMarkerGoogle item = new GMarkerGoogle(new PointLatLng { Lat = Convert.ToDouble(this.c[1]), Lng = Convert.ToDouble(this.c[2]) }, GMarkerGoogleType.green)
                     {
-                        ToolTipText = (this.m - 1).ToString(),
+                        ToolTipText = this.m.ToString(),
                         IsHitTestVisible = true,
                         ToolTipMode = MarkerTooltipMode.Always
                     };

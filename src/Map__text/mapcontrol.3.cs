@@ -817,15 +817,14 @@ namespace Map__text
                         
                         G[i, j] = Convert.ToDouble(c[j]);
                        
-                        // The matrix and the markers are offset by two: matrix row or column i is
-                        // drawn at objects.Markers[i + 2], so the first two markers are skipped.
+                        // Matrix row or column i is drawn at objects.Markers[i].
                         // Every cell that is not exactly 2000 draws one green two-point line.
                         if (G[i, j]!=2000)
                         {
                             // points3 holds exactly the two endpoints of this line and is cleared
                             // after each route is built.
-                            points3.Add(objects.Markers[i + 2].Position);
-                            points3.Add(objects.Markers[j + 2].Position);
+                            points3.Add(objects.Markers[i].Position);
+                            points3.Add(objects.Markers[j].Position);
                             GMapRoute gg = new GMapRoute(points3, "abc");
                             gg.Stroke.Color = Color.Green;
                             gg.Stroke.Width = 5;
@@ -858,8 +857,8 @@ namespace Map__text
                     c = b.Split(' ');
                     GMarkerGoogle location = new GMarkerGoogle(new PointLatLng() { Lat = Convert.ToDouble(c[1]), Lng = Convert.ToDouble(c[2]) }, GMarkerGoogleType.green);
                     // m is reset before the loop and counts data lines, so the first point's
-                    // tooltip is "0".
-                    location.ToolTipText = (m - 1).ToString();
+                    // tooltip is "1".
+                    location.ToolTipText = m.ToString();
                     location.IsHitTestVisible = true;
                     location.ToolTipMode = MarkerTooltipMode.Always;
                     objects.Markers.Add(location);

@@ -762,14 +762,8 @@ namespace Map__text
             for (int j = 0; j < path1.Length; j++) {
                 this.outputtext += (path1[j] + 1) + ",";
 
-                if (isopenmatrix) {
-                    // Once a matrix has been loaded, node k maps to marker k+2; otherwise it maps
-                    // to marker k+1. This offset has to match how button13 reads objects.Markers.
-                    points4.Add(objects.Markers[path1[j] + 2].Position);
-
-                } else {
-                    points4.Add(objects.Markers[path1[j] + 1].Position);
-                }
+                // Node k of G is objects.Markers[k], as button13 draws it.
+                points4.Add(objects.Markers[path1[j]].Position);
 
                 // Output stops as soon as the end node is written, so anything after it in path1
                 // is ignored.
@@ -841,11 +835,11 @@ namespace Map__text
                         G[i, j] = Convert.ToDouble(c[j]);          // 读取每行数据中的第j列，并转换为double型
 
                         // 2000 marks a missing edge. Every other entry draws a green segment
-                        // between markers i+2 and j+2.
+                        // between markers i and j.
                         if (G[i, j] != 2000d) {
 
-                            points3.Add(objects.Markers[i + 2].Position);
-                            points3.Add(objects.Markers[j + 2].Position);
+                            points3.Add(objects.Markers[i].Position);
+                            points3.Add(objects.Markers[j].Position);
                             GMapRoute rt = new GMapRoute(points3, "abc");
                             rt.Stroke.Color = Color.Green;
                             rt.Stroke.Width = 5;
@@ -880,8 +874,8 @@ namespace Map__text
                         Lat = Convert.ToDouble(c[1]),
                         Lng = Convert.ToDouble(c[2]),
                     }, GMarkerGoogleType.green);
-                    // The tooltip numbers markers from 0 in file order.
-                    m11.ToolTipText = (m - 1).ToString();
+                    // The tooltip numbers markers from 1 in file order.
+                    m11.ToolTipText = m.ToString();
                     m11.IsHitTestVisible = true;
                     m11.ToolTipMode = MarkerTooltipMode.Always;
 

@@ -216,32 +216,48 @@ namespace Map__text.Tests
             w.Close();
         }
 
+        // A node file of n nodes after its header line: the k-th (k from 0) at 30.k, 114.k.
+        internal static string Nodes(int n)
+        {
+            return Files.Temp(".txt", "编号 纬度 经度\n" + string.Join("\n", Enumerable.Range(0, n).Select(k => k + " 30." + k + " 114." + k)));
+        }
+
+        // A 100 x 100 matrix file: 2000 (no road) but for the roads, keyed i * 100 + j with i < j.
+        internal static string Matrix(Dictionary<int, double> roads)
+        {
+            return Files.Temp(".txt", string.Join("\n", Enumerable.Range(0, 100).Select(i => string.Join(",", Enumerable.Range(0, 100).Select(j =>
+            {
+                double d;
+                return roads.TryGetValue(Math.Min(i, j) * 100 + Math.Max(i, j), out d) && i != j ? d.ToString() : "2000";
+            })))));
+        }
+
         [Fact]
-        public void ShortestPathButtonFindsTheShortestPathInTheMatrix()
+        public void ShortestPathAndLinkModeNumberTheNodesFromOne()
         {
             林业病虫害地理信息系统 w = NewWindow();
-            string nodes = Files.Temp(".txt", "编号 纬度 经度\n" + string.Join("\n", Enumerable.Range(0, 6).Select(k => k + " 30." + k + " 114." + k)));
-            Dictionary<int, double> edges = new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 }, { 2, 1 }, { 203, 3 } };
-            string[] rows = new string[100];
-            for (int i = 0; i < 100; i++)
-            {
-                rows[i] = string.Join(",", Enumerable.Range(0, 100).Select(j =>
-                {
-                    double d;
-                    return edges.TryGetValue(Math.Min(i, j) * 100 + Math.Max(i, j), out d) && i != j ? d.ToString() : "2000";
-                }));
-            }
-            string matrix = Files.Temp(".txt", string.Join("\n", rows));
-            Dialogs.Answer(() => Handler(w, "打开坐标ToolStripMenuItem_Click"), DialogResult.OK, nodes);
-            Dialogs.Answer(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, matrix);
+            GMapOverlay objects = Field<GMapOverlay>(w, "objects");
+            Dialogs.Answer(() => Handler(w, "打开坐标ToolStripMenuItem_Click"), DialogResult.OK, Nodes(6));
+            Dialogs.Answer(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, Matrix(new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 }, { 2, 1 }, { 203, 3 } }));
             Field<TextBox>(w, "textBox2").Text = "1";
             Field<TextBox>(w, "textBox3").Text = "4";
 
             List<string> seen = Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK);
 
+            Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, objects.Markers.Select(m => m.ToolTipText));
+            // The matrix's first road, 0-1, joins the first two nodes; the path 1,2,4 goes through the nodes it names.
+            Assert.Equal(new[] { 30.0, 30.1 }, w.currentOverlay.Routes[0].Points.Select(p => p.Lat));
             Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
-            GMap.NET.WindowsForms.GMapRoute path = w.currentOverlay.Routes.Last();
-            Assert.Equal(new[] { 30.2, 30.3, 30.5 }, path.Points.Select(p => p.Lat));
+            Assert.Equal(new[] { 30.0, 30.1, 30.3 }, w.currentOverlay.Routes.Last().Points.Select(p => p.Lat));
+
+            // Link mode: the markers labelled 2 and 5 store their distance (km) at G[1,4] and G[4,1].
+            Handler(w, "button7_Click");
+            Handler(w, "button11_Click");
+            MethodInfo click = w.GetType().GetMethod("MainMap_OnMarkerClick", Any);
+            Dialogs.Answer(() => Array.ForEach(new[] { 1, 4 }, k => click.Invoke(w, new object[] { objects.Markers[k], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) })), DialogResult.OK);
+            double[,] g = Field<double[,]>(w, "G");
+            Assert.InRange(g[1, 4], 40, 50);
+            Assert.Equal(g[1, 4], g[4, 1]);
             w.Close();
         }
 

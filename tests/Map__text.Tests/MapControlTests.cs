@@ -166,5 +166,35 @@ namespace Map__text.Tests
                 Assert.Contains(fly, Field<GMapOverlay>(w, "top").Markers);
             }
         }
+
+        [Fact]
+        public void ShortestPathAndLinkModeNumberTheNodesFromOne()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                GMapOverlay objects = Field<GMapOverlay>(w, "objects"), routes = Field<GMapOverlay>(w, "routes");
+                Dialogs.Answer(() => Click(w, "打开坐标ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Nodes(4));
+                Dialogs.Answer(() => Click(w, "打开矩阵ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Matrix(new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 } }));
+                Field<TextBox>(w, "textBox2").Text = "1";
+                Field<TextBox>(w, "textBox3").Text = "4";
+
+                List<string> seen = Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+
+                Assert.Equal(new[] { "1", "2", "3", "4" }, objects.Markers.Select(m => m.ToolTipText));
+                // Each road is drawn both ways, row by row: 0-1, 0-3, 1-0, 1-3, 3-0, 3-1, then the path.
+                Assert.Equal(new[] { 30.3, 30.0 }, routes.Routes[4].Points.Select(p => p.Lat));
+                Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
+                Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
+
+                // Link mode: the markers labelled 2 and 3 store their distance (km) at G[1,2] and G[2,1].
+                Call(w, "button7_Click");
+                Call(w, "button11_Click");
+                Dialogs.Answer(() => Array.ForEach(new[] { 1, 2 }, k => Call(w, "MainMap_OnMarkerClick", objects.Markers[k], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))), DialogResult.OK);
+                double[,] g = Field<double[,]>(w, "G");
+                Assert.InRange(g[1, 2], 10, 20);
+                Assert.Equal(g[1, 2], g[2, 1]);
+            }
+        }
     }
 }
