@@ -525,31 +525,30 @@ namespace Map__text
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The first child of node 0 maps to marker index 1, so objects.Markers is expected to
-            // hold one extra marker at index 0. Routes and polygons map index to index. If nothing
-            // is selected, SelectedNode is null and this throws.
+            // Child i of node 0 maps to marker index i, as 导入 adds them. Routes and polygons map
+            // index to index. If nothing is selected, SelectedNode is null and this throws.
             if (treeView1.SelectedNode.Parent == treeView1.Nodes[0])
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
-                objects.Markers.RemoveAt(index + 1);
+                objects.Markers.RemoveAt(index);
                 // After a node is removed, SelectedNode may change or become null before the next
                 // Parent check runs.
-                treeView1.Nodes.Remove(node);
+                node.Remove();
             }
             if (treeView1.SelectedNode.Parent == treeView1.Nodes[1])
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
                 routes.Routes.RemoveAt(index);
-                treeView1.Nodes.Remove(node);
+                node.Remove();
             }
             if (treeView1.SelectedNode.Parent == treeView1.Nodes[2])
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
                 polygons.Polygons.RemoveAt(index);
-                treeView1.Nodes.Remove(node);
+                node.Remove();
             }
         }
 
@@ -559,8 +558,7 @@ namespace Map__text
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
-                // The same +1 offset as delete: tree child i matches objects.Markers[i+1].
-                PointLatLng position = objects.Markers[index + 1].Position;
+                PointLatLng position = objects.Markers[index].Position;
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.Filter = "txt文件|*.txt|所有文件|*.*";
                 dialog.AddExtension = true;
@@ -643,6 +641,7 @@ namespace Map__text
             // throws IndexOutOfRange. Unused cells stay null.
             string[,] result = new string[10000, 20];
             int row = 0;
+            TotolNum = 0;
             while (!sr.EndOfStream)
             {
                 string line = sr.ReadLine();
@@ -653,8 +652,6 @@ namespace Map__text
                     result[row, column] = fields[column];
                 }
                 row++;
-                // TotolNum is never reset here, so reading a second file adds to the previous
-                // count.
                 TotolNum++;
             }
             return result;

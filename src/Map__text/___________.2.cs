@@ -40,10 +40,9 @@ namespace Map__text
     {
         private void 导入ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
             {
-                string fileName = openFileDialog1.FileName;
-
+                return;
             }
             FileStream aFile = new FileStream(openFileDialog1.FileName,
                FileMode.Open,
@@ -148,8 +147,7 @@ namespace Map__text
             {
                 TreeNode mytreenode_index = treeView1.SelectedNode;
                 int chang_index = Convert.ToInt16(mytreenode_index.Index);
-                // The tree child index i is shown using marker i + 1 in objects.
-                MessageBox.Show(objects.Markers[chang_index + 1].ToolTipText);
+                MessageBox.Show(objects.Markers[chang_index].ToolTipText);
             }
             if (treeView1.SelectedNode.Parent == treeView1.Nodes[1])
             {

@@ -282,6 +282,31 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void ObjectTreeImportsShowsExportsAndDeletesThePointOfTheNode()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            GMapOverlay objects = Field<GMapOverlay>(w, "objects");
+            TreeView tree = Field<TreeView>(w, "treeView1");
+            tree.SelectedNode = tree.Nodes[0];
+            string txt = Files.Temp(".txt", "点名 纬度 经度\n1 30.5 114.2\n2 30.6 114.3\n");
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK, txt);
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK, txt);
+            // A cancelled 导入 does nothing.
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK);
+            Assert.Equal(new[] { 30.5, 30.6, 30.5, 30.6 }, objects.Markers.Select(m => m.Position.Lat));
+
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "属性ToolStripMenuItem_Click"), DialogResult.OK), s => s.EndsWith(":02号点30.6 114.3"));
+            string txt2 = Files.Temp(".txt");
+            Dialogs.Answer(() => Handler(w, "导出ToolStripMenuItem_Click"), DialogResult.OK, txt2);
+            Assert.Contains("02号点 30.6 114.3", File.ReadAllText(txt2));
+            Handler(w, "删除ToolStripMenuItem_Click");
+            Assert.Equal(new[] { 30.5, 30.5, 30.6 }, objects.Markers.Select(m => m.Position.Lat));
+            Assert.Equal(new[] { "01", "01", "02" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            w.Close();
+        }
+
+        [Fact]
         public void ExportExcelWritesTheGridToAnXlsFile()
         {
             林业病虫害地理信息系统 w = NewWindow();
