@@ -493,6 +493,7 @@ namespace Map__text
             {
                 isDrawCircle = false;
                 isDrawingCircle = false;
+                currentDrawingCircle = null;
                 //如果开启了拖动的话
                 MainMap.CanDragMap = true;
                 bugsetting.btn_DrawCircle.Enabled = true;

@@ -193,6 +193,7 @@ namespace Map__text
             {
                 isDrawCircle = false;
                 isDrawingCircle = false;
+                currentDrawingCircle = null;
                 MainMap.CanDragMap = true;
                 bugsetting.btn_DrawCircle.Enabled = true;
             }

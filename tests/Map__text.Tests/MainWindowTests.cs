@@ -307,6 +307,28 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void DeletingAHoveredPointAfterDrawingACircleLeavesTheCircle()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            Handler(w, "鼠标勾绘ToolStripMenuItem_Click");
+            w.bugsetting.btn_DrawCircle.PerformClick();
+            int x = 200;
+            foreach (string name in new[] { "MainMap_MouseDown", "MainMap_MouseMove", "MainMap_MouseUp" })
+            {
+                w.GetType().GetMethod(name, Any).Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, x += 40, 200, 0) });
+            }
+            GMapMarkerBS point = new GMapMarkerBS(w.MainMap.Position, new Bitmap(8, 8), 0);
+            w.currentOverlay.Markers.Add(point);
+            w.GetType().GetMethod("MainMap_OnMarkerEnter", Any).Invoke(w, new object[] { point });
+
+            Handler(w, "删除ToolStripMenuItem1_Click");
+
+            Assert.IsType<CustomMarkers1.GMapMarkerCircle>(w.currentOverlay.Markers.Single());
+            w.bugsetting.Close();
+            w.Close();
+        }
+
+        [Fact]
         public void ExportExcelWritesTheGridToAnXlsFile()
         {
             林业病虫害地理信息系统 w = NewWindow();

@@ -196,5 +196,28 @@ namespace Map__text.Tests
                 Assert.Equal(g[1, 2], g[2, 1]);
             }
         }
+
+        [Fact]
+        public void DeletingAHoveredPointAfterDrawingACircleLeavesTheCircle()
+        {
+            using (mapcontrol w = WindowWithLayer("图层1"))
+            {
+                Click(w, "鼠标勾绘ToolStripMenuItem");
+                w.bugsetting.btn_DrawCircle.PerformClick();
+                int x = 200;
+                foreach (string name in new[] { "MainMap_MouseDown", "MainMap_MouseMove", "MainMap_MouseUp" })
+                {
+                    Call(w, name, w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, x += 40, 200, 0));
+                }
+                GMapMarkerBS point = new GMapMarkerBS(w.MainMap.Position, new Bitmap(8, 8), 0);
+                w.currentOverlay.Markers.Add(point);
+                Call(w, "MainMap_OnMarkerEnter", point);
+
+                Call(w, "删除ToolStripMenuItem1_Click");
+
+                Assert.IsAssignableFrom<CustomMarkers1.GMapMarkerCircle>(w.currentOverlay.Markers.Single());
+                w.bugsetting.Close();
+            }
+        }
     }
 }
