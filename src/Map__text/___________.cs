@@ -233,6 +233,8 @@ namespace Map__text
             // click handlers.
             currentMarker.IsHitTestVisible = false;
             top.Markers.Add(currentMarker);
+            flytomarker = new GMarkerGoogle(MainMap.Position, GMarkerGoogleType.red);
+            top.Markers.Add(flytomarker);
 
             MainMap.DisableFocusOnMouseEnter = true;
 
@@ -491,6 +493,7 @@ namespace Map__text
             {
                 isDrawCircle = false;
                 isDrawingCircle = false;
+                currentDrawingCircle = null;
                 //如果开启了拖动的话
                 MainMap.CanDragMap = true;
                 bugsetting.btn_DrawCircle.Enabled = true;

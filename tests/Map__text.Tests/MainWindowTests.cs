@@ -10,6 +10,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using AccessDb;
+using GMap.NET.WindowsForms;
+using GMap.NET.WindowsForms.Markers;
 using Map__text.CustomMarkers;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
@@ -244,32 +246,115 @@ namespace Map__text.Tests
             w.Close();
         }
 
+        // A node file of n nodes after its header line: the k-th (k from 0) at 30.k, 114.k.
+        internal static string Nodes(int n)
+        {
+            return Files.Temp(".txt", "编号 纬度 经度\n" + string.Join("\n", Enumerable.Range(0, n).Select(k => k + " 30." + k + " 114." + k)));
+        }
+
+        // A 100 x 100 matrix file: 2000 (no road) but for the roads, keyed i * 100 + j with i < j.
+        internal static string Matrix(Dictionary<int, double> roads)
+        {
+            return Files.Temp(".txt", string.Join("\n", Enumerable.Range(0, 100).Select(i => string.Join(",", Enumerable.Range(0, 100).Select(j =>
+            {
+                double d;
+                return roads.TryGetValue(Math.Min(i, j) * 100 + Math.Max(i, j), out d) && i != j ? d.ToString() : "2000";
+            })))));
+        }
+
         [Fact]
-        public void ShortestPathButtonFindsTheShortestPathInTheMatrix()
+        public void ShortestPathAndLinkModeNumberTheNodesFromOne()
         {
             林业病虫害地理信息系统 w = NewWindow();
-            string nodes = Files.Temp(".txt", "编号 纬度 经度\n" + string.Join("\n", Enumerable.Range(0, 6).Select(k => k + " 30." + k + " 114." + k)));
-            Dictionary<int, double> edges = new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 }, { 2, 1 }, { 203, 3 } };
-            string[] rows = new string[100];
-            for (int i = 0; i < 100; i++)
-            {
-                rows[i] = string.Join(",", Enumerable.Range(0, 100).Select(j =>
-                {
-                    double d;
-                    return edges.TryGetValue(Math.Min(i, j) * 100 + Math.Max(i, j), out d) && i != j ? d.ToString() : "2000";
-                }));
-            }
-            string matrix = Files.Temp(".txt", string.Join("\n", rows));
-            Dialogs.Answer(() => Handler(w, "打开坐标ToolStripMenuItem_Click"), DialogResult.OK, nodes);
-            Dialogs.Answer(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, matrix);
+            GMapOverlay objects = Field<GMapOverlay>(w, "objects");
+            Dialogs.Answer(() => Handler(w, "打开坐标ToolStripMenuItem_Click"), DialogResult.OK, Nodes(6));
+            Dialogs.Answer(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, Matrix(new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 }, { 2, 1 }, { 203, 3 } }));
             Field<TextBox>(w, "textBox2").Text = "1";
             Field<TextBox>(w, "textBox3").Text = "4";
 
             List<string> seen = Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK);
 
+            Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, objects.Markers.Select(m => m.ToolTipText));
+            // The matrix's first road, 0-1, joins the first two nodes; the path 1,2,4 goes through the nodes it names.
+            Assert.Equal(new[] { 30.0, 30.1 }, w.currentOverlay.Routes[0].Points.Select(p => p.Lat));
             Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
-            GMap.NET.WindowsForms.GMapRoute path = w.currentOverlay.Routes.Last();
-            Assert.Equal(new[] { 30.2, 30.3, 30.5 }, path.Points.Select(p => p.Lat));
+            Assert.Equal(new[] { 30.0, 30.1, 30.3 }, w.currentOverlay.Routes.Last().Points.Select(p => p.Lat));
+
+            // Link mode: the markers labelled 2 and 5 store their distance (km) at G[1,4] and G[4,1].
+            Handler(w, "button7_Click");
+            Handler(w, "button11_Click");
+            MethodInfo click = w.GetType().GetMethod("MainMap_OnMarkerClick", Any);
+            Dialogs.Answer(() => Array.ForEach(new[] { 1, 4 }, k => click.Invoke(w, new object[] { objects.Markers[k], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) })), DialogResult.OK);
+            double[,] g = Field<double[,]>(w, "G");
+            Assert.InRange(g[1, 4], 40, 50);
+            Assert.Equal(g[1, 4], g[4, 1]);
+            w.Close();
+        }
+
+        [Fact]
+        public void GoToMovesTheMapToTheMarkerWithTheTypedName()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            Field<TextBox>(w, "textBox5").Text = "30.6";
+            Field<TextBox>(w, "textBox4").Text = "114.4";
+            Field<TextBox>(w, "textBoxGeo").Text = "武汉";
+
+            Assert.Empty(Dialogs.Answer(() => Handler(w, "button26_Click_1")));
+
+            GMarkerGoogle fly = Field<GMarkerGoogle>(w, "flytomarker");
+            Assert.Equal(new GMap.NET.PointLatLng(30.6, 114.4), w.MainMap.Position);
+            Assert.Equal(w.MainMap.Position, fly.Position);
+            Assert.Equal("武汉", fly.ToolTipText);
+            Assert.Contains(fly, Field<GMapOverlay>(w, "top").Markers);
+            Field<TextBox>(w, "textBox5").Text = "北纬30";
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "button26_Click_1")), s => s.Contains("incorrect coordinate format: Input string"));
+            w.Close();
+        }
+
+        [Fact]
+        public void ObjectTreeImportsShowsExportsAndDeletesThePointOfTheNode()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            GMapOverlay objects = Field<GMapOverlay>(w, "objects");
+            TreeView tree = Field<TreeView>(w, "treeView1");
+            tree.SelectedNode = tree.Nodes[0];
+            string txt = Files.Temp(".txt", "点名 纬度 经度\n1 30.5 114.2\n2 30.6 114.3\n");
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK, txt);
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK, txt);
+            // A cancelled 导入 does nothing.
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK);
+            Assert.Equal(new[] { 30.5, 30.6, 30.5, 30.6 }, objects.Markers.Select(m => m.Position.Lat));
+
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "属性ToolStripMenuItem_Click"), DialogResult.OK), s => s.EndsWith(":02号点30.6 114.3"));
+            string txt2 = Files.Temp(".txt");
+            Dialogs.Answer(() => Handler(w, "导出ToolStripMenuItem_Click"), DialogResult.OK, txt2);
+            Assert.Contains("02号点 30.6 114.3", File.ReadAllText(txt2));
+            Handler(w, "删除ToolStripMenuItem_Click");
+            Assert.Equal(new[] { 30.5, 30.5, 30.6 }, objects.Markers.Select(m => m.Position.Lat));
+            Assert.Equal(new[] { "01", "01", "02" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            w.Close();
+        }
+
+        [Fact]
+        public void DeletingAHoveredPointAfterDrawingACircleLeavesTheCircle()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            Handler(w, "鼠标勾绘ToolStripMenuItem_Click");
+            w.bugsetting.btn_DrawCircle.PerformClick();
+            int x = 200;
+            foreach (string name in new[] { "MainMap_MouseDown", "MainMap_MouseMove", "MainMap_MouseUp" })
+            {
+                w.GetType().GetMethod(name, Any).Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, x += 40, 200, 0) });
+            }
+            GMapMarkerBS point = new GMapMarkerBS(w.MainMap.Position, new Bitmap(8, 8), 0);
+            w.currentOverlay.Markers.Add(point);
+            w.GetType().GetMethod("MainMap_OnMarkerEnter", Any).Invoke(w, new object[] { point });
+
+            Handler(w, "删除ToolStripMenuItem1_Click");
+
+            Assert.IsType<CustomMarkers1.GMapMarkerCircle>(w.currentOverlay.Markers.Single());
+            w.bugsetting.Close();
             w.Close();
         }
 

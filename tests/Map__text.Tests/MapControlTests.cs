@@ -28,6 +28,12 @@ namespace Map__text.Tests
             Field<ToolStripItem>(w, item).PerformClick();
         }
 
+        // Runs a handler of the window; with no arguments, as a click: (null, EventArgs.Empty).
+        static void Call(mapcontrol w, string method, params object[] args)
+        {
+            typeof(mapcontrol).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
         // The window with one layer added and selected in the layer manager.
         static mapcontrol WindowWithLayer(string layer)
         {
@@ -202,6 +208,79 @@ namespace Map__text.Tests
                 TreeView tree = Field<TreeView>(w, "treeView_layerManager");
                 Assert.DoesNotContain(w.MainMap.Overlays, o => o.Id == "图层1");
                 Assert.Equal(tree.SelectedNode.Text, w.currentOverlay.Id);
+            }
+        }
+
+        [Fact]
+        public void GoToMovesTheMapToTheMarkerWithTheTypedName()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Field<TextBox>(w, "textBox5").Text = "30.6";
+                Field<TextBox>(w, "textBox4").Text = "114.4";
+                Field<TextBox>(w, "textBoxGeo").Text = "武汉";
+
+                Assert.Empty(Dialogs.Answer(() => Call(w, "button26_Click_1")));
+
+                GMapMarker fly = Field<GMapMarker>(w, "flytomarker");
+                Assert.Equal(new PointLatLng(30.6, 114.4), fly.Position);
+                Assert.Equal(fly.Position, w.MainMap.Position);
+                Assert.Equal("武汉", fly.ToolTipText);
+                Assert.Contains(fly, Field<GMapOverlay>(w, "top").Markers);
+            }
+        }
+
+        [Fact]
+        public void ShortestPathAndLinkModeNumberTheNodesFromOne()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                GMapOverlay objects = Field<GMapOverlay>(w, "objects"), routes = Field<GMapOverlay>(w, "routes");
+                Dialogs.Answer(() => Click(w, "打开坐标ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Nodes(4));
+                Dialogs.Answer(() => Click(w, "打开矩阵ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Matrix(new Dictionary<int, double> { { 1, 1 }, { 103, 1 }, { 3, 5 } }));
+                Field<TextBox>(w, "textBox2").Text = "1";
+                Field<TextBox>(w, "textBox3").Text = "4";
+
+                List<string> seen = Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+
+                Assert.Equal(new[] { "1", "2", "3", "4" }, objects.Markers.Select(m => m.ToolTipText));
+                // Each road is drawn both ways, row by row: 0-1, 0-3, 1-0, 1-3, 3-0, 3-1, then the path.
+                Assert.Equal(new[] { 30.3, 30.0 }, routes.Routes[4].Points.Select(p => p.Lat));
+                Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
+                Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
+
+                // Link mode: the markers labelled 2 and 3 store their distance (km) at G[1,2] and G[2,1].
+                Call(w, "button7_Click");
+                Call(w, "button11_Click");
+                Dialogs.Answer(() => Array.ForEach(new[] { 1, 2 }, k => Call(w, "MainMap_OnMarkerClick", objects.Markers[k], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))), DialogResult.OK);
+                double[,] g = Field<double[,]>(w, "G");
+                Assert.InRange(g[1, 2], 10, 20);
+                Assert.Equal(g[1, 2], g[2, 1]);
+            }
+        }
+
+        [Fact]
+        public void DeletingAHoveredPointAfterDrawingACircleLeavesTheCircle()
+        {
+            using (mapcontrol w = WindowWithLayer("图层1"))
+            {
+                Click(w, "鼠标勾绘ToolStripMenuItem");
+                w.bugsetting.btn_DrawCircle.PerformClick();
+                int x = 200;
+                foreach (string name in new[] { "MainMap_MouseDown", "MainMap_MouseMove", "MainMap_MouseUp" })
+                {
+                    Call(w, name, w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, x += 40, 200, 0));
+                }
+                GMapMarkerBS point = new GMapMarkerBS(w.MainMap.Position, new Bitmap(8, 8), 0);
+                w.currentOverlay.Markers.Add(point);
+                Call(w, "MainMap_OnMarkerEnter", point);
+
+                Call(w, "删除ToolStripMenuItem1_Click");
+
+                Assert.IsAssignableFrom<CustomMarkers1.GMapMarkerCircle>(w.currentOverlay.Markers.Single());
+                w.bugsetting.Close();
             }
         }
     }
