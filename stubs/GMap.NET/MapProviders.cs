@@ -1,5 +1,5 @@
 // Stand-in for GMap.NET's map providers: each has a Name and the Web-Mercator projection; no tiles, no
-// geocoding, no routing (no server here).
+// geocoding (no server here); GoogleMap's GetRoute is the straight line from start to end (no road data here).
 using System.Collections.Generic;
 
 namespace GMap.NET.MapProviders
@@ -39,10 +39,10 @@ namespace GMap.NET.MapProviders
             return null;
         }
 
-        // No router here.
+        // No road data here: the route is the straight line from start to end.
         public MapRoute GetRoute(PointLatLng start, PointLatLng end, bool avoidHighways, bool walkingMode, int zoom)
         {
-            return null;
+            return new MapRoute(new[] { start, end }, "Route");
         }
     }
 

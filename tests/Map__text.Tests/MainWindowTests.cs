@@ -160,6 +160,26 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void RouteButtonDrawsTheRouteFromTheMarkedStartToTheMarkedEnd()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            Handler(w, "鼠标勾绘ToolStripMenuItem_Click");
+            w.bugsetting.btn_drawPoint.PerformClick();
+            MethodInfo up = w.GetType().GetMethod("MainMap_MouseUp", Any);
+
+            up.Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0) });
+            Handler(w, "标记导航起始ToolStripMenuItem_Click");
+            up.Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, 300, 200, 0) });
+            Handler(w, "标记导航终点ToolStripMenuItem_Click");
+            Handler(w, "button21_Click");
+
+            GMap.NET.WindowsForms.GMapRoute route = Field<GMap.NET.WindowsForms.GMapOverlay>(w, "routes").Routes.Single();
+            Assert.Equal(w.currentOverlay.Markers.OfType<GMapMarkerBS>().Select(m => m.Position), route.Points);
+            w.bugsetting.Close();
+            w.Close();
+        }
+
+        [Fact]
         public void TileImportStoresZoomXYPngAsATopDownTile()
         {
             林业病虫害地理信息系统 w = NewWindow();
