@@ -62,13 +62,17 @@ namespace GMap.NET.CacheProviders
             }
         }
 
-        // Copies every tile into another cache file (export) or from it (import).
+        // Copies every tile into another cache file (export) or from it (import); throws when the file is no cache
+        // database (an import needs its Tiles table).
         internal void CopyTiles(string otherFile, bool export)
         {
             using (SqliteConnection c = Open())
             {
                 Run(c, "ATTACH DATABASE ? AS other", otherFile);
-                Run(c, "CREATE TABLE IF NOT EXISTS other.Tiles(type INTEGER, zoom INTEGER, x INTEGER, y INTEGER, tile BLOB, PRIMARY KEY(type, zoom, x, y))");
+                if (export)
+                {
+                    Run(c, "CREATE TABLE IF NOT EXISTS other.Tiles(type INTEGER, zoom INTEGER, x INTEGER, y INTEGER, tile BLOB, PRIMARY KEY(type, zoom, x, y))");
+                }
                 Run(c, export ? "INSERT OR REPLACE INTO other.Tiles SELECT * FROM main.Tiles" : "INSERT OR REPLACE INTO main.Tiles SELECT * FROM other.Tiles");
                 Run(c, "DETACH DATABASE other");
             }

@@ -1,5 +1,6 @@
 // Stand-in for GMap.NET.WindowsForms: the map control (no tiles; overlays drawn on a plain background over a
-// Web-Mercator view), its overlays, markers, routes and polygons, hit testing and mouse handling.
+// Web-Mercator view), its overlays, markers, routes and polygons, hit testing and mouse handling, cache import and
+// export.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -357,8 +358,7 @@ namespace GMap.NET.WindowsForms
                 {
                     return false;
                 }
-                cache.CopyTiles(dlg.FileName, true);
-                return true;
+                return Copied(cache, dlg.FileName, true);
             }
         }
 
@@ -372,10 +372,25 @@ namespace GMap.NET.WindowsForms
                 {
                     return false;
                 }
-                cache.CopyTiles(dlg.FileName, false);
-                Invalidate();
-                return true;
+                return Copied(cache, dlg.FileName, false);
             }
+        }
+
+        // The copy's outcome is told in a message box; a file that is no cache database fails.
+        bool Copied(SQLitePureImageCache cache, string file, bool export)
+        {
+            try
+            {
+                cache.CopyTiles(file, export);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Failed!", "GMap.NET", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            Invalidate();
+            MessageBox.Show("Complete!", "GMap.NET", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return true;
         }
 
         protected override void OnPaint(PaintEventArgs e)

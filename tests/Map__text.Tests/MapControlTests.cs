@@ -115,6 +115,32 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void CacheExportAndImportSayDoneAndANonCacheFileSaysFailedAndLeavesTheCache()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Field<TabControl>(w, "tabControl1").SelectedIndex = 2;
+                GMap.NET.CacheProviders.SQLitePureImageCache cache = (GMap.NET.CacheProviders.SQLitePureImageCache)w.MainMap.Manager.PrimaryCache;
+                string location = cache.CacheLocation;
+                cache.CacheLocation = Files.Temp("");
+                try
+                {
+                    string copy = Files.Temp(".gmdb"), text = Files.Temp(".gmdb", "no cache");
+                    Assert.Equal(new[] { "GMap.NET:Complete!" }, Dialogs.Answer(() => Field<Button>(w, "button28").PerformClick(), DialogResult.OK, copy));
+                    Assert.Equal(new[] { "GMap.NET:Complete!" }, Dialogs.Answer(() => Field<Button>(w, "button27").PerformClick(), DialogResult.OK, copy));
+                    byte[] before = File.ReadAllBytes(Path.Combine(cache.CacheLocation, "TileDB.gmdb"));
+                    Assert.Equal(new[] { "GMap.NET:Failed!" }, Dialogs.Answer(() => Field<Button>(w, "button27").PerformClick(), DialogResult.OK, text));
+                    Assert.Equal(before, File.ReadAllBytes(Path.Combine(cache.CacheLocation, "TileDB.gmdb")));
+                }
+                finally
+                {
+                    cache.CacheLocation = location;
+                }
+            }
+        }
+
+        [Fact]
         public void DataWindowImportsKmlOntoTheCurrentLayer()
         {
             string kml = Files.Temp("导入.kml");
