@@ -54,9 +54,11 @@ namespace GMap.NET
         public long Height { get; set; }
     }
 
-    // An area picked on the map; nothing selects one here, so it stays empty.
+    // An area picked on the map: its top-left corner and its size in degrees; empty until one is picked.
     public struct RectLatLng
     {
+        internal double Lat;
+        internal double Lng;
         internal double WidthLng;
         internal double HeightLat;
 

@@ -1,6 +1,6 @@
 // Stand-in for GMap.NET.WindowsForms: the map control (no tiles; overlays drawn on a plain background over a
-// Web-Mercator view), its overlays, markers, routes and polygons, hit testing and mouse handling, cache import and
-// export.
+// Web-Mercator view), its overlays, markers, routes and polygons, hit testing and mouse handling (an Alt + left-button
+// drag selects an area), cache import and export.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -225,7 +225,7 @@ namespace GMap.NET.WindowsForms
         public bool DisableFocusOnMouseEnter { get; set; }
         public bool ShowTileGridLines { get; set; }
 
-        // Nothing selects an area here.
+        // The area of the last Alt + left-button drag; empty until then.
         public RectLatLng SelectedArea { get; private set; }
 
         public string CacheLocation
@@ -427,6 +427,16 @@ namespace GMap.NET.WindowsForms
                     m.OnRender(g);
                 }
             }
+            if (!SelectedArea.IsEmpty)
+            {
+                PointF a = LocalF(new PointLatLng(SelectedArea.Lat, SelectedArea.Lng));
+                PointF b = LocalF(new PointLatLng(SelectedArea.Lat - SelectedArea.HeightLat, SelectedArea.Lng + SelectedArea.WidthLng));
+                using (Brush fill = new SolidBrush(Color.FromArgb(33, Color.RoyalBlue)))
+                {
+                    g.FillRectangle(fill, a.X, a.Y, b.X - a.X, b.Y - a.Y);
+                }
+                g.DrawRectangle(Pens.Blue, a.X, a.Y, b.X - a.X, b.Y - a.Y);
+            }
             foreach (GMapOverlay o in VisibleOverlays)
             {
                 foreach (GMapMarker m in o.Markers.Where(m => m != null && m.IsVisible && !string.IsNullOrEmpty(m.ToolTipText)))
@@ -532,7 +542,9 @@ namespace GMap.NET.WindowsForms
             }
         }
 
-        // Dragging: the press point and the centre pixel at the press.
+        // Dragging: the press point and the centre pixel at the press; selecting: the corner pressed with Alt held.
+        bool selecting;
+        PointLatLng selectionStart;
         bool dragging;
         bool dragMoved;
         Point dragStart;
@@ -542,7 +554,12 @@ namespace GMap.NET.WindowsForms
         {
             base.OnMouseDown(e);
             dragMoved = false;
-            if (e.Button == DragButton && CanDragMap)
+            if (e.Button == MouseButtons.Left && (ModifierKeys & Keys.Alt) != 0)
+            {
+                selecting = true;
+                selectionStart = FromLocalToLatLng(e.X, e.Y);
+            }
+            else if (e.Button == DragButton && CanDragMap)
             {
                 dragging = true;
                 dragStart = e.Location;
@@ -553,7 +570,15 @@ namespace GMap.NET.WindowsForms
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            if (dragging && CanDragMap)
+            if (selecting)
+            {
+                PointLatLng p = FromLocalToLatLng(e.X, e.Y);
+                SelectedArea = new RectLatLng { Lat = Math.Max(p.Lat, selectionStart.Lat), Lng = Math.Min(p.Lng, selectionStart.Lng),
+                    WidthLng = Math.Abs(p.Lng - selectionStart.Lng), HeightLat = Math.Abs(p.Lat - selectionStart.Lat) };
+                dragMoved = true;
+                Invalidate();
+            }
+            else if (dragging && CanDragMap)
             {
                 int dx = e.X - dragStart.X, dy = e.Y - dragStart.Y;
                 if (dragMoved || Math.Abs(dx) > 2 || Math.Abs(dy) > 2)
@@ -572,6 +597,7 @@ namespace GMap.NET.WindowsForms
         protected override void OnMouseUp(MouseEventArgs e)
         {
             dragging = false;
+            selecting = false;
             if (!dragMoved && OnMarkerClick != null)
             {
                 GMapMarker top = MarkersAt(e.Location).LastOrDefault();

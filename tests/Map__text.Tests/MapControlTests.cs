@@ -115,6 +115,40 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void AltDragSelectsTheAreaThatTheDownloadAsksZoomLevelsFor()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Field<TabControl>(w, "tabControl1").SelectedIndex = 2;
+                w.MainMap.Zoom = 18;
+                PointLatLng centre = w.MainMap.Position;
+                // Mono keeps the keys held down in its X11 keyboard's table: Alt is held during the drag.
+                const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic;
+                object x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Instance", any).GetValue(null);
+                object keyboard = x11.GetType().GetField("Keyboard", any).GetValue(x11);
+                byte[] held = (byte[])keyboard.GetType().GetField("key_state_table", any).GetValue(keyboard);
+                held[(int)Keys.Menu] = 0x80;
+                try
+                {
+                    foreach (string on in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    {
+                        int at = on == "OnMouseDown" ? 100 : 300;
+                        typeof(GMapControl).GetMethod(on, any).Invoke(w.MainMap, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at, at, 0) });
+                    }
+                }
+                finally
+                {
+                    held[(int)Keys.Menu] = 0;
+                }
+
+                List<string> seen = Dialogs.Answer(() => Field<Button>(w, "button29").PerformClick(), DialogResult.No);
+                Assert.Equal(new[] { "GMap.NET:Ready ripp at Zoom = 18 ?", "GMap.NET:Ready ripp at Zoom = 19 ?" }, seen);
+                Assert.Equal(centre, w.MainMap.Position);
+            }
+        }
+
+        [Fact]
         public void CacheExportAndImportSayDoneAndANonCacheFileSaysFailedAndLeavesTheCache()
         {
             using (mapcontrol w = new mapcontrol())
