@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -180,7 +181,7 @@ namespace EXCEL转KML高级模式通用版本
             List<DataRow> rows = new List<DataRow>();
             foreach (DataRow row in dt.Rows)
             {
-                if (Array.TrueForAll(row.ItemArray, v => Convert.ToString(v, CultureInfo.InvariantCulture).Trim() == ""))
+                if (Enumerable.Range(0, dt.Columns.Count).All(c => CellValue(row, c) == ""))
                 {
                     break;
                 }
