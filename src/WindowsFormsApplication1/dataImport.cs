@@ -180,6 +180,7 @@ namespace WindowsFormsApplication1
                 cmd.CommandText = createSQLfromColums(columns, dt, row, tablenme);
                 cmd.ExecuteNonQuery();
             }
+            accessConn.Close();
         }
 
         /// <summary>
@@ -234,17 +235,23 @@ namespace WindowsFormsApplication1
                         + sqlText(row[4]) + "','" + sqlText(row[5]) + "','" + sqlText(row[6]) + "','" + sqlText(row[7]) + "','"
                         + sqlText(row[8]) + "','" + sqlText(row[9]) + "','" + sqlText(row[10]) + "','" + sqlText(row[11]) + "','"
                         + sqlText(row[12]) + "','" + sqlText(row[13]) + "','" + sqlText(row[14]) + "','" + sqlText(row[15]) + "')";
-                    desTextByte = Encoding.ASCII.GetBytes(row[3].ToString());
+                    desTextByte = Encoding.UTF8.GetBytes(row[3].ToString());
+                    // The command is reused for every row: only this row's description may be bound.
+                    cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("desTextByte", desTextByte);
                     try
                     {
                         cmd.ExecuteNonQuery();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        accessConn.Close();
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
             }
+            accessConn.Close();
             MessageBox.Show("ok");
         }
 

@@ -6,6 +6,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -15,6 +17,7 @@ using GMap.NET.WindowsForms.Markers;
 using Map__text.CustomMarkers;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
+using WebRequestTest.Common;
 using WindowsFormsApplication1;
 using XmlExplorer.Controls;
 using Xunit;
@@ -46,6 +49,20 @@ namespace Map__text.Tests
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        // How many of this process's open files are the file named.
+        private static int OpenHandles(string file)
+        {
+            byte[] target = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int n = readlink(fd, target, target.Length);
+                return n > 0 && Encoding.UTF8.GetString(target, 0, n).EndsWith(Path.GetFileName(file));
+            });
         }
 
         private static void Handler(object o, string name, EventArgs e = null)
@@ -93,6 +110,7 @@ namespace Map__text.Tests
 
             Assert.Contains(seen, s => s.Contains("完成"));
             string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kmz) + ".mdb");
+            Assert.Equal(0, OpenHandles(mdb));
             Assert.Equal(2, new AccessDbClass(mdb).SelectToDataTable("select * from 点数据").Rows.Count);
             Assert.Single(new AccessDbClass(mdb).SelectToDataTable("select * from 多边形数据").Rows.Cast<DataRow>());
             int[] rows = new[] { "dataGridView1", "dataGridView2", "dataGridView3" }
@@ -102,6 +120,28 @@ namespace Map__text.Tests
             Assert.Single(w.currentOverlay.Polygons);
             import.Close();
             w.Close();
+        }
+
+        [Fact]
+        public void PointTableWrittenToADatabaseKeepsEachDescriptionAndSaysWhenARowCannotBeWritten()
+        {
+            dataImport import = new dataImport();
+            DataTable points = Tables()[0];
+            points.Rows[0][3] = "甲地的描述";
+            points.Rows[1][3] = "乙地的描述";
+            string mdb = Files.Temp(".mdb");
+            AccessDbHelper.CreateAccessTable(mdb, "点数据", points.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList());
+
+            Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => import.pointdatatabletoaccess(points, mdb)));
+
+            Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, new AccessDbClass(mdb).SelectToDataTable("select 描述文本 from 点数据").Rows.Cast<DataRow>().Select(r => r[0]));
+            // A database without the table 点数据.
+            string empty = Files.Temp(".mdb");
+            AccessDbHelper.CreateAccessDb(empty);
+            List<string> seen = Dialogs.Answer(() => import.pointdatatabletoaccess(points, empty));
+            Assert.Contains(seen, s => s.Contains("点数据"));
+            Assert.DoesNotContain(":ok", seen);
+            import.Close();
         }
 
         // As Program starts it with the argument kml转access数据库查询: the map window is its buggis.
