@@ -555,9 +555,8 @@ namespace WindowsFormsApplication1
                     datatabletoaccess(ldt[2], currentdatabase, "多边形数据");
                     datatabletoaccess(ldt[0], currentdatabase, "点数据");
                     datatabletoaccess(ldt[1], currentdatabase, "线数据");
-                    // File.Copy does not overwrite, so it throws if a file of that name was copied
-                    // in before.
-                    File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName));
+                    // A source of that name copied in by an earlier import is replaced.
+                    File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName), true);
                     #endregion
                     MessageBox.Show("完成");
                 }
@@ -866,9 +865,11 @@ namespace WindowsFormsApplication1
                 dataGridView3.DataSource = ldt[2];
                 MessageBox.Show(Path.GetFileNameWithoutExtension(currentdatabase));
                 
-                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase)+".kmz"))//如果已经缓存了源文件就显示源文件
+                // The database is named after its source with the source's extension, a.kmz.mdb for
+                // a.kmz, so the name without ".mdb" is the copied source's own name.
+                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase)))//如果已经缓存了源文件就显示源文件
                 { 
-                    GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase)+".kmz", 1);
+                    GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase), 1);
                 }
                 else{
                     GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase) + ".kml", 1);

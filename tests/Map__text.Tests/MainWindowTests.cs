@@ -39,7 +39,7 @@ namespace Map__text.Tests
 
         // Under dotnet test the program's StartupPath is the test host's folder: the files the build puts
         // beside Map__text.exe are put there for each test and taken away after it.
-        private readonly BesideProgram beside = new BesideProgram("原始数据.mdb", "woman.png", "图标/shapes/placemark_circle_highlight.png", "已经导入的数据库");
+        private readonly BesideProgram beside = new BesideProgram("原始数据.mdb", "woman.png", "图标/shapes/placemark_circle_highlight.png", "已经导入的数据库", "已经导入的KML或KMZ文件");
 
         public void Dispose()
         {
@@ -120,6 +120,29 @@ namespace Map__text.Tests
             Assert.Single(w.currentOverlay.Polygons);
             import.Close();
             w.Close();
+        }
+
+        // openkml keeps a copy of the source beside the database; the database list opens that copy in Google Earth.
+        [Fact]
+        public void KmlOpenedAgainAfterItsDatabaseWasDeletedIsImportedAndItsCopyIsShownFromTheList()
+        {
+            dataImport import = new dataImport();
+            import.Show();
+            Application.DoEvents();
+            string kml = Files.Temp(".kml", Kml);
+            string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kml) + ".mdb");
+            string copy = Path.Combine(Application.StartupPath, "已经导入的KML或KMZ文件", Path.GetFileName(kml));
+            Assert.Contains(Dialogs.Answer(() => import.openkml(), DialogResult.OK, kml), s => s.EndsWith("完成"));
+            File.Delete(mdb);
+
+            Assert.Contains(Dialogs.Answer(() => import.openkml(), DialogResult.OK, kml), s => s.EndsWith("完成"));
+
+            ListBox list = Field<ListBox>(import, "listBox1");
+            list.DataSource = new List<string> { mdb };
+            Dialogs.Answer(() => import.GetType().GetMethod("listBox1_MouseDoubleClick", Any).Invoke(import, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) }), DialogResult.OK);
+            Assert.Equal(copy, import.GeApp.OpenedFile);
+            File.Delete(copy);
+            import.Close();
         }
 
         [Fact]
