@@ -714,13 +714,15 @@ namespace WindowsFormsApplication1
         {
             
                 // Build a one-row table with the same columns as the clicked row. Copy then Clear
-                // keeps the schema, and the bounds check skips header clicks (RowIndex -1).
+                // keeps the schema, and the bounds check skips header clicks (RowIndex -1). The grid
+                // shows the table's DefaultView, in the order the user sorted it, so RowIndex is a
+                // position in that view, as in the point and line handlers below.
                 System.Data.DataTable pdt = (System.Data.DataTable)dataGridView3.DataSource;
                 if (pdt == null || e.RowIndex < 0 || e.RowIndex >= pdt.Rows.Count) return;
                 System.Data.DataTable pdt2 = new DataTable();
                 pdt2 = pdt.Copy();
                 pdt2.Clear();//先清除复制过来的结构里的数据
-                System.Data.DataRow d1 = pdt.Rows[e.RowIndex];//当前选中的行设置成绑定源
+                System.Data.DataRow d1 = pdt.DefaultView[e.RowIndex].Row;//当前选中的行设置成绑定源
                 pdt2.Rows.Add(d1.ItemArray);//pdt2添加行
                 tempdgv.DataSource = pdt2;
                 exceltokml.createPolygon(tempdgv, Application.StartupPath + Path.DirectorySeparatorChar + "转多边形设置.ini", tempkml, 10);
@@ -736,7 +738,7 @@ namespace WindowsFormsApplication1
                 System.Data.DataTable pdt2 = new DataTable();
                 pdt2 = pdt.Copy();
                 pdt2.Clear();//先清除复制过来的结构里的数据
-                System.Data.DataRow d1 = pdt.Rows[e.RowIndex];//当前选中的行设置成绑定源
+                System.Data.DataRow d1 = pdt.DefaultView[e.RowIndex].Row;//当前选中的行设置成绑定源
                 pdt2.Rows.Add(d1.ItemArray);//pdt2添加行
                 pdt2.Rows.Add();//添加个空行防止首行起始符被抓掉
                 tempdgv.DataSource = pdt2;
@@ -757,7 +759,7 @@ namespace WindowsFormsApplication1
             System.Data.DataTable pdt2 = new DataTable();
             pdt2 = pdt.Copy();
             pdt2.Clear();//先清除复制过来的结构里的数据
-            System.Data.DataRow d1 = pdt.Rows[e.RowIndex];//当前选中的行设置成绑定源
+            System.Data.DataRow d1 = pdt.DefaultView[e.RowIndex].Row;//当前选中的行设置成绑定源
             pdt2.Rows.Add(d1.ItemArray);//pdt2添加行
             tempdgv.DataSource = pdt2;
             exceltokml.createLine20151208(tempdgv, Application.StartupPath + Path.DirectorySeparatorChar + "转线设置.ini", tempkml, 10);

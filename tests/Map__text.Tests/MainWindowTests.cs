@@ -39,7 +39,7 @@ namespace Map__text.Tests
 
         // Under dotnet test the program's StartupPath is the test host's folder: the files the build puts
         // beside Map__text.exe are put there for each test and taken away after it.
-        private readonly BesideProgram beside = new BesideProgram("原始数据.mdb", "woman.png", "图标/shapes/placemark_circle_highlight.png", "已经导入的数据库", "已经导入的KML或KMZ文件");
+        private readonly BesideProgram beside = new BesideProgram("原始数据.mdb", "woman.png", "图标/shapes/placemark_circle_highlight.png", "已经导入的数据库", "已经导入的KML或KMZ文件", "转点设置.ini");
 
         public void Dispose()
         {
@@ -120,6 +120,23 @@ namespace Map__text.Tests
             Assert.Single(w.currentOverlay.Polygons);
             import.Close();
             w.Close();
+        }
+
+        [Fact]
+        public void PreviewOfASortedPointGridShowsTheRowDoubleClicked()
+        {
+            dataImport import = new dataImport { tempkml = Files.Temp(".kml") };
+            import.Show();
+            DataGridView grid = Field<DataGridView>(import, "dataGridView1");
+            grid.DataSource = Tables()[0];
+            grid.Sort(grid.Columns["经度"], ListSortDirection.Descending);
+
+            import.GetType().GetMethod("dataGridView1_CellMouseDoubleClick", Any).Invoke(import, new object[] { grid, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+
+            Assert.Equal("乙", grid.Rows[0].Cells[0].Value);
+            Assert.Contains("乙", File.ReadAllText(import.tempkml));
+            Assert.DoesNotContain("甲", File.ReadAllText(import.tempkml));
+            import.Close();
         }
 
         // openkml keeps a copy of the source beside the database; the database list opens that copy in Google Earth.
