@@ -990,7 +990,10 @@ namespace WindowsFormsApplication1
             if (dt == null)
                 return false;
 
+            int[] running = Process.GetProcessesByName("EXCEL").Select(p => p.Id).ToArray();
             Excel.Application excel = new Excel.Application();
+            // The EXCEL process that came up with this Application is the only one this export may end.
+            int[] started = Process.GetProcessesByName("EXCEL").Select(p => p.Id).Except(running).ToArray();
             Excel.Workbook workbook = excel.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
             Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Worksheets[1];
             int rowCount = dt.Rows.Count;
@@ -1016,13 +1019,14 @@ namespace WindowsFormsApplication1
                 Application.DoEvents();
             }
             int colCount = dt.Columns.Count;
+            bool saved = true;
             try
             {
                 workbook.Saved = true;
                 workbook.SaveCopyAs(AbosultedFilePath);
 
             }
-            catch { }
+            catch { saved = false; }
             workbook.Close(Missing.Value, Missing.Value, Missing.Value);
 
             if (excel != null)
@@ -1035,9 +1039,9 @@ namespace WindowsFormsApplication1
                 System.GC.Collect(generation);
             }
             GC.Collect();
-            // After quitting, the EXCEL process with the latest StartTime is killed if it is still
-            // running. That may be an instance the user started after this one.
-            Process[] proc = Process.GetProcessesByName("EXCEL");
+            // After quitting, the EXCEL process this export started is killed if it is still
+            // running. Excel windows the user opened, before or during the export, are left alone.
+            Process[] proc = Process.GetProcessesByName("EXCEL").Where(p => started.Contains(p.Id)).ToArray();
             DateTime startTime;
             startTime = new DateTime();
             int m, n = 0;
@@ -1055,7 +1059,7 @@ namespace WindowsFormsApplication1
                 proc[n].Kill();
             }
 
-            return true;
+            return saved;
         }
 
         /// <summary>
@@ -1338,6 +1342,8 @@ namespace WindowsFormsApplication1
                 catch (Exception ex)
                 {
                     MessageBox.Show("导出文件时出错,文件可能正被打开！\n" + ex.Message);
+                    xlApp.Quit();
+                    return;
                 }
             }
             xlApp.Quit();

@@ -473,6 +473,10 @@ namespace Map__text.Tests
 
             Assert.Contains(seen, s => s.Contains("保存成功"));
             Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));
+            // A folder that is not there: the file cannot be saved.
+            seen = Dialogs.Answer(() => Handler(import, "导出点ToolStripMenuItem1_Click"), DialogResult.OK, Path.Combine(Path.GetDirectoryName(xls), "无此文件夹", "点.xls"));
+            Assert.Contains(seen, s => s.Contains("导出文件时出错"));
+            Assert.DoesNotContain(seen, s => s.Contains("保存成功"));
             import.Close();
             w.Close();
         }
