@@ -113,17 +113,23 @@ namespace WebRequestTest.Common
             catch 
             { 
             }
-            cmd.CommandText = desinsert;
-            cmd.ExecuteNonQuery();
-            cmd.CommandText = stringstylemapid;
-            cmd.ExecuteNonQuery();
-            cmd.CommandText = stringstylemapidtext;
-            cmd.ExecuteNonQuery();
-            cmd.CommandText = stringstylenid;
-            cmd.ExecuteNonQuery();
-            cmd.CommandText = stringstylehid;
-            cmd.ExecuteNonQuery();
-            mycon.Close();
+            try
+            {
+                cmd.CommandText = desinsert;
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = stringstylemapid;
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = stringstylemapidtext;
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = stringstylenid;
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = stringstylehid;
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                mycon.Close();
+            }
 
         }
 
