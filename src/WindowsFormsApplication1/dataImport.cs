@@ -230,11 +230,13 @@ namespace WindowsFormsApplication1
             {
                 if (row[0].ToString().Trim() != "")
                 {
+                    // The point table has the 18 columns of the overload above. 正常图标颜色 (10) and
+                    // 高亮图标颜色 (15) are not written here, so those two cells are skipped.
                     cmd.CommandText = "insert into 点数据(名称,经度,纬度,描述文本,StyleMapId,StyleMapIdText,NStyleId,HStyleId,正常标签颜色,正常标签大小,正常图标大小,正常图标链接,高亮标签颜色,高亮标签大小,高亮图标大小,高亮图标链接) values('"
                         + sqlText(row[0]) + "','" + sqlText(row[1]) + "','" + sqlText(row[2]) + "',desTextByte,'"
                         + sqlText(row[4]) + "','" + sqlText(row[5]) + "','" + sqlText(row[6]) + "','" + sqlText(row[7]) + "','"
-                        + sqlText(row[8]) + "','" + sqlText(row[9]) + "','" + sqlText(row[10]) + "','" + sqlText(row[11]) + "','"
-                        + sqlText(row[12]) + "','" + sqlText(row[13]) + "','" + sqlText(row[14]) + "','" + sqlText(row[15]) + "')";
+                        + sqlText(row[8]) + "','" + sqlText(row[9]) + "','" + sqlText(row[11]) + "','" + sqlText(row[12]) + "','"
+                        + sqlText(row[13]) + "','" + sqlText(row[14]) + "','" + sqlText(row[16]) + "','" + sqlText(row[17]) + "')";
                     desTextByte = Encoding.UTF8.GetBytes(row[3].ToString());
                     // The command is reused for every row: only this row's description may be bound.
                     cmd.Parameters.Clear();

@@ -169,12 +169,15 @@ namespace Map__text.Tests
             DataTable points = Tables()[0];
             points.Rows[0][3] = "甲地的描述";
             points.Rows[1][3] = "乙地的描述";
+            points.Rows[1]["高亮图标链接"] = "http://maps.google.com/mapfiles/kml/paddle/red-circle.png";
             string mdb = Files.Temp(".mdb");
             AccessDbHelper.CreateAccessTable(mdb, "点数据", points.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList());
 
             Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => import.pointdatatabletoaccess(points, mdb)));
 
-            Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, new AccessDbClass(mdb).SelectToDataTable("select 描述文本 from 点数据").Rows.Cast<DataRow>().Select(r => r[0]));
+            DataTable written = new AccessDbClass(mdb).SelectToDataTable("select * from 点数据");
+            Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, written.Rows.Cast<DataRow>().Select(r => r["描述文本"]));
+            Assert.Equal(points.Rows[1].ItemArray.Where((v, i) => i != 10 && i != 15), written.Rows[1].ItemArray.Where((v, i) => i != 10 && i != 15));
             // A database without the table 点数据.
             string empty = Files.Temp(".mdb");
             AccessDbHelper.CreateAccessDb(empty);
