@@ -493,8 +493,8 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    // In this branch only the grids are rebound. ldt keeps whatever it held
-                    // before, and that list is what gets returned.
+                    // In this branch the grids are filled from the cached database, and ldt is set
+                    // to their tables, so the opened file's tables are what gets returned.
                     try
                     {
                         currentdatabase = Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的数据库" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName) + ".mdb";
@@ -502,6 +502,7 @@ namespace WindowsFormsApplication1
                         dataGridView1.DataSource = ac1.SelectToDataTable("select * from 点数据");
                         dataGridView3.DataSource = ac1.SelectToDataTable("select * from 多边形数据");
                         dataGridView2.DataSource = ac1.SelectToDataTable("select * from 线数据");
+                        ldt = new List<DataTable> { (DataTable)dataGridView1.DataSource, (DataTable)dataGridView2.DataSource, (DataTable)dataGridView3.DataSource };
                         MessageBox.Show("完成");
                     }
                     catch

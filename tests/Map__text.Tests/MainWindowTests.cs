@@ -163,6 +163,24 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void OpenkmlorkmzReturnsTheTablesOfAFileOpenedFromItsDatabase()
+        {
+            dataImport import = new dataImport();
+            import.Show();
+            Application.DoEvents();
+            string two = Files.Temp(".kml", Kml), one = Files.Temp(".kml", string.Join("\n", Kml.Split('\n').Where(l => !l.Contains("乙"))));
+            List<DataTable> opened = null;
+
+            foreach (string kml in new[] { two, one, two })
+            {
+                Dialogs.Answer(() => opened = import.openkmlorkmz(), DialogResult.OK, kml);
+            }
+
+            Assert.Equal(2, opened[0].Rows.Count);
+            import.Close();
+        }
+
+        [Fact]
         public void PointTableWrittenToADatabaseKeepsEachDescriptionAndSaysWhenARowCannotBeWritten()
         {
             dataImport import = new dataImport();
