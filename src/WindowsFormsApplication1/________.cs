@@ -251,6 +251,7 @@ namespace WindowsFormsApplication1
                 cmd.ExecuteNonQuery();
 
             }
+            conn2.Close();
 
 
 
@@ -950,12 +951,13 @@ namespace WindowsFormsApplication1
         private void dataGridView3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             DataTable dt = (DataTable)dataGridView3.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dt.Rows.Count) return;
             DataTable tdt = new DataTable();
             // Copy followed by Clear keeps the schema and drops all rows. The grid must be bound
             // to a DataTable.
             tdt = dt.Copy();
             tdt.Clear();
-            DataRow dr = dt.Rows[e.RowIndex];
+            DataRow dr = dt.DefaultView[e.RowIndex].Row;
 
             tdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tdt;
@@ -981,10 +983,13 @@ namespace WindowsFormsApplication1
         {
             GeApp = new EARTHLib.ApplicationGEClass();
             DataTable dt = (DataTable)dataGridView1.DataSource;
+            // RowIndex is a position in the grid, which shows the table's DefaultView in the
+            // order the user sorted it. The header (-1) and the new-row line have no row.
+            if (e.RowIndex < 0 || e.RowIndex >= dt.Rows.Count) return;
             DataTable tdt = new DataTable();
             tdt = dt.Copy();
             tdt.Clear();
-            DataRow dr = dt.Rows[e.RowIndex];
+            DataRow dr = dt.DefaultView[e.RowIndex].Row;
 
             tdt.Rows.Add(dr.ItemArray);
             // The trailing blank row is the end-of-data marker the point KML writer relies on. The
@@ -1014,10 +1019,11 @@ namespace WindowsFormsApplication1
         {
             GeApp = new EARTHLib.ApplicationGEClass();
             DataTable dt = (DataTable)dataGridView2.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dt.Rows.Count) return;
             DataTable tdt = new DataTable();
             tdt = dt.Copy();
             tdt.Clear();
-            DataRow dr = dt.Rows[e.RowIndex];
+            DataRow dr = dt.DefaultView[e.RowIndex].Row;
 
             tdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tdt;
@@ -1235,16 +1241,17 @@ namespace WindowsFormsApplication1
                     }
                 }
 
-                // Builds the last column letter. For 5 columns, ncha is 0 and the letter is 'E'.
-                // For 30 columns, ncha is 1, the prefix is "A" and the second letter is 65+30-26-1
-                // = 'D', giving "AD".
+                // Builds the last column letter. ncha counts the whole blocks of 26 before the last
+                // column. For 26 columns, ncha is 0 and the letter is 'Z'. For 30 columns, ncha is
+                // 1, the prefix is "A" and the second letter is 65+30-26-1 = 'D', giving "AD". The
+                // range ends at the last data row: the header row plus Rows.Count.
                 string rangeFirst = "A";
-                int ncha = srcDataTable.Columns.Count / 26;
+                int ncha = (srcDataTable.Columns.Count - 1) / 26;
                 string firstFlag = (ncha == 0 ? "" : ((char)(65 + (ncha - 1))).ToString());
 
                 string rangeEnd = firstFlag + ((char)(65 + srcDataTable.Columns.Count - ncha * 26 - 1)).ToString();
 
-                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(rangeFirst + "1", rangeEnd + (srcDataTable.Rows.Count - ncha * 26 + 1));
+                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(rangeFirst + "1", rangeEnd + (srcDataTable.Rows.Count + 1));
                 // A single set_Value call writes the whole array in one COM round trip instead of
                 // one call per cell.
                 range.set_Value(System.Reflection.Missing.Value, objData);
