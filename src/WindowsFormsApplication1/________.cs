@@ -1281,7 +1281,10 @@ namespace WindowsFormsApplication1
             {
                 return false;
             }
+            int[] running = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).ToArray();
             Microsoft.Office.Interop.Excel.Application excelC = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            // The EXCEL process that came up with this Application is the only one this export may end.
+            int[] started = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).Except(running).ToArray();
             //创建一个新的excel文件，保存至appath。  
             Microsoft.Office.Interop.Excel.Workbook tmp_workbook = excelC.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
             Microsoft.Office.Interop.Excel.Worksheet tmp_sheet = (Microsoft.Office.Interop.Excel.Worksheet)tmp_workbook.Worksheets[1];
@@ -1307,8 +1310,8 @@ namespace WindowsFormsApplication1
             }
 
             int length = dt.Columns.Count;
-            // The method returns false only for a null table. A failure inside SaveCopyAs is
-            // swallowed.
+            // The method returns false for a null table or when SaveCopyAs fails.
+            bool saved = true;
             try
             {
                 // Marking the workbook saved lets Close run without a save prompt. SaveCopyAs
@@ -1318,7 +1321,7 @@ namespace WindowsFormsApplication1
             }
             catch
             {
-
+                saved = false;
             }
             tmp_workbook.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             if (excelC != null)
@@ -1336,8 +1339,9 @@ namespace WindowsFormsApplication1
             }
 
             System.GC.Collect();
-            // Kills the EXCEL process with the latest StartTime if it is still running.
-            System.Diagnostics.Process[] excelProc = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+            // Kills the EXCEL process this export started if it is still running. Excel windows the
+            // user opened, before or during the export, are left alone.
+            System.Diagnostics.Process[] excelProc = System.Diagnostics.Process.GetProcessesByName("EXCEL").Where(p => started.Contains(p.Id)).ToArray();
             DateTime t = new DateTime();
             int index = 0;
             for (int ii = 0; ii < excelProc.Length; ii++)
@@ -1348,10 +1352,10 @@ namespace WindowsFormsApplication1
                     index = ii;
                 }
             }
-            if (!excelProc[index].HasExited)
+            if (excelProc.Length > 0 && !excelProc[index].HasExited)
                 excelProc[index].Kill();
 
-            return true;
+            return saved;
         }
 
         /// <summary>
@@ -1616,6 +1620,8 @@ namespace WindowsFormsApplication1
                 catch (Exception ex)
                 {
                     MessageBox.Show("导出文件时出错,文件可能正被打开！\n" + ex.Message);
+                    xlApp.Quit();
+                    return;
                 }
             }
             xlApp.Quit();
