@@ -317,23 +317,22 @@ namespace WindowsFormsApplication1
             {
                 if (dr[0].ToString().Trim() != "")
                 {
-                    // This list has 16 columns, fed by dr[0] to dr[15] in order. dr[3] goes in
-                    // through the parameter, not as a literal. Unlike the 18-column overload, it
-                    // does not include 正常图标颜色 or 高亮图标颜色.
+                    // This list has 16 columns: the 18-column overload's without 正常图标颜色 (dr[10])
+                    // and 高亮图标颜色 (dr[15]), so those two cells are skipped. dr[3] goes in
+                    // through the parameter, not as a literal.
                     cmd.CommandText = "insert into 点数据(名称,经度,纬度,描述文本,StyleMapId,StyleMapIdText,NStyleId,HStyleId,正常标签颜色,正常标签大小,正常图标大小,正常图标链接,高亮标签颜色,高亮标签大小,高亮图标大小,高亮图标链接) values('"
                                + sqlText(dr[0]) + "','" + sqlText(dr[1]) + "','" + sqlText(dr[2])
                                + "',desTextByte,'" + sqlText(dr[4]) + "','"
                                + sqlText(dr[5]) + "','" + sqlText(dr[6]) + "','"
                                 + sqlText(dr[7]) + "','" + sqlText(dr[8]) + "','" + sqlText(dr[9])
-                                  + "','" + sqlText(dr[10]) + "','" + sqlText(dr[11]) + "','" + sqlText(dr[12])
-                                    + "','" + sqlText(dr[13]) + "','" + sqlText(dr[14]) + "','" + sqlText(dr[15])
+                                  + "','" + sqlText(dr[11]) + "','" + sqlText(dr[12]) + "','" + sqlText(dr[13])
+                                    + "','" + sqlText(dr[14]) + "','" + sqlText(dr[16]) + "','" + sqlText(dr[17])
 
                               + "')";
 
 
-                    // Encoding.ASCII turns every non-ASCII character into '?', so Chinese
-                    // description text is stored as question marks.
-                    byte[] ss = System.Text.Encoding.ASCII.GetBytes(dr[3].ToString());
+                    // UTF-8 keeps Chinese and any other description text as it was typed.
+                    byte[] ss = System.Text.Encoding.UTF8.GetBytes(dr[3].ToString());
                     cmd.Parameters.Clear();
                     // OleDb binds parameters by position, not by name. The single parameter fills
                     // the one bare identifier desTextByte in the statement. Clear runs on every
@@ -342,17 +341,20 @@ namespace WindowsFormsApplication1
 
                     try
                     {
-                        // A failing row is swallowed and the loop goes on with the next row.
+                        // A failing row ends the import: its error is shown instead of ok.
                         cmd.ExecuteNonQuery();
                     }
                     catch (Exception ex)
                     {
-
+                        conn1.Close();
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
 
                 }
 
             }
+            conn1.Close();
 
             MessageBox.Show("ok");
 

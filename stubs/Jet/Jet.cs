@@ -102,11 +102,16 @@ namespace System.Data.OleDb
             return columns;
         }
 
-        // OleDb parameters are positional ('?'): their names are ignored.
+        // OleDb parameters are positional ('?'): their names are ignored, except that Jet takes a name that stands
+        // alone as a value, as in values('a',desTextByte,'b'), for a parameter: here it becomes '?'.
         private SqliteCommand Prepare()
         {
             SqliteCommand command = Connection.sqlite.CreateCommand();
             command.CommandText = CommandText;
+            foreach (string name in Parameters.names)
+            {
+                command.CommandText = Regex.Replace(command.CommandText, @"(?<=[(,]\s*)" + Regex.Escape(name) + @"(?=\s*[,)])", "?");
+            }
             foreach (object value in Parameters.values)
             {
                 command.Parameters.Add(new SqliteParameter { Value = value });
@@ -141,15 +146,18 @@ namespace System.Data.OleDb
     public class OleDbParameterCollection
     {
         internal readonly List<object> values = new List<object>();
+        internal readonly List<string> names = new List<string>();
 
         public void AddWithValue(string parameterName, object value)
         {
             values.Add(value);
+            names.Add(parameterName);
         }
 
         public void Clear()
         {
             values.Clear();
+            names.Clear();
         }
     }
 

@@ -14,6 +14,7 @@ using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using Map__text.CustomMarkers;
+using WebRequestTest.Common;
 using WindowsFormsApplication1;
 using Xunit;
 
@@ -276,6 +277,32 @@ namespace Map__text.Tests
                 }
 
                 Assert.Equal(new[] { "乙" }, XDocument.Load(d.tempkml).Descendants(Kml + "Placemark").Select(p => p.Element(Kml + "name").Value));
+            }
+        }
+
+        [Fact]
+        public void DataWindowWritesPointRowsWithTheirOwnDescriptionsAndSaysWhenARowCannotBeWritten()
+        {
+            DataTable points = PointTable(TwoPoints);
+            points.Rows[0]["描述文本"] = "甲地的描述";
+            points.Rows[1]["描述文本"] = "乙地的描述";
+            points.Rows[1]["高亮图标链接"] = "乙.png";
+            string mdb = Files.Temp(".mdb");
+            AccessDbHelper.CreateAccessTable(mdb, "点数据", points.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList());
+            using (数据导入查询分析 d = new 数据导入查询分析())
+            {
+                Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => d.pointdatatabletoaccess(points, mdb)));
+
+                DataTable stored = new AccessDb.AccessDbClass(mdb).SelectToDataTable("select * from 点数据");
+                Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, stored.Rows.Cast<DataRow>().Select(r => r["描述文本"]));
+                Assert.Equal("乙.png", stored.Rows[1]["高亮图标链接"]);
+
+                // A database without the table 点数据.
+                string empty = Files.Temp(".mdb");
+                AccessDbHelper.CreateAccessDb(empty);
+                List<string> seen = Dialogs.Answer(() => d.pointdatatabletoaccess(points, empty));
+                Assert.Contains(seen, s => s.Contains("点数据"));
+                Assert.DoesNotContain(":ok", seen);
             }
         }
 
