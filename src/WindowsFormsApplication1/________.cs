@@ -706,6 +706,8 @@ namespace WindowsFormsApplication1
                         dataGridView1.DataSource = adb.SelectToDataTable("select * from 点数据");
                         dataGridView3.DataSource = adb.SelectToDataTable("select * from 多边形数据");
                         dataGridView2.DataSource = adb.SelectToDataTable("select * from 线数据");
+                        // The cached tables are returned in point, line, polygon order, as a fresh import's.
+                        ldt = new List<DataTable> { (DataTable)dataGridView1.DataSource, (DataTable)dataGridView2.DataSource, (DataTable)dataGridView3.DataSource };
 
                         MessageBox.Show("完成");
                     }
@@ -772,9 +774,8 @@ namespace WindowsFormsApplication1
                     datatabletoaccess(ldt[0], currentdatabase, "点数据");
                     datatabletoaccess(ldt[1], currentdatabase, "线数据");
 
-                    // File.Copy without overwrite throws if a copy with this name already exists
-                    // in 已经导入的KML或KMZ文件.
-                    File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName));
+                    // A source of that name copied in by an earlier import is replaced.
+                    File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName), true);
 
 
                     MessageBox.Show("完成");
@@ -1156,11 +1157,13 @@ namespace WindowsFormsApplication1
                 MessageBox.Show(Path.GetFileNameWithoutExtension(currentdatabase));
 
 
-                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz"))
+                // The database is named after its source with the source's extension, a.kmz.mdb for
+                // a.kmz, so the name without ".mdb" is the copied source's own name.
+                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase)))
                 {
 
                     GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar
-                    + Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz", 1);
+                    + Path.GetFileNameWithoutExtension(currentdatabase), 1);
                 }
                 else
                 {

@@ -4,9 +4,13 @@ namespace EARTHLib
 {
     public class ApplicationGEClass
     {
+        // The file last given to OpenKmlFile: the one Google Earth would be showing.
+        public string OpenedFile { get; private set; }
+
         // Google Earth 打开KML/KMZ文件; here the file is only taken.
         public void OpenKmlFile(string fileName, int suppressMessages)
         {
+            OpenedFile = fileName;
         }
 
         // Google Earth 主窗口句柄; there is no window, so 0.

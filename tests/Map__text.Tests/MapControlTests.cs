@@ -260,6 +260,36 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void DataWindowReopensACachedFileWithItsTablesAndShowsItsKeptCopyFromTheList()
+        {
+            string one = Files.Temp(".kml", ThreeShapes), two = Files.Temp(".kml", TwoPoints);
+            string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(two) + ".mdb");
+            string copy = Path.Combine(Application.StartupPath, "已经导入的KML或KMZ文件", Path.GetFileName(two));
+            using (new BesideProgram("已经导入的数据库", "已经导入的KML或KMZ文件"))
+            using (数据导入查询分析 d = new 数据导入查询分析())
+            {
+                d.Show();
+                Application.DoEvents();
+                // openkml keeps a copy of the file; opened again after its database was deleted, it is imported again.
+                Dialogs.Answer(() => d.openkml(), DialogResult.OK, two);
+                File.Delete(mdb);
+                Assert.Contains(Dialogs.Answer(() => d.openkml(), DialogResult.OK, two), s => s.EndsWith("完成"));
+
+                // openkmlorkmz returns the opened file's tables, also when they come from its database.
+                Dialogs.Answer(() => d.openkmlorkmz(), DialogResult.OK, one);
+                List<DataTable> tables = null;
+                Dialogs.Answer(() => tables = d.openkmlorkmz(), DialogResult.OK, two);
+                Assert.Equal(2, tables[0].Rows.Count);
+
+                // A database of the list is shown in Google Earth through the copy of its file.
+                Of<ListBox>(d, "listBox1").DataSource = new List<string> { mdb };
+                Dialogs.Answer(() => Call(d, "listBox1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), DialogResult.OK);
+                Assert.Equal(copy, d.GeApp.OpenedFile);
+                File.Delete(copy);
+            }
+        }
+
+        [Fact]
         public void DataWindowPreviewsTheRowDoubleClickedInTheSortedPointGrid()
         {
             using (new BesideProgram("转点设置.ini"))
