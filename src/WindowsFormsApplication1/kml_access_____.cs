@@ -149,6 +149,7 @@ namespace WindowsFormsApplication1
                 sqlCmd.CommandText = createSQLfromColums(colums, dt, dr, tablenme);
                 sqlCmd.ExecuteNonQuery();
             }
+            Conn.Close();
         }
         public string createSQLfromColums(List<string> colums, DataTable dt, DataRow dr, string tablenametext)
         {
@@ -183,19 +184,24 @@ namespace WindowsFormsApplication1
             {
                 if (dr[0].ToString().Trim() != "")
                 {
-                    sqlCmd.CommandText = "insert into 点数据(名称,经度,纬度,描述文本,StyleMapId,StyleMapIdText,NStyleId,HStyleId,正常标签颜色,正常标签大小,正常图标大小,正常图标链接,高亮标签颜色,高亮标签大小,高亮图标大小,高亮图标链接) values('" + escapeSql(dr[0]) + "','" + escapeSql(dr[1]) + "','" + escapeSql(dr[2]) + "',desTextByte,'" + escapeSql(dr[4]) + "','" + escapeSql(dr[5]) + "','" + escapeSql(dr[6]) + "','" + escapeSql(dr[7]) + "','" + escapeSql(dr[8]) + "','" + escapeSql(dr[9]) + "','" + escapeSql(dr[10]) + "','" + escapeSql(dr[11]) + "','" + escapeSql(dr[12]) + "','" + escapeSql(dr[13]) + "','" + escapeSql(dr[14]) + "','" + escapeSql(dr[15]) + "')";
-                    Byte[] bytes = System.Text.Encoding.ASCII.GetBytes(dr[3].ToString());
+                    sqlCmd.CommandText = "insert into 点数据(名称,经度,纬度,描述文本,StyleMapId,StyleMapIdText,NStyleId,HStyleId,正常标签颜色,正常标签大小,正常图标大小,正常图标链接,高亮标签颜色,高亮标签大小,高亮图标大小,高亮图标链接) values('" + escapeSql(dr[0]) + "','" + escapeSql(dr[1]) + "','" + escapeSql(dr[2]) + "',desTextByte,'" + escapeSql(dr[4]) + "','" + escapeSql(dr[5]) + "','" + escapeSql(dr[6]) + "','" + escapeSql(dr[7]) + "','" + escapeSql(dr[8]) + "','" + escapeSql(dr[9]) + "','" + escapeSql(dr[11]) + "','" + escapeSql(dr[12]) + "','" + escapeSql(dr[13]) + "','" + escapeSql(dr[14]) + "','" + escapeSql(dr[16]) + "','" + escapeSql(dr[17]) + "')";
+                    Byte[] bytes = System.Text.Encoding.UTF8.GetBytes(dr[3].ToString());
+                    // The command is reused for every row: only this row's description may be bound.
+                    sqlCmd.Parameters.Clear();
                     sqlCmd.Parameters.AddWithValue("desTextByte", bytes);//转换编码
                     try
                     {
                         sqlCmd.ExecuteNonQuery();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                       
+                        Conn.Close();
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
             }
+            Conn.Close();
             MessageBox.Show("ok");
         }
 
@@ -415,6 +421,7 @@ namespace WindowsFormsApplication1
                         dataGridView1.DataSource = access.SelectToDataTable("select * from 点数据");
                         dataGridView3.DataSource = access.SelectToDataTable("select * from 多边形数据");
                         dataGridView2.DataSource = access.SelectToDataTable("select * from 线数据");
+                        ldt = new List<DataTable> { (DataTable)dataGridView1.DataSource, (DataTable)dataGridView2.DataSource, (DataTable)dataGridView3.DataSource };
 
                         MessageBox.Show("完成");
                     }
@@ -474,7 +481,7 @@ namespace WindowsFormsApplication1
                     datatabletoaccess(ldt[2], currentdatabase, "多边形数据");
                     datatabletoaccess(ldt[0], currentdatabase, "点数据");
                     datatabletoaccess(ldt[1], currentdatabase, "线数据");
-                    System.IO.File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName));
+                    System.IO.File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName), true);
                     MessageBox.Show("完成");
                 }
                 else
@@ -625,10 +632,11 @@ namespace WindowsFormsApplication1
         private void dataGridView3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             DataTable dtvalue = (DataTable)dataGridView3.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dtvalue.Rows.Count) return;
             DataTable tempdt = new DataTable();
             tempdt = dtvalue.Copy();
             tempdt.Clear();
-            DataRow dr = dtvalue.Rows[e.RowIndex];
+            DataRow dr = dtvalue.DefaultView[e.RowIndex].Row;
             tempdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tempdt;
             exceltokml.createPolygon(tempdgv, Application.StartupPath + Path.DirectorySeparatorChar + "转多边形设置.ini", tempkml,10);
@@ -638,10 +646,11 @@ namespace WindowsFormsApplication1
         {
             GeApp = new EARTHLib.ApplicationGEClass();
             DataTable dtvalue = (DataTable)dataGridView1.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dtvalue.Rows.Count) return;
             DataTable tempdt = new DataTable();
             tempdt = dtvalue.Copy();
             tempdt.Clear();
-            DataRow dr = dtvalue.Rows[e.RowIndex];
+            DataRow dr = dtvalue.DefaultView[e.RowIndex].Row;
             tempdt.Rows.Add(dr.ItemArray);
             tempdt.Rows.Add();
             tempdgv.DataSource = tempdt;
@@ -656,10 +665,11 @@ namespace WindowsFormsApplication1
             GeApp = new EARTHLib.ApplicationGEClass();
 
             DataTable dtvalue = (DataTable)dataGridView2.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dtvalue.Rows.Count) return;
             DataTable tempdt = new DataTable();
             tempdt = dtvalue.Copy();
             tempdt.Clear();
-            DataRow dr = dtvalue.Rows[e.RowIndex];
+            DataRow dr = dtvalue.DefaultView[e.RowIndex].Row;
             tempdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tempdt;
             exceltokml.createLine20151208(tempdgv, Application.StartupPath + Path.DirectorySeparatorChar + "转线设置.ini", tempkml, 10);
@@ -768,9 +778,9 @@ namespace WindowsFormsApplication1
                 ldt.Add(access.SelectToDataTable("select * from 多边形数据"));
                 dataGridView3.DataSource = ldt[2];
                 MessageBox.Show(Path.GetFileNameWithoutExtension(currentdatabase));
-                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz"))
+                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase)))
                 {
-                    GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz", 1);
+                    GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase), 1);
                 }
                 else
                 {

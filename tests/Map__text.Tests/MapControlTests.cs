@@ -84,7 +84,7 @@ namespace Map__text.Tests
         }
 
         // A point 甲, a line 路一 and a polygon 面一.
-        const string ThreeShapes =
+        internal const string ThreeShapes =
               "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
             + "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>"
             + "<Placemark><name>路一</name><LineString><coordinates>114.4,30.5,0 114.5,30.6,0</coordinates></LineString></Placemark>"
@@ -92,13 +92,13 @@ namespace Map__text.Tests
             + "</Document></kml>";
 
         // Two points, 甲 west of 乙.
-        const string TwoPoints =
+        internal const string TwoPoints =
               "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
             + "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>"
             + "<Placemark><name>乙</name><Point><coordinates>114.5,30.6,0</coordinates></Point></Placemark>"
             + "</Document></kml>";
 
-        static DataTable PointTable(string kml)
+        internal static DataTable PointTable(string kml)
         {
             using (XmlExplorer.Controls.TabbedXmlExplorerWindow x = new XmlExplorer.Controls.TabbedXmlExplorerWindow())
             {

@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using ACCESS连接类;
 using GoogleEarthApp;
 using WebRequestTest.Common;
+using WindowsFormsApplication1;
 using Xunit;
 
 namespace Map__text.Tests
@@ -40,6 +44,17 @@ namespace Map__text.Tests
         {
             XNamespace k = "http://www.opengis.net/kml/2.2";
             return XDocument.Load(kml).Descendants(k + "Placemark").Select(p => (string)p.Element(k + "name"));
+        }
+
+        // A field or handler of the data window kml转access数据库查询.
+        static T Of<T>(kml转access数据库查询 q, string name)
+        {
+            return (T)typeof(kml转access数据库查询).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(q);
+        }
+
+        static void Call(kml转access数据库查询 q, string method, params object[] args)
+        {
+            typeof(kml转access数据库查询).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(q, args);
         }
 
         [Fact]
@@ -89,5 +104,83 @@ namespace Map__text.Tests
             fs.dataGridView2.DataSource = null;
             Assert.Equal(0, fs.dataGridView2.Rows.Count);
         }
+
+        [Fact]
+        public void QueryWindowReopensACachedFileWithItsTablesAndShowsItsKeptCopyFromTheList()
+        {
+            string one = Files.Temp(".kml", MapControlTests.ThreeShapes), two = Files.Temp(".kml", MapControlTests.TwoPoints);
+            string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(two) + ".mdb");
+            string copy = Path.Combine(Application.StartupPath, "已经导入的KML或KMZ文件", Path.GetFileName(two));
+            using (new BesideProgram("已经导入的数据库", "已经导入的KML或KMZ文件"))
+            using (kml转access数据库查询 q = new kml转access数据库查询())
+            {
+                q.Show();
+                Application.DoEvents();
+                // openkml keeps a copy of the file; opened again after its database was deleted, it is imported again.
+                Dialogs.Answer(() => q.openkml(), DialogResult.OK, two);
+                File.Delete(mdb);
+                Assert.Contains(Dialogs.Answer(() => q.openkml(), DialogResult.OK, two), s => s.EndsWith("完成"));
+
+                // openkmlorkmz returns the opened file's tables, also when they come from its database.
+                Dialogs.Answer(() => q.openkmlorkmz(), DialogResult.OK, one);
+                List<DataTable> tables = null;
+                Dialogs.Answer(() => tables = q.openkmlorkmz(), DialogResult.OK, two);
+                Assert.Equal(2, tables[0].Rows.Count);
+
+                // A database of the list is shown in Google Earth through the copy of its file.
+                Of<ListBox>(q, "listBox1").DataSource = new List<string> { mdb };
+                Dialogs.Answer(() => Call(q, "listBox1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), DialogResult.OK);
+                Assert.Equal(copy, q.GeApp.OpenedFile);
+                File.Delete(copy);
+            }
+        }
+
+        [Fact]
+        public void QueryWindowPreviewsTheRowDoubleClickedInTheSortedPointGrid()
+        {
+            using (new BesideProgram("转点设置.ini"))
+            using (kml转access数据库查询 q = new kml转access数据库查询 { tempkml = Files.Temp(".kml") })
+            {
+                q.Show();
+                DataGridView grid = Of<DataGridView>(q, "dataGridView1");
+                grid.DataSource = MapControlTests.PointTable(MapControlTests.TwoPoints);
+                grid.Sort(grid.Columns["经度"], ListSortDirection.Descending);
+
+                // The header (-1) and the new-row line (2) have no row to preview.
+                foreach (int row in new[] { -1, 2, 0 })
+                {
+                    Call(q, "dataGridView1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                }
+
+                Assert.Equal(new[] { "乙" }, PlacemarkNames(q.tempkml));
+            }
+        }
+
+        [Fact]
+        public void QueryWindowWritesPointRowsWithTheirOwnDescriptionsAndSaysWhenARowCannotBeWritten()
+        {
+            DataTable points = MapControlTests.PointTable(MapControlTests.TwoPoints);
+            points.Rows[0]["描述文本"] = "甲地的描述";
+            points.Rows[1]["描述文本"] = "乙地的描述";
+            points.Rows[1]["高亮图标链接"] = "乙.png";
+            string mdb = Files.Temp(".mdb");
+            AccessDbHelper.CreateAccessTable(mdb, "点数据", points.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList());
+            using (kml转access数据库查询 q = new kml转access数据库查询())
+            {
+                Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => q.pointdatatabletoaccess(points, mdb)));
+
+                DataTable stored = new AccessDb.AccessDbClass(mdb).SelectToDataTable("select * from 点数据");
+                Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, stored.Rows.Cast<DataRow>().Select(r => r["描述文本"]));
+                Assert.Equal("乙.png", stored.Rows[1]["高亮图标链接"]);
+
+                // A database without the table 点数据.
+                string empty = Files.Temp(".mdb");
+                AccessDbHelper.CreateAccessDb(empty);
+                List<string> seen = Dialogs.Answer(() => q.pointdatatabletoaccess(points, empty));
+                Assert.Contains(seen, s => s.Contains("点数据"));
+                Assert.DoesNotContain(":ok", seen);
+            }
+        }
+
     }
 }
