@@ -870,10 +870,10 @@ namespace WindowsFormsApplication1
                 }
 
                 string startChar = "A";
-                int up = srcDataTable.Columns.Count / 26;
+                int up = (srcDataTable.Columns.Count - 1) / 26;
                 string startUp = (up == 0 ? "" : ((char)(65 + up - 1)).ToString());
                 string endChar = startUp + (char)(65 + srcDataTable.Columns.Count - up * 26 - 1);
-                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(startChar + 1, endChar + (srcDataTable.Rows.Count - up * 26 + 1));
+                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(startChar + 1, endChar + (srcDataTable.Rows.Count + 1));
 
                 range.Value2 = objData;
                 range.EntireColumn.AutoFit();
@@ -899,8 +899,11 @@ namespace WindowsFormsApplication1
 
             if (dt == null)
                 return false;
+            int[] running = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).ToArray();
             //创建Application对象
             Microsoft.Office.Interop.Excel.Application Excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            //本次导出启动的EXCEL进程
+            int[] started = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).Except(running).ToArray();
 
             //创建工作簿（WorkBook）：即Excel文档主体本身
             Microsoft.Office.Interop.Excel.Workbook xBk = Excel.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
@@ -927,6 +930,7 @@ namespace WindowsFormsApplication1
                 Application.DoEvents();
             }
             int UrlX = dt.Columns.Count;
+            bool saved = true;
             try
             {
                 xBk.Saved = true;
@@ -934,7 +938,7 @@ namespace WindowsFormsApplication1
             }
             catch
             {
-
+                saved = false;
             }
             xBk.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             if (Excel != null)
@@ -948,8 +952,8 @@ namespace WindowsFormsApplication1
                 System.GC.Collect(generation);
             }
             System.GC.Collect();
-            //检查是否关闭进程
-            System.Diagnostics.Process[] Processes = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+            //检查本次导出启动的EXCEL进程是否关闭，用户自己打开的Excel不动
+            System.Diagnostics.Process[] Processes = System.Diagnostics.Process.GetProcessesByName("EXCEL").Where(p => started.Contains(p.Id)).ToArray();
             DateTime startTime = new DateTime();
             int m, killId = 0;
             for (m = 0; m < Processes.Length; m++)
@@ -965,7 +969,7 @@ namespace WindowsFormsApplication1
                 Processes[killId].Kill();
             }
 
-            return true;
+            return saved;
 
         }
         public static string ExportToExcelfast(DataTable dt, string path)
@@ -1200,6 +1204,8 @@ namespace WindowsFormsApplication1
                 catch (Exception ex)
                 {
                     MessageBox.Show("导出文件时出错,文件可能正被打开！\n" + ex.Message);
+                    newExcel.Quit();
+                    return;
                 }
             }
             newExcel.Quit();

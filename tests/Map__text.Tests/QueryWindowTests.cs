@@ -182,5 +182,26 @@ namespace Map__text.Tests
             }
         }
 
+        [Fact]
+        public void QueryWindowWritesTablesOf26And27ColumnsToExcelWithAllTheirRows()
+        {
+            // Column Z, then AA: the last column of one and of two letters.
+            foreach (int columns in new[] { 26, 27 })
+            {
+                DataTable dt = new DataTable();
+                for (int c = 1; c <= columns; c++)
+                {
+                    dt.Columns.Add("列" + c);
+                }
+                dt.Rows.Add(Enumerable.Range(1, columns).Select(c => (object)("甲" + c)).ToArray());
+                dt.Rows.Add(Enumerable.Range(1, columns).Select(c => (object)("乙" + c)).ToArray());
+                string xls = Files.Temp(".xls");
+
+                kml转access数据库查询.OutDataToExcel(dt, xls);
+
+                Microsoft.Office.Interop.Excel.Range cells = ((Microsoft.Office.Interop.Excel.Worksheet)new Microsoft.Office.Interop.Excel.ApplicationClass().Workbooks.Open(xls).Worksheets[1]).Cells;
+                Assert.Equal(new object[] { "列" + columns, "甲" + columns, "乙" + columns }, new[] { 1, 2, 3 }.Select(r => ((Microsoft.Office.Interop.Excel.Range)cells[r, columns]).Value2));
+            }
+        }
     }
 }
