@@ -251,6 +251,7 @@ namespace WindowsFormsApplication1
                 cmd.ExecuteNonQuery();
 
             }
+            conn2.Close();
 
 
 
@@ -316,23 +317,22 @@ namespace WindowsFormsApplication1
             {
                 if (dr[0].ToString().Trim() != "")
                 {
-                    // This list has 16 columns, fed by dr[0] to dr[15] in order. dr[3] goes in
-                    // through the parameter, not as a literal. Unlike the 18-column overload, it
-                    // does not include 正常图标颜色 or 高亮图标颜色.
+                    // This list has 16 columns: the 18-column overload's without 正常图标颜色 (dr[10])
+                    // and 高亮图标颜色 (dr[15]), so those two cells are skipped. dr[3] goes in
+                    // through the parameter, not as a literal.
                     cmd.CommandText = "insert into 点数据(名称,经度,纬度,描述文本,StyleMapId,StyleMapIdText,NStyleId,HStyleId,正常标签颜色,正常标签大小,正常图标大小,正常图标链接,高亮标签颜色,高亮标签大小,高亮图标大小,高亮图标链接) values('"
                                + sqlText(dr[0]) + "','" + sqlText(dr[1]) + "','" + sqlText(dr[2])
                                + "',desTextByte,'" + sqlText(dr[4]) + "','"
                                + sqlText(dr[5]) + "','" + sqlText(dr[6]) + "','"
                                 + sqlText(dr[7]) + "','" + sqlText(dr[8]) + "','" + sqlText(dr[9])
-                                  + "','" + sqlText(dr[10]) + "','" + sqlText(dr[11]) + "','" + sqlText(dr[12])
-                                    + "','" + sqlText(dr[13]) + "','" + sqlText(dr[14]) + "','" + sqlText(dr[15])
+                                  + "','" + sqlText(dr[11]) + "','" + sqlText(dr[12]) + "','" + sqlText(dr[13])
+                                    + "','" + sqlText(dr[14]) + "','" + sqlText(dr[16]) + "','" + sqlText(dr[17])
 
                               + "')";
 
 
-                    // Encoding.ASCII turns every non-ASCII character into '?', so Chinese
-                    // description text is stored as question marks.
-                    byte[] ss = System.Text.Encoding.ASCII.GetBytes(dr[3].ToString());
+                    // UTF-8 keeps Chinese and any other description text as it was typed.
+                    byte[] ss = System.Text.Encoding.UTF8.GetBytes(dr[3].ToString());
                     cmd.Parameters.Clear();
                     // OleDb binds parameters by position, not by name. The single parameter fills
                     // the one bare identifier desTextByte in the statement. Clear runs on every
@@ -341,17 +341,20 @@ namespace WindowsFormsApplication1
 
                     try
                     {
-                        // A failing row is swallowed and the loop goes on with the next row.
+                        // A failing row ends the import: its error is shown instead of ok.
                         cmd.ExecuteNonQuery();
                     }
                     catch (Exception ex)
                     {
-
+                        conn1.Close();
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
 
                 }
 
             }
+            conn1.Close();
 
             MessageBox.Show("ok");
 
@@ -703,6 +706,8 @@ namespace WindowsFormsApplication1
                         dataGridView1.DataSource = adb.SelectToDataTable("select * from 点数据");
                         dataGridView3.DataSource = adb.SelectToDataTable("select * from 多边形数据");
                         dataGridView2.DataSource = adb.SelectToDataTable("select * from 线数据");
+                        // The cached tables are returned in point, line, polygon order, as a fresh import's.
+                        ldt = new List<DataTable> { (DataTable)dataGridView1.DataSource, (DataTable)dataGridView2.DataSource, (DataTable)dataGridView3.DataSource };
 
                         MessageBox.Show("完成");
                     }
@@ -769,9 +774,8 @@ namespace WindowsFormsApplication1
                     datatabletoaccess(ldt[0], currentdatabase, "点数据");
                     datatabletoaccess(ldt[1], currentdatabase, "线数据");
 
-                    // File.Copy without overwrite throws if a copy with this name already exists
-                    // in 已经导入的KML或KMZ文件.
-                    File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName));
+                    // A source of that name copied in by an earlier import is replaced.
+                    File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName), true);
 
 
                     MessageBox.Show("完成");
@@ -950,12 +954,13 @@ namespace WindowsFormsApplication1
         private void dataGridView3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             DataTable dt = (DataTable)dataGridView3.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dt.Rows.Count) return;
             DataTable tdt = new DataTable();
             // Copy followed by Clear keeps the schema and drops all rows. The grid must be bound
             // to a DataTable.
             tdt = dt.Copy();
             tdt.Clear();
-            DataRow dr = dt.Rows[e.RowIndex];
+            DataRow dr = dt.DefaultView[e.RowIndex].Row;
 
             tdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tdt;
@@ -981,10 +986,13 @@ namespace WindowsFormsApplication1
         {
             GeApp = new EARTHLib.ApplicationGEClass();
             DataTable dt = (DataTable)dataGridView1.DataSource;
+            // RowIndex is a position in the grid, which shows the table's DefaultView in the
+            // order the user sorted it. The header (-1) and the new-row line have no row.
+            if (e.RowIndex < 0 || e.RowIndex >= dt.Rows.Count) return;
             DataTable tdt = new DataTable();
             tdt = dt.Copy();
             tdt.Clear();
-            DataRow dr = dt.Rows[e.RowIndex];
+            DataRow dr = dt.DefaultView[e.RowIndex].Row;
 
             tdt.Rows.Add(dr.ItemArray);
             // The trailing blank row is the end-of-data marker the point KML writer relies on. The
@@ -1014,10 +1022,11 @@ namespace WindowsFormsApplication1
         {
             GeApp = new EARTHLib.ApplicationGEClass();
             DataTable dt = (DataTable)dataGridView2.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dt.Rows.Count) return;
             DataTable tdt = new DataTable();
             tdt = dt.Copy();
             tdt.Clear();
-            DataRow dr = dt.Rows[e.RowIndex];
+            DataRow dr = dt.DefaultView[e.RowIndex].Row;
 
             tdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tdt;
@@ -1148,11 +1157,13 @@ namespace WindowsFormsApplication1
                 MessageBox.Show(Path.GetFileNameWithoutExtension(currentdatabase));
 
 
-                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz"))
+                // The database is named after its source with the source's extension, a.kmz.mdb for
+                // a.kmz, so the name without ".mdb" is the copied source's own name.
+                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase)))
                 {
 
                     GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar
-                    + Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz", 1);
+                    + Path.GetFileNameWithoutExtension(currentdatabase), 1);
                 }
                 else
                 {
@@ -1235,16 +1246,17 @@ namespace WindowsFormsApplication1
                     }
                 }
 
-                // Builds the last column letter. For 5 columns, ncha is 0 and the letter is 'E'.
-                // For 30 columns, ncha is 1, the prefix is "A" and the second letter is 65+30-26-1
-                // = 'D', giving "AD".
+                // Builds the last column letter. ncha counts the whole blocks of 26 before the last
+                // column. For 26 columns, ncha is 0 and the letter is 'Z'. For 30 columns, ncha is
+                // 1, the prefix is "A" and the second letter is 65+30-26-1 = 'D', giving "AD". The
+                // range ends at the last data row: the header row plus Rows.Count.
                 string rangeFirst = "A";
-                int ncha = srcDataTable.Columns.Count / 26;
+                int ncha = (srcDataTable.Columns.Count - 1) / 26;
                 string firstFlag = (ncha == 0 ? "" : ((char)(65 + (ncha - 1))).ToString());
 
                 string rangeEnd = firstFlag + ((char)(65 + srcDataTable.Columns.Count - ncha * 26 - 1)).ToString();
 
-                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(rangeFirst + "1", rangeEnd + (srcDataTable.Rows.Count - ncha * 26 + 1));
+                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(rangeFirst + "1", rangeEnd + (srcDataTable.Rows.Count + 1));
                 // A single set_Value call writes the whole array in one COM round trip instead of
                 // one call per cell.
                 range.set_Value(System.Reflection.Missing.Value, objData);
@@ -1274,7 +1286,10 @@ namespace WindowsFormsApplication1
             {
                 return false;
             }
+            int[] running = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).ToArray();
             Microsoft.Office.Interop.Excel.Application excelC = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            // The EXCEL process that came up with this Application is the only one this export may end.
+            int[] started = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).Except(running).ToArray();
             //创建一个新的excel文件，保存至appath。  
             Microsoft.Office.Interop.Excel.Workbook tmp_workbook = excelC.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
             Microsoft.Office.Interop.Excel.Worksheet tmp_sheet = (Microsoft.Office.Interop.Excel.Worksheet)tmp_workbook.Worksheets[1];
@@ -1300,8 +1315,8 @@ namespace WindowsFormsApplication1
             }
 
             int length = dt.Columns.Count;
-            // The method returns false only for a null table. A failure inside SaveCopyAs is
-            // swallowed.
+            // The method returns false for a null table or when SaveCopyAs fails.
+            bool saved = true;
             try
             {
                 // Marking the workbook saved lets Close run without a save prompt. SaveCopyAs
@@ -1311,7 +1326,7 @@ namespace WindowsFormsApplication1
             }
             catch
             {
-
+                saved = false;
             }
             tmp_workbook.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             if (excelC != null)
@@ -1329,8 +1344,9 @@ namespace WindowsFormsApplication1
             }
 
             System.GC.Collect();
-            // Kills the EXCEL process with the latest StartTime if it is still running.
-            System.Diagnostics.Process[] excelProc = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+            // Kills the EXCEL process this export started if it is still running. Excel windows the
+            // user opened, before or during the export, are left alone.
+            System.Diagnostics.Process[] excelProc = System.Diagnostics.Process.GetProcessesByName("EXCEL").Where(p => started.Contains(p.Id)).ToArray();
             DateTime t = new DateTime();
             int index = 0;
             for (int ii = 0; ii < excelProc.Length; ii++)
@@ -1341,10 +1357,10 @@ namespace WindowsFormsApplication1
                     index = ii;
                 }
             }
-            if (!excelProc[index].HasExited)
+            if (excelProc.Length > 0 && !excelProc[index].HasExited)
                 excelProc[index].Kill();
 
-            return true;
+            return saved;
         }
 
         /// <summary>
@@ -1609,6 +1625,8 @@ namespace WindowsFormsApplication1
                 catch (Exception ex)
                 {
                     MessageBox.Show("导出文件时出错,文件可能正被打开！\n" + ex.Message);
+                    xlApp.Quit();
+                    return;
                 }
             }
             xlApp.Quit();

@@ -149,6 +149,7 @@ namespace WindowsFormsApplication1
                 sqlCmd.CommandText = createSQLfromColums(colums, dt, dr, tablenme);
                 sqlCmd.ExecuteNonQuery();
             }
+            Conn.Close();
         }
         public string createSQLfromColums(List<string> colums, DataTable dt, DataRow dr, string tablenametext)
         {
@@ -183,19 +184,24 @@ namespace WindowsFormsApplication1
             {
                 if (dr[0].ToString().Trim() != "")
                 {
-                    sqlCmd.CommandText = "insert into 点数据(名称,经度,纬度,描述文本,StyleMapId,StyleMapIdText,NStyleId,HStyleId,正常标签颜色,正常标签大小,正常图标大小,正常图标链接,高亮标签颜色,高亮标签大小,高亮图标大小,高亮图标链接) values('" + escapeSql(dr[0]) + "','" + escapeSql(dr[1]) + "','" + escapeSql(dr[2]) + "',desTextByte,'" + escapeSql(dr[4]) + "','" + escapeSql(dr[5]) + "','" + escapeSql(dr[6]) + "','" + escapeSql(dr[7]) + "','" + escapeSql(dr[8]) + "','" + escapeSql(dr[9]) + "','" + escapeSql(dr[10]) + "','" + escapeSql(dr[11]) + "','" + escapeSql(dr[12]) + "','" + escapeSql(dr[13]) + "','" + escapeSql(dr[14]) + "','" + escapeSql(dr[15]) + "')";
-                    Byte[] bytes = System.Text.Encoding.ASCII.GetBytes(dr[3].ToString());
+                    sqlCmd.CommandText = "insert into 点数据(名称,经度,纬度,描述文本,StyleMapId,StyleMapIdText,NStyleId,HStyleId,正常标签颜色,正常标签大小,正常图标大小,正常图标链接,高亮标签颜色,高亮标签大小,高亮图标大小,高亮图标链接) values('" + escapeSql(dr[0]) + "','" + escapeSql(dr[1]) + "','" + escapeSql(dr[2]) + "',desTextByte,'" + escapeSql(dr[4]) + "','" + escapeSql(dr[5]) + "','" + escapeSql(dr[6]) + "','" + escapeSql(dr[7]) + "','" + escapeSql(dr[8]) + "','" + escapeSql(dr[9]) + "','" + escapeSql(dr[11]) + "','" + escapeSql(dr[12]) + "','" + escapeSql(dr[13]) + "','" + escapeSql(dr[14]) + "','" + escapeSql(dr[16]) + "','" + escapeSql(dr[17]) + "')";
+                    Byte[] bytes = System.Text.Encoding.UTF8.GetBytes(dr[3].ToString());
+                    // The command is reused for every row: only this row's description may be bound.
+                    sqlCmd.Parameters.Clear();
                     sqlCmd.Parameters.AddWithValue("desTextByte", bytes);//转换编码
                     try
                     {
                         sqlCmd.ExecuteNonQuery();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                       
+                        Conn.Close();
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
             }
+            Conn.Close();
             MessageBox.Show("ok");
         }
 
@@ -415,6 +421,7 @@ namespace WindowsFormsApplication1
                         dataGridView1.DataSource = access.SelectToDataTable("select * from 点数据");
                         dataGridView3.DataSource = access.SelectToDataTable("select * from 多边形数据");
                         dataGridView2.DataSource = access.SelectToDataTable("select * from 线数据");
+                        ldt = new List<DataTable> { (DataTable)dataGridView1.DataSource, (DataTable)dataGridView2.DataSource, (DataTable)dataGridView3.DataSource };
 
                         MessageBox.Show("完成");
                     }
@@ -474,7 +481,7 @@ namespace WindowsFormsApplication1
                     datatabletoaccess(ldt[2], currentdatabase, "多边形数据");
                     datatabletoaccess(ldt[0], currentdatabase, "点数据");
                     datatabletoaccess(ldt[1], currentdatabase, "线数据");
-                    System.IO.File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName));
+                    System.IO.File.Copy(openFileDialog1.FileName, Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileName(openFileDialog1.FileName), true);
                     MessageBox.Show("完成");
                 }
                 else
@@ -625,10 +632,11 @@ namespace WindowsFormsApplication1
         private void dataGridView3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             DataTable dtvalue = (DataTable)dataGridView3.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dtvalue.Rows.Count) return;
             DataTable tempdt = new DataTable();
             tempdt = dtvalue.Copy();
             tempdt.Clear();
-            DataRow dr = dtvalue.Rows[e.RowIndex];
+            DataRow dr = dtvalue.DefaultView[e.RowIndex].Row;
             tempdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tempdt;
             exceltokml.createPolygon(tempdgv, Application.StartupPath + Path.DirectorySeparatorChar + "转多边形设置.ini", tempkml,10);
@@ -638,10 +646,11 @@ namespace WindowsFormsApplication1
         {
             GeApp = new EARTHLib.ApplicationGEClass();
             DataTable dtvalue = (DataTable)dataGridView1.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dtvalue.Rows.Count) return;
             DataTable tempdt = new DataTable();
             tempdt = dtvalue.Copy();
             tempdt.Clear();
-            DataRow dr = dtvalue.Rows[e.RowIndex];
+            DataRow dr = dtvalue.DefaultView[e.RowIndex].Row;
             tempdt.Rows.Add(dr.ItemArray);
             tempdt.Rows.Add();
             tempdgv.DataSource = tempdt;
@@ -656,10 +665,11 @@ namespace WindowsFormsApplication1
             GeApp = new EARTHLib.ApplicationGEClass();
 
             DataTable dtvalue = (DataTable)dataGridView2.DataSource;
+            if (e.RowIndex < 0 || e.RowIndex >= dtvalue.Rows.Count) return;
             DataTable tempdt = new DataTable();
             tempdt = dtvalue.Copy();
             tempdt.Clear();
-            DataRow dr = dtvalue.Rows[e.RowIndex];
+            DataRow dr = dtvalue.DefaultView[e.RowIndex].Row;
             tempdt.Rows.Add(dr.ItemArray);
             tempdgv.DataSource = tempdt;
             exceltokml.createLine20151208(tempdgv, Application.StartupPath + Path.DirectorySeparatorChar + "转线设置.ini", tempkml, 10);
@@ -768,9 +778,9 @@ namespace WindowsFormsApplication1
                 ldt.Add(access.SelectToDataTable("select * from 多边形数据"));
                 dataGridView3.DataSource = ldt[2];
                 MessageBox.Show(Path.GetFileNameWithoutExtension(currentdatabase));
-                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz"))
+                if (File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件"+Path.DirectorySeparatorChar+Path.GetFileNameWithoutExtension(currentdatabase)))
                 {
-                    GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase) + ".kmz", 1);
+                    GeApp.OpenKmlFile(Application.StartupPath + Path.DirectorySeparatorChar + "已经导入的KML或KMZ文件" + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(currentdatabase), 1);
                 }
                 else
                 {
@@ -860,10 +870,10 @@ namespace WindowsFormsApplication1
                 }
 
                 string startChar = "A";
-                int up = srcDataTable.Columns.Count / 26;
+                int up = (srcDataTable.Columns.Count - 1) / 26;
                 string startUp = (up == 0 ? "" : ((char)(65 + up - 1)).ToString());
                 string endChar = startUp + (char)(65 + srcDataTable.Columns.Count - up * 26 - 1);
-                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(startChar + 1, endChar + (srcDataTable.Rows.Count - up * 26 + 1));
+                Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range(startChar + 1, endChar + (srcDataTable.Rows.Count + 1));
 
                 range.Value2 = objData;
                 range.EntireColumn.AutoFit();
@@ -889,8 +899,11 @@ namespace WindowsFormsApplication1
 
             if (dt == null)
                 return false;
+            int[] running = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).ToArray();
             //创建Application对象
             Microsoft.Office.Interop.Excel.Application Excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            //本次导出启动的EXCEL进程
+            int[] started = System.Diagnostics.Process.GetProcessesByName("EXCEL").Select(p => p.Id).Except(running).ToArray();
 
             //创建工作簿（WorkBook）：即Excel文档主体本身
             Microsoft.Office.Interop.Excel.Workbook xBk = Excel.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
@@ -917,6 +930,7 @@ namespace WindowsFormsApplication1
                 Application.DoEvents();
             }
             int UrlX = dt.Columns.Count;
+            bool saved = true;
             try
             {
                 xBk.Saved = true;
@@ -924,7 +938,7 @@ namespace WindowsFormsApplication1
             }
             catch
             {
-
+                saved = false;
             }
             xBk.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             if (Excel != null)
@@ -938,8 +952,8 @@ namespace WindowsFormsApplication1
                 System.GC.Collect(generation);
             }
             System.GC.Collect();
-            //检查是否关闭进程
-            System.Diagnostics.Process[] Processes = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+            //检查本次导出启动的EXCEL进程是否关闭，用户自己打开的Excel不动
+            System.Diagnostics.Process[] Processes = System.Diagnostics.Process.GetProcessesByName("EXCEL").Where(p => started.Contains(p.Id)).ToArray();
             DateTime startTime = new DateTime();
             int m, killId = 0;
             for (m = 0; m < Processes.Length; m++)
@@ -955,7 +969,7 @@ namespace WindowsFormsApplication1
                 Processes[killId].Kill();
             }
 
-            return true;
+            return saved;
 
         }
         public static string ExportToExcelfast(DataTable dt, string path)
@@ -1190,6 +1204,8 @@ namespace WindowsFormsApplication1
                 catch (Exception ex)
                 {
                     MessageBox.Show("导出文件时出错,文件可能正被打开！\n" + ex.Message);
+                    newExcel.Quit();
+                    return;
                 }
             }
             newExcel.Quit();
