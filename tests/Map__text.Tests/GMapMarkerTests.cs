@@ -2,6 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GMap.NET;
 using GMap.NET.WindowsForms;
@@ -57,6 +60,39 @@ namespace Map__text.Tests
                 {
                     Directory.Delete(icons, true);
                 }
+            }
+        }
+
+        // An icon address that is not found under 图标 is downloaded into 图标\shapes under the file name of its
+        // last segment, served here by a local web server.
+        [Fact]
+        public void IconAddressIsDownloadedIntoTheShapesFolder()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string site = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            string name = Guid.NewGuid().ToString("N") + ".png";
+            using (new BesideProgram("图标/shapes/placemark_circle_highlight.png"))
+            using (HttpListener server = new HttpListener())
+            {
+                server.Prefixes.Add(site);
+                server.Start();
+                Task.Run(() =>
+                {
+                    HttpListenerContext c = server.GetContext();
+                    using (Bitmap icon = Solid(10, 6, Color.Red))
+                    using (MemoryStream png = new MemoryStream())
+                    {
+                        icon.Save(png, ImageFormat.Png);
+                        c.Response.Close(png.ToArray(), false);
+                    }
+                });
+
+                GMapMarkerBS marker = new GMapMarkerBS(new PointLatLng(30.5, 114.3), site + "icons/..\\" + name, 1);
+
+                Assert.Equal(new Size(10, 6), marker.myBitmap.Size);
+                Assert.True(File.Exists(Path.Combine(Application.StartupPath, "图标", "shapes", name)));
             }
         }
 

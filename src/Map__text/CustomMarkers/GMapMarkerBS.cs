@@ -70,9 +70,10 @@ namespace Map__text.CustomMarkers
 
                     string[] temparr = bitmapName.Split('/');
 
-                    // The last path segment becomes the local file name, so two addresses ending
-                    // in the same name share one cached file.
-                    string tempname = temparr.Last();
+                    // The last path segment's file name becomes the local file name, so the file
+                    // stays in the shapes folder, and two addresses ending in the same name share
+                    // one cached file.
+                    string tempname = Path.GetFileName(temparr.Last());
 
                     // A file already in the shapes folder is reused without downloading it again.
                     if (!File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "图标" + Path.DirectorySeparatorChar + "shapes" + Path.DirectorySeparatorChar + tempname))
