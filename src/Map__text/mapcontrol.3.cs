@@ -810,12 +810,14 @@ namespace Map__text
 
                 for (int i = 0; i <100; i++)
                 {
-                    string b = a[i];
+                    // Rows and columns that the file does not give are 2000 (no road), so a
+                    // matrix of fewer nodes loads too.
+                    string b = i < a.Length ? a[i] : "";
                     c = b.Split(',');
                     for (int j = 0; j <100; j++)
                     {
                         
-                        G[i, j] = Convert.ToDouble(c[j]);
+                        G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;
                        
                         // Matrix row or column i is drawn at objects.Markers[i].
                         // Every cell that is not exactly 2000 draws one green two-point line.

@@ -826,13 +826,13 @@ namespace Map__text
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK) {
                 a = System.IO.File.ReadAllLines(openFileDialog1.FileName);             // 按行读取txt文件数据
-                // The matrix is read as a fixed 100 × 100 grid. A file with fewer rows or columns
-                // throws.
+                // The matrix is read as a fixed 100 × 100 grid. Rows and columns that the file
+                // does not give are 2000 (no road), so a matrix of fewer nodes loads too.
                 for (int i = 0; i < 100; i++) {
-                    String b = a[i];           // 定义字符串变量存储每行数据
+                    String b = i < a.Length ? a[i] : "";           // 定义字符串变量存储每行数据
                     c = b.Split(',');          // 用逗号分隔每行数据
                     for (int j = 0; j < 100; j++) {
-                        G[i, j] = Convert.ToDouble(c[j]);          // 读取每行数据中的第j列，并转换为double型
+                        G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;          // 读取每行数据中的第j列，并转换为double型
 
                         // 2000 marks a missing edge. Every other entry draws a green segment
                         // between markers i and j.

@@ -322,6 +322,29 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void BothMatrixOpenersReadAMatrixOfFewerNodesAsSaved()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                GMapOverlay routes = Field<GMapOverlay>(w, "routes");
+                Dialogs.Answer(() => Click(w, "打开坐标ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Nodes(4));
+                // Four nodes, each value followed by a comma as 保存矩阵 writes them: roads 1-2, 2-4 and 1-4.
+                string matrix = Files.Temp(".txt", "0,1,2000,5,\r\n1,0,2000,1,\r\n2000,2000,0,2000,\r\n5,1,2000,0,\r\n");
+                Field<TextBox>(w, "textBox2").Text = "1";
+                Field<TextBox>(w, "textBox3").Text = "4";
+                foreach (string open in new[] { "打开矩阵ToolStripMenuItem_Click", "button13_Click" })
+                {
+                    Dialogs.Answer(() => Call(w, open), DialogResult.OK, matrix);
+                    Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+
+                    Assert.Equal(2000, Field<double[,]>(w, "G")[0, 4]);
+                    Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
+                }
+            }
+        }
+
+        [Fact]
         public void DeletingAHoveredPointAfterDrawingACircleLeavesTheCircle()
         {
             using (mapcontrol w = WindowWithLayer("图层1"))
