@@ -460,11 +460,11 @@ namespace Map__text
                     MainMap.Overlays.Remove(aoverlay);
                     
                     treeView_layerManager.Nodes.Remove(treeView_layerManager.SelectedNode);
-                    // After deletion the first node and first overlay become current, which
-                    // assumes at least one layer remains.
-                    treeView_layerManager.SelectedNode = treeView_layerManager.Nodes[0];
-                    currentOverlay = MainMap.Overlays[0];
-                    label5.Text = "当前选中图层为:" + currentOverlay.Id;
+                    // After deletion the first node and first overlay become current; when no
+                    // layer remains, none is current.
+                    treeView_layerManager.SelectedNode = treeView_layerManager.Nodes.Count > 0 ? treeView_layerManager.Nodes[0] : null;
+                    currentOverlay = MainMap.Overlays.Count > 0 ? MainMap.Overlays[0] : null;
+                    label5.Text = "当前选中图层为:" + (currentOverlay == null ? "" : currentOverlay.Id);
                     break;
                 }
             }
@@ -779,7 +779,12 @@ namespace Map__text
 
         private void 清空所有图层ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainMap.Overlays.Clear();
+            // Each layer is emptied, as 清空当前图层 empties the current one; the layers, the tree
+            // and the current layer stay.
+            foreach (GMapOverlay aoverlay in MainMap.Overlays)
+            {
+                aoverlay.Clear();
+            }
         }
 
         private void 复制鼠标当前坐标ToolStripMenuItem_Click(object sender, EventArgs e)

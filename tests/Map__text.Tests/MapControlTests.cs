@@ -112,8 +112,13 @@ namespace Map__text.Tests
                 Assert.Empty(w.currentOverlay.Markers);
                 Assert.Single(other.Routes);
 
+                // Every layer is emptied and stays on the map and current as before.
+                GMapOverlay current = w.currentOverlay;
                 Click(w, "清空所有图层ToolStripMenuItem");
-                Assert.Empty(w.MainMap.Overlays);
+                Assert.Empty(other.Routes);
+                Assert.Contains(other, w.MainMap.Overlays);
+                Assert.Same(current, w.currentOverlay);
+                Assert.Contains(current, w.MainMap.Overlays);
             }
         }
 
@@ -260,7 +265,7 @@ namespace Map__text.Tests
         }
 
         [Fact]
-        public void DeletingALayerLeavesTheSelectedNodesLayerCurrent()
+        public void DeletingALayerLeavesTheSelectedNodesLayerCurrentAndDeletingTheLastLeavesNone()
         {
             using (mapcontrol w = WindowWithLayer("图层1"))
             {
@@ -268,6 +273,13 @@ namespace Map__text.Tests
                 TreeView tree = Field<TreeView>(w, "treeView_layerManager");
                 Assert.DoesNotContain(w.MainMap.Overlays, o => o.Id == "图层1");
                 Assert.Equal(tree.SelectedNode.Text, w.currentOverlay.Id);
+
+                for (int k = tree.Nodes.Count; k > 0; k--)
+                {
+                    Click(w, "删除ToolStripMenuItem2");
+                }
+                Assert.Empty(w.MainMap.Overlays);
+                Assert.Null(w.currentOverlay);
             }
         }
 
