@@ -223,6 +223,8 @@ namespace Map__text
                     datatabletopolygon(tableschemakml[2]);
                 } else if (openFileDialog1.FileName.EndsWith(".kmz")) {
                     kmlpath = ExtractKMZ(openFileDialog1.FileName, out shouldreturn);
+                    if (shouldreturn)
+                        return;
                     var tableschemakml = explorer.Open(kmlpath, true);
                     datatabletopoint(tableschemakml[0]);
                     datatabletopline(tableschemakml[1]);
@@ -258,11 +260,13 @@ namespace Map__text
             bError = false;
 
             // The extract folder is the archive's own folder plus its name without the extension,
-            // e.g. C:\maps\a.kmz extracts to C:\maps\a.
+            // e.g. C:\maps\a.kmz extracts to C:\maps\a. A folder of that name that already exists
+            // is left alone: "_" is added until the name is free, as the folder is deleted later.
             string ExtractPath = System.IO.Path.GetDirectoryName(filename) + System.IO.Path.DirectorySeparatorChar +
                                System.IO.Path.GetFileNameWithoutExtension(filename);
-            if (!System.IO.Directory.Exists(ExtractPath))
-                System.IO.Directory.CreateDirectory(ExtractPath);
+            while (System.IO.Directory.Exists(ExtractPath))
+                ExtractPath += "_";
+            System.IO.Directory.CreateDirectory(ExtractPath);
             MessageBox.Show(ExtractPath);
             unzip(filename, ExtractPath);
 
@@ -273,8 +277,10 @@ namespace Map__text
                 kmlfile = System.IO.Path.Combine(ExtractPath, "doc.kml");
             } else {
                 kmlfile = GetKMLFromDirectory(ExtractPath);
-                if (kmlfile == null)
+                if (kmlfile == null) {
                     bError = true;
+                    System.IO.Directory.Delete(ExtractPath, true);
+                }
             }
             return kmlfile;
         }

@@ -217,6 +217,29 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void KmzBesideAFolderOfItsNameImportsAndLeavesTheFolder()
+        {
+            string dir = Directory.CreateDirectory(Files.Temp("")).FullName;
+            string kmz = Path.Combine(dir, "图层.kmz"), own = Path.Combine(dir, "图层", "自己的.txt");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("doc.kml", ThreeShapes);
+                zip.Save(kmz);
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(own));
+            File.WriteAllText(own, "用户的文件");
+            using (new BesideProgram("图标/shapes/placemark_circle_highlight.png"))
+            using (mapcontrol w = WindowWithLayer("导入"))
+            {
+                Dialogs.Answer(() => w.openkml(), DialogResult.OK, kmz);
+
+                Assert.Equal("甲", w.currentOverlay.Markers.OfType<GMapMarkerBS>().Single().ToolTipText);
+                Assert.Equal("用户的文件", File.ReadAllText(own));
+                Assert.Equal(new[] { Path.GetDirectoryName(own) }, Directory.GetDirectories(dir));
+            }
+        }
+
+        [Fact]
         public void StartsWithItsLayersListedAndTheFirstCurrent()
         {
             using (new BesideProgram("已经导入的数据库", "图标/shapes/placemark_circle_highlight.png"))
