@@ -593,12 +593,11 @@ namespace Map__text
                             tooltiptexttemp = tooltiptexttemp ?? "";
                         }
 
-                        // Splitting on the CR and LF characters yields empty pieces between them;
-                        // those pieces give one empty token, which the check below skips, but each
-                        // piece still produces a route.
-                        String[] coordss = match2.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray());
+                        // The whole <coordinates> text is one line, its tuples separated by any
+                        // white space; the empty tokens between them are skipped below.
+                        String[] coordss = { match2.Groups[1].Value.ToString().Trim() };
                         foreach (string Linet in coordss) {
-                            string[] coords_txt = Linet.Split(' ');
+                            string[] coords_txt = Linet.Split(new char[] { ' ', '\t', '\r', '\n' });
                             for (i = 0; i < coords_txt.Length; i++) {
                                 if (coords_txt[i].ToString() != "") {
                                     String[] coordsxy = coords_txt[i].Split(new char[] { ',' });
@@ -609,9 +608,8 @@ namespace Map__text
                                     j1++;
                                 }
                             }//完成每一条线的记录
-                            // One route is made per coordinate line, and points is cleared
-                            // afterwards. A line whose coordinates span several text lines
-                            // therefore becomes several routes, and empty routes can appear.
+                            // One route is made per <coordinates>, and points is cleared
+                            // afterwards.
                             GMapRoute polygons2 = new GMapRoute(points, string.Empty);
                             polygons2.Stroke = new Pen(Color.FromArgb(144, Color.Red));
                             polygons2.Stroke.Width = 5;
@@ -670,11 +668,10 @@ namespace Map__text
                             j1++;
                         }
 
-                        // Same splitting as for lines: each text line in the coordinates becomes a
-                        // separate polygon.
-                        String[] coordss = match2.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray());
+                        // Same splitting as for lines: each <coordinates> becomes one polygon.
+                        String[] coordss = { match2.Groups[1].Value.ToString().Trim() };
                         foreach (string Linet in coordss) {
-                            string[] coords_txt = Linet.Split(' ');
+                            string[] coords_txt = Linet.Split(new char[] { ' ', '\t', '\r', '\n' });
                             for (i = 0; i < coords_txt.Length; i++) {
                                 if (coords_txt[i].ToString() != "") {
                                     String[] coordsxy = coords_txt[i].Split(new char[] { ',' });

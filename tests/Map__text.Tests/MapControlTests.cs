@@ -240,6 +240,25 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void KmlTextWithOneTuplePerLineGivesOneLineAndOnePolygon()
+        {
+            string kml = Files.Temp(".kml", "<kml><Document>"
+                + "<Placemark><name>路</name><LineString><coordinates>\n\t114.4,30.5,0\n\t114.5,30.6,0\n\t114.6,30.5,0\n</coordinates></LineString></Placemark>"
+                + "<Placemark><name>面</name><Polygon><outerBoundaryIs><LinearRing><coordinates>\r\n114.4,30.5,0\r\n114.5,30.6,0\r\n114.6,30.5,0\r\n114.4,30.5,0\r\n</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>"
+                + "</Document></kml>");
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Dialogs.Answer(() => typeof(mapcontrol).GetMethod("addkml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, null), DialogResult.OK, kml);
+
+                GMapRoute line = Field<GMapOverlay>(w, "templines").Routes.Single();
+                Assert.Equal("路", line.Name);
+                Assert.Equal(new[] { 30.5, 30.6, 30.5 }, line.Points.Select(p => p.Lat));
+                Assert.Equal(4, Field<GMapOverlay>(w, "temppolygons").Polygons.Single().Points.Count);
+            }
+        }
+
+        [Fact]
         public void StartsWithItsLayersListedAndTheFirstCurrent()
         {
             using (new BesideProgram("已经导入的数据库", "图标/shapes/placemark_circle_highlight.png"))
