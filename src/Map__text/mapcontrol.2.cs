@@ -285,11 +285,10 @@ namespace Map__text
 
                 if (this.linepointcount > 1)
                 {
-                    // This relies on i equalling points.Count, so points[i - 2] and points[i - 1]
-                    // are the last two clicked positions. Every other place that adds to points
-                    // must also increment i, or the segment joins the wrong points.
-                    pointstemp.Add(points[i - 2]);
-                    pointstemp.Add(points[i - 1]);
+                    // The segment joins the last two positions in points, whatever else (a KML
+                    // import, the marker menu items) has cleared or added to points before.
+                    pointstemp.Add(points[points.Count - 2]);
+                    pointstemp.Add(points[points.Count - 1]);
                     GMapRoute r1 = new GMapRoute(pointstemp, "temp");
                     r1.IsHitTestVisible = true;
                     r1.Stroke.Color = bugsetting.btn_FillColor.BackColor;

@@ -532,6 +532,15 @@ namespace Map__text
                 tsmi.Click += new EventHandler(tm_Click);
                 在线地图1ToolStripMenuItem.DropDownItems.Add(tsmi);
             }
+            // Every entry of G starts as 2000 (no road), as in the matrix files; roads are then
+            // set by a matrix file or by the link mode.
+            for (int i = 0; i < length; i++)
+            {
+                for (int j = 0; j < length; j++)
+                {
+                    G[i, j] = 2000;
+                }
+            }
 
         }
 

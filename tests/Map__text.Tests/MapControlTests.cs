@@ -376,6 +376,27 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void LinkModeAloneGivesThePathAlongTheLinkedRoads()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                GMapOverlay objects = Field<GMapOverlay>(w, "objects"), routes = Field<GMapOverlay>(w, "routes");
+                Dialogs.Answer(() => Click(w, "打开坐标ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Nodes(4));
+                Call(w, "button7_Click");
+                Call(w, "button11_Click");
+                // Roads 1-2 and 2-4 only.
+                Dialogs.Answer(() => Array.ForEach(new[] { 0, 1, 1, 3 }, k => Call(w, "MainMap_OnMarkerClick", objects.Markers[k], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))), DialogResult.OK);
+                Field<TextBox>(w, "textBox2").Text = "1";
+                Field<TextBox>(w, "textBox3").Text = "4";
+
+                Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+
+                Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
+            }
+        }
+
+        [Fact]
         public void BothMatrixOpenersReadAMatrixOfFewerNodesAsSaved()
         {
             using (mapcontrol w = new mapcontrol())
@@ -395,6 +416,31 @@ namespace Map__text.Tests
                     Assert.Equal(2000, Field<double[,]>(w, "G")[0, 4]);
                     Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
                 }
+            }
+        }
+
+        [Fact]
+        public void DrawingALineAfterPointsAndAKmlImportJoinsItsOwnClicks()
+        {
+            using (new BesideProgram("图标/shapes/placemark_circle_highlight.png"))
+            using (mapcontrol w = WindowWithLayer("图层1"))
+            {
+                Click(w, "鼠标勾绘ToolStripMenuItem");
+                w.bugsetting.btn_drawPoint.PerformClick();
+                foreach (int x in new[] { 100, 120, 140, 160, 180, 0 })
+                {
+                    Call(w, "MainMap_MouseUp", w.MainMap, new MouseEventArgs(x == 0 ? MouseButtons.Right : MouseButtons.Left, 1, x, 100, 0));
+                }
+                Dialogs.Answer(() => w.openkml(), DialogResult.OK, Files.Temp(".kml", ThreeShapes));
+
+                w.bugsetting.btn_drawLine.PerformClick();
+                foreach (int x in new[] { 200, 240, 0 })
+                {
+                    Call(w, "MainMap_MouseUp", w.MainMap, new MouseEventArgs(x == 0 ? MouseButtons.Right : MouseButtons.Left, 1, x, 200, 0));
+                }
+
+                Assert.Equal(new[] { 200, 240 }, w.currentOverlay.Routes.Last().Points.Select(p => (int)w.MainMap.FromLatLngToLocal(p).X));
+                w.bugsetting.Close();
             }
         }
 
