@@ -133,26 +133,30 @@ namespace Map__text
         private void MainMap_OnPolygonLeave(GMapPolygon item)
         {
             currentPolygon = null;
-            // The hover colour is reset when the pointer leaves the polygon.
-            item.Fill = Brushes.Blue;
+            // The polygon's own fill is put back when the pointer leaves it.
+            item.Fill = hoverFills[item];
+            hoverFills.Remove(item);
         }
 
         private void MainMap_OnPolygonEnter(GMapPolygon item)
         {
             currentPolygon = item;
+            hoverFills[item] = item.Fill;
             item.Fill = Brushes.Red;
         }
 
         private void MainMap_OnRouteLeave(GMapRoute item)
         {
             currentRoute = null;
-            // The route's default colour is restored when the pointer leaves it.
-            item.Stroke.Color = Color.MidnightBlue;
+            // The route's own colour is put back when the pointer leaves it.
+            item.Stroke.Color = hoverColors[item];
+            hoverColors.Remove(item);
         }
 
         private void MainMap_OnRouteEnter(GMapRoute item)
         {
             currentRoute = item;
+            hoverColors[item] = item.Stroke.Color;
             item.Stroke.Color = Color.Red;
         }
 
@@ -243,7 +247,7 @@ namespace Map__text
 
                     currentOverlay.Markers.Add(markerBS);
                  TreeNode   treeNode1 = this.treeView_layerManager.SelectedNode;
-                 treeNode1.Nodes.Add(new TreeNode("点" + pointcount.ToString()));
+                 treeNode1.Nodes.Add(new TreeNode("点" + (pointcount + 1).ToString()));
 
                     bugsetting.dataGridView4.Rows.Add();
                     bugsetting.dataGridView4[0, pointcount].Value = (pointcount + 1).ToString();

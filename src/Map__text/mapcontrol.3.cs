@@ -363,8 +363,9 @@ namespace Map__text
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             
         }
@@ -837,8 +838,8 @@ namespace Map__text
                     }
                 }
             
+                isopenmatrix = true;
             }
-            isopenmatrix = true;
             #endregion 
         }
 

@@ -214,9 +214,10 @@ namespace Map__text
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            // Restores the 215 px panel. The map's width is not reduced again here.
+            // Restores the 215 px panel and narrows the map to the rest of the form.
             tabControl1.Width = 215;
             MainMap.Left = 215;
+            MainMap.Width = this.ClientSize.Width - 215;
         }
 
         private void button26_Click_1(object sender, EventArgs e)
@@ -372,9 +373,9 @@ namespace Map__text
         {
             foreach (TreeNode n in node)
             {
-                // Matches by substring, not equality. A new layer named "ab" is rejected if any
-                // node text contains "ab", such as "abc".
-                if (n.Text.Contains(s))
+                // Matches the whole name, so a new layer named "ab" is refused only if a node is
+                // named "ab".
+                if (n.Text == s)
                 {
                     isTreeViewContainString = true;
                     // break only leaves the current level. Outer levels keep searching, which is

@@ -75,6 +75,9 @@ namespace Map__text
         private System.Windows.Forms.ToolStripMenuItem 导出所有标记点坐标ToolStripMenuItem;
         private GMap.NET.WindowsForms.GMapPolygon currentPolygon;
         private GMap.NET.WindowsForms.GMapRoute currentRoute;
+        // The own fill and colour of each hovered polygon and route, put back when the pointer leaves.
+        private Dictionary<GMapPolygon, Brush> hoverFills = new Dictionary<GMapPolygon, Brush>();
+        private Dictionary<GMapRoute, Color> hoverColors = new Dictionary<GMapRoute, Color>();
         public bool drawline = false;
         public int linepointcount = 0;
         public int routcount = 0;
@@ -580,10 +583,10 @@ namespace Map__text
         /// <returns>返回byte[]类型数据</returns>
         public byte[] GetPictureData(string imagePath)
         {
-            // The file is opened with FileMode.Open, so a missing file throws
-            // FileNotFoundException. If Read throws, the stream is not closed, because there is no
-            // using or finally block.
-            FileStream fs = new FileStream(imagePath, FileMode.Open);
+            // The file is opened with FileMode.Open for reading, so a missing file throws
+            // FileNotFoundException and a read-only one is read. If Read throws, the stream is not
+            // closed, because there is no using or finally block.
+            FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
             byte[] byteData = new byte[fs.Length];
             // A single Read call is assumed to fill the whole buffer. Stream.Read may return fewer
             // bytes than requested, which would leave the tail of the array as zeros.

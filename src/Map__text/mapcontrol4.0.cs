@@ -439,7 +439,7 @@ namespace Map__text
             for (int i = 0; i < dt.Rows.Count; i++) {
                 points.Clear();
                 if (dt.Rows[i][1].ToString().Trim() != "") {
-                    string[] dian = dt.Rows[i][1].ToString().Split(new char[] { ' ' });
+                    string[] dian = dt.Rows[i][1].ToString().Split(new char[] { ' ', '\n' });
 
                     foreach (string item in dian) {
                         if (item.Trim() != "") {
@@ -453,9 +453,9 @@ namespace Map__text
                     var polygons1 = new GMapPolygon(points, string.Empty);
 
                     polygons1.Stroke.Color = 大奇地图.颜色转换.HexStringToColor(dt.Rows[i][7].ToString());
-                    // Width is converted with Convert.ToInt32 here, while lines use ToSingle, so a
-                    // value like "2.5" fails here but works for lines.
-                    polygons1.Stroke.Width = Convert.ToInt32(dt.Rows[i][8]);
+                    // Width is converted with Convert.ToSingle, as for lines, so a value like "2.5"
+                    // works.
+                    polygons1.Stroke.Width = Convert.ToSingle(dt.Rows[i][8].ToString());
                     polygons1.Fill = new SolidBrush(大奇地图.颜色转换.HexStringToColor(dt.Rows[i][9].ToString()));
 
                     polygons1.Stroke.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
@@ -853,8 +853,8 @@ namespace Map__text
                         }
                     }
                 }
+                isopenmatrix = true;
             }
-            isopenmatrix = true;
         }
         #endregion
 

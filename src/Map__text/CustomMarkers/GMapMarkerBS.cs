@@ -118,9 +118,9 @@ namespace Map__text.CustomMarkers
         {
             try
             {
-                // Image.FromFile keeps the file locked until the image is disposed, and the image
-                // loaded here is never disposed.
-                Image.FromFile(path);
+                // The image is only loaded to test the file, and disposed at once so the file is
+                // not kept locked.
+                Image.FromFile(path).Dispose();
                 return true;
             }
             catch (Exception)
