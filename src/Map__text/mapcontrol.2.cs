@@ -109,7 +109,9 @@ namespace Map__text
             if (item is GMapMarkerRect)
             {
                 GMapMarkerRect m = item as GMapMarkerRect;
-                // A hovered rectangle is drawn red and kept as the current rectangle.
+                // A hovered rectangle is drawn red, its own colour kept for the leave, and it is
+                // kept as the current rectangle.
+                hoverRectColors[m] = m.Pen.Color;
                 m.Pen.Color = Color.Red;
                 CurentRectMarker = m;
             }
@@ -526,12 +528,13 @@ namespace Map__text
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (xyht == true)
+                // Only a node marker, whose ToolTipText is its 1-based number (hence the -1 when
+                // indexing G), is taken; a drawn point or rectangle is not.
+                int number;
+                if (xyht == true && int.TryParse(item.ToolTipText, out number))
                 {
                     tempabc = currentnumber;//保存之前
-                    // The clicked marker's ToolTipText must parse as an integer. It is its 1-based
-                    // number, hence the -1 when indexing G.
-                    currentnumber = Convert.ToInt32(item.ToolTipText);
+                    currentnumber = number;
                     MessageBox.Show("已经吸引");
                     if (jjms)
                     {

@@ -434,7 +434,11 @@ namespace Map__text
 
         private void 隐藏ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentOverlay.IsVisibile = false;
+            // After the last layer is deleted no layer is current.
+            if (currentOverlay != null)
+            {
+                currentOverlay.IsVisibile = false;
+            }
 
             
 
@@ -444,7 +448,10 @@ namespace Map__text
         private void 显示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            currentOverlay.IsVisibile = true;
+            if (currentOverlay != null)
+            {
+                currentOverlay.IsVisibile = true;
+            }
 
         }
 
@@ -775,7 +782,10 @@ namespace Map__text
 
         private void 清空当前图层ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentOverlay.Clear();
+            if (currentOverlay != null)
+            {
+                currentOverlay.Clear();
+            }
         }
 
         private void 清空所有图层ToolStripMenuItem_Click(object sender, EventArgs e)

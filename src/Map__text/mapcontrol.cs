@@ -75,9 +75,11 @@ namespace Map__text
         private System.Windows.Forms.ToolStripMenuItem 导出所有标记点坐标ToolStripMenuItem;
         private GMap.NET.WindowsForms.GMapPolygon currentPolygon;
         private GMap.NET.WindowsForms.GMapRoute currentRoute;
-        // The own fill and colour of each hovered polygon and route, put back when the pointer leaves.
+        // The own fill and colours of each hovered polygon, route and rectangle, put back when the
+        // pointer leaves.
         private Dictionary<GMapPolygon, Brush> hoverFills = new Dictionary<GMapPolygon, Brush>();
         private Dictionary<GMapRoute, Color> hoverColors = new Dictionary<GMapRoute, Color>();
+        private Dictionary<Map_text.CustomMarkers.GMapMarkerRect, Color> hoverRectColors = new Dictionary<Map_text.CustomMarkers.GMapMarkerRect, Color>();
         public bool drawline = false;
         public int linepointcount = 0;
         public int routcount = 0;
@@ -636,12 +638,13 @@ namespace Map__text
 
             if (item is Map_text.CustomMarkers.GMapMarkerRect)
             {
-                // The highlight is cleared on leave. When the pointer exits, the pen goes back to
-                // red and the tracked marker is dropped.
+                // The highlight is cleared on leave. When the pointer exits, the pen gets its own
+                // colour back and the tracked marker is dropped.
                 CurentRectMarker = null;
                 // The as cast cannot return null here, because the type was checked just above.
                 Map_text.CustomMarkers.GMapMarkerRect rc = item as Map_text.CustomMarkers.GMapMarkerRect;
-                rc.Pen.Color = Color.Red;
+                rc.Pen.Color = hoverRectColors[rc];
+                hoverRectColors.Remove(rc);
             }
             if (item is CustomMarkers1.GMapMarkerCircle)
             {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GMap.NET;
@@ -72,7 +73,8 @@ namespace Map__text
                 int temp = i;
                 int count = 0;
                 // 以下语句是寻找prev里一条路径，并保存在path的第i行
-                while (temp != start) {
+                // Only a node that start reaches has a walk back to start.
+                while (temp != start && dist[i] <= MaxSize) {
                     count++;
                     path[i, count] = prev[temp];
                     temp = prev[temp];
@@ -223,16 +225,19 @@ namespace Map__text
                     datatabletopolygon(tableschemakml[2]);
                 } else if (openFileDialog1.FileName.EndsWith(".kmz")) {
                     kmlpath = ExtractKMZ(openFileDialog1.FileName, out shouldreturn);
-                    if (shouldreturn)
+                    if (shouldreturn) {
+                        MessageBox.Show("kmz文件中没有kml文件");
                         return;
+                    }
                     var tableschemakml = explorer.Open(kmlpath, true);
                     datatabletopoint(tableschemakml[0]);
                     datatabletopline(tableschemakml[1]);
                     datatabletopolygon(tableschemakml[2]);
                     // The KMZ is unpacked into a folder next to it, and that folder is removed
-                    // once the tables are read. This assumes the KML sits directly in that folder;
-                    // one found in a subfolder only removes the subfolder.
+                    // once the tables are read, also when the KML was found in a subfolder of it.
                     System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(kmlpath));
+                    while (di.Parent.FullName != System.IO.Path.GetDirectoryName(openFileDialog1.FileName))
+                        di = di.Parent;
                     di.Delete(true);
                 }
             }
@@ -749,11 +754,13 @@ namespace Map__text
         private void button8_Click(object sender, EventArgs e)
         {
             calculate += 1;
-            // From the second calculation on, the route drawn last time is removed before the new
-            // one is added.
+            // From the second calculation on, the path drawn last time (named "ff") is removed
+            // before the new one is added, if it is still on the map.
             if (calculate > 1) {
-                routes.Routes.RemoveAt(routes.Routes.Count - 1);
+                routes.Routes.Remove(routes.Routes.LastOrDefault(r => r.Name == "ff"));
             }
+            // The message shows this run's path only.
+            outputtext = "";
 
             // Indices are 1-based in the text boxes and 0-based in the matrix.
             from = Convert.ToInt32(this.textBox2.Text) - 1;
@@ -781,8 +788,6 @@ namespace Map__text
 
             points4.Clear();
 
-            // outputtext is never reset here, so each run's result is appended to all the earlier
-            // ones.
             outputtext += " 长度:" + min1 + "\r\n";
 
             MessageBox.Show(outputtext);

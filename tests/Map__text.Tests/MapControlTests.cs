@@ -217,13 +217,13 @@ namespace Map__text.Tests
         }
 
         [Fact]
-        public void KmzBesideAFolderOfItsNameImportsAndLeavesTheFolder()
+        public void KmzBesideAFolderOfItsNameImportsLeavesTheFolderAndDeletesItsOwn()
         {
             string dir = Directory.CreateDirectory(Files.Temp("")).FullName;
             string kmz = Path.Combine(dir, "图层.kmz"), own = Path.Combine(dir, "图层", "自己的.txt");
             using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
             {
-                zip.AddEntry("doc.kml", ThreeShapes);
+                zip.AddEntry("files/图层.kml", ThreeShapes);
                 zip.Save(kmz);
             }
             Directory.CreateDirectory(Path.GetDirectoryName(own));
@@ -322,6 +322,9 @@ namespace Map__text.Tests
                 }
                 Assert.Empty(w.MainMap.Overlays);
                 Assert.Null(w.currentOverlay);
+                Click(w, "隐藏ToolStripMenuItem");
+                Click(w, "显示ToolStripMenuItem");
+                Click(w, "清空当前图层ToolStripMenuItem");
             }
         }
 
@@ -385,14 +388,19 @@ namespace Map__text.Tests
                 Dialogs.Answer(() => Click(w, "打开坐标ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Nodes(4));
                 Call(w, "button7_Click");
                 Call(w, "button11_Click");
-                // Roads 1-2 and 2-4 only.
+                // A drawn point is no node: clicking it links nothing. Then roads 1-2 and 2-4 only.
+                Call(w, "MainMap_OnMarkerClick", new GMapMarkerBS(w.MainMap.Position, new Bitmap(8, 8), 1), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Dialogs.Answer(() => Array.ForEach(new[] { 0, 1, 1, 3 }, k => Call(w, "MainMap_OnMarkerClick", objects.Markers[k], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))), DialogResult.OK);
                 Field<TextBox>(w, "textBox2").Text = "1";
                 Field<TextBox>(w, "textBox3").Text = "4";
 
                 Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
-
                 Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
+
+                // The routes cleared, the path is computed again.
+                Call(w, "button20_Click");
+                Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+                Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Single().Points.Select(p => p.Lat));
             }
         }
 
