@@ -109,7 +109,9 @@ namespace Map__text
             if (item is GMapMarkerRect)
             {
                 GMapMarkerRect m = item as GMapMarkerRect;
-                // A hovered rectangle is drawn red and kept as the current rectangle.
+                // A hovered rectangle is drawn red, its own colour kept for the leave, and it is
+                // kept as the current rectangle.
+                hoverRectColors[m] = m.Pen.Color;
                 m.Pen.Color = Color.Red;
                 CurentRectMarker = m;
             }
@@ -133,26 +135,30 @@ namespace Map__text
         private void MainMap_OnPolygonLeave(GMapPolygon item)
         {
             currentPolygon = null;
-            // The hover colour is reset when the pointer leaves the polygon.
-            item.Fill = Brushes.Blue;
+            // The polygon's own fill is put back when the pointer leaves it.
+            item.Fill = hoverFills[item];
+            hoverFills.Remove(item);
         }
 
         private void MainMap_OnPolygonEnter(GMapPolygon item)
         {
             currentPolygon = item;
+            hoverFills[item] = item.Fill;
             item.Fill = Brushes.Red;
         }
 
         private void MainMap_OnRouteLeave(GMapRoute item)
         {
             currentRoute = null;
-            // The route's default colour is restored when the pointer leaves it.
-            item.Stroke.Color = Color.MidnightBlue;
+            // The route's own colour is put back when the pointer leaves it.
+            item.Stroke.Color = hoverColors[item];
+            hoverColors.Remove(item);
         }
 
         private void MainMap_OnRouteEnter(GMapRoute item)
         {
             currentRoute = item;
+            hoverColors[item] = item.Stroke.Color;
             item.Stroke.Color = Color.Red;
         }
 
@@ -243,7 +249,7 @@ namespace Map__text
 
                     currentOverlay.Markers.Add(markerBS);
                  TreeNode   treeNode1 = this.treeView_layerManager.SelectedNode;
-                 treeNode1.Nodes.Add(new TreeNode("点" + pointcount.ToString()));
+                 treeNode1.Nodes.Add(new TreeNode("点" + (pointcount + 1).ToString()));
 
                     bugsetting.dataGridView4.Rows.Add();
                     bugsetting.dataGridView4[0, pointcount].Value = (pointcount + 1).ToString();
@@ -285,11 +291,10 @@ namespace Map__text
 
                 if (this.linepointcount > 1)
                 {
-                    // This relies on i equalling points.Count, so points[i - 2] and points[i - 1]
-                    // are the last two clicked positions. Every other place that adds to points
-                    // must also increment i, or the segment joins the wrong points.
-                    pointstemp.Add(points[i - 2]);
-                    pointstemp.Add(points[i - 1]);
+                    // The segment joins the last two positions in points, whatever else (a KML
+                    // import, the marker menu items) has cleared or added to points before.
+                    pointstemp.Add(points[points.Count - 2]);
+                    pointstemp.Add(points[points.Count - 1]);
                     GMapRoute r1 = new GMapRoute(pointstemp, "temp");
                     r1.IsHitTestVisible = true;
                     r1.Stroke.Color = bugsetting.btn_FillColor.BackColor;
@@ -523,12 +528,13 @@ namespace Map__text
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (xyht == true)
+                // Only a node marker, whose ToolTipText is its 1-based number (hence the -1 when
+                // indexing G), is taken; a drawn point or rectangle is not.
+                int number;
+                if (xyht == true && int.TryParse(item.ToolTipText, out number))
                 {
                     tempabc = currentnumber;//保存之前
-                    // The clicked marker's ToolTipText must parse as an integer. It is its 1-based
-                    // number, hence the -1 when indexing G.
-                    currentnumber = Convert.ToInt32(item.ToolTipText);
+                    currentnumber = number;
                     MessageBox.Show("已经吸引");
                     if (jjms)
                     {

@@ -214,9 +214,10 @@ namespace Map__text
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            // Restores the 215 px panel. The map's width is not reduced again here.
+            // Restores the 215 px panel and narrows the map to the rest of the form.
             tabControl1.Width = 215;
             MainMap.Left = 215;
+            MainMap.Width = this.ClientSize.Width - 215;
         }
 
         private void button26_Click_1(object sender, EventArgs e)
@@ -372,9 +373,9 @@ namespace Map__text
         {
             foreach (TreeNode n in node)
             {
-                // Matches by substring, not equality. A new layer named "ab" is rejected if any
-                // node text contains "ab", such as "abc".
-                if (n.Text.Contains(s))
+                // Matches the whole name, so a new layer named "ab" is refused only if a node is
+                // named "ab".
+                if (n.Text == s)
                 {
                     isTreeViewContainString = true;
                     // break only leaves the current level. Outer levels keep searching, which is
@@ -433,7 +434,11 @@ namespace Map__text
 
         private void 隐藏ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentOverlay.IsVisibile = false;
+            // After the last layer is deleted no layer is current.
+            if (currentOverlay != null)
+            {
+                currentOverlay.IsVisibile = false;
+            }
 
             
 
@@ -443,7 +448,10 @@ namespace Map__text
         private void 显示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            currentOverlay.IsVisibile = true;
+            if (currentOverlay != null)
+            {
+                currentOverlay.IsVisibile = true;
+            }
 
         }
 
@@ -460,11 +468,11 @@ namespace Map__text
                     MainMap.Overlays.Remove(aoverlay);
                     
                     treeView_layerManager.Nodes.Remove(treeView_layerManager.SelectedNode);
-                    // After deletion the first node and first overlay become current, which
-                    // assumes at least one layer remains.
-                    treeView_layerManager.SelectedNode = treeView_layerManager.Nodes[0];
-                    currentOverlay = MainMap.Overlays[0];
-                    label5.Text = "当前选中图层为:" + currentOverlay.Id;
+                    // After deletion the first node and first overlay become current; when no
+                    // layer remains, none is current.
+                    treeView_layerManager.SelectedNode = treeView_layerManager.Nodes.Count > 0 ? treeView_layerManager.Nodes[0] : null;
+                    currentOverlay = MainMap.Overlays.Count > 0 ? MainMap.Overlays[0] : null;
+                    label5.Text = "当前选中图层为:" + (currentOverlay == null ? "" : currentOverlay.Id);
                     break;
                 }
             }
@@ -774,12 +782,20 @@ namespace Map__text
 
         private void 清空当前图层ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentOverlay.Clear();
+            if (currentOverlay != null)
+            {
+                currentOverlay.Clear();
+            }
         }
 
         private void 清空所有图层ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainMap.Overlays.Clear();
+            // Each layer is emptied, as 清空当前图层 empties the current one; the layers, the tree
+            // and the current layer stay.
+            foreach (GMapOverlay aoverlay in MainMap.Overlays)
+            {
+                aoverlay.Clear();
+            }
         }
 
         private void 复制鼠标当前坐标ToolStripMenuItem_Click(object sender, EventArgs e)

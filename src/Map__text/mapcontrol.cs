@@ -75,6 +75,11 @@ namespace Map__text
         private System.Windows.Forms.ToolStripMenuItem 导出所有标记点坐标ToolStripMenuItem;
         private GMap.NET.WindowsForms.GMapPolygon currentPolygon;
         private GMap.NET.WindowsForms.GMapRoute currentRoute;
+        // The own fill and colours of each hovered polygon, route and rectangle, put back when the
+        // pointer leaves.
+        private Dictionary<GMapPolygon, Brush> hoverFills = new Dictionary<GMapPolygon, Brush>();
+        private Dictionary<GMapRoute, Color> hoverColors = new Dictionary<GMapRoute, Color>();
+        private Dictionary<Map_text.CustomMarkers.GMapMarkerRect, Color> hoverRectColors = new Dictionary<Map_text.CustomMarkers.GMapMarkerRect, Color>();
         public bool drawline = false;
         public int linepointcount = 0;
         public int routcount = 0;
@@ -532,6 +537,15 @@ namespace Map__text
                 tsmi.Click += new EventHandler(tm_Click);
                 在线地图1ToolStripMenuItem.DropDownItems.Add(tsmi);
             }
+            // Every entry of G starts as 2000 (no road), as in the matrix files; roads are then
+            // set by a matrix file or by the link mode.
+            for (int i = 0; i < length; i++)
+            {
+                for (int j = 0; j < length; j++)
+                {
+                    G[i, j] = 2000;
+                }
+            }
 
         }
 
@@ -571,10 +585,10 @@ namespace Map__text
         /// <returns>返回byte[]类型数据</returns>
         public byte[] GetPictureData(string imagePath)
         {
-            // The file is opened with FileMode.Open, so a missing file throws
-            // FileNotFoundException. If Read throws, the stream is not closed, because there is no
-            // using or finally block.
-            FileStream fs = new FileStream(imagePath, FileMode.Open);
+            // The file is opened with FileMode.Open for reading, so a missing file throws
+            // FileNotFoundException and a read-only one is read. If Read throws, the stream is not
+            // closed, because there is no using or finally block.
+            FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
             byte[] byteData = new byte[fs.Length];
             // A single Read call is assumed to fill the whole buffer. Stream.Read may return fewer
             // bytes than requested, which would leave the tail of the array as zeros.
@@ -624,12 +638,13 @@ namespace Map__text
 
             if (item is Map_text.CustomMarkers.GMapMarkerRect)
             {
-                // The highlight is cleared on leave. When the pointer exits, the pen goes back to
-                // red and the tracked marker is dropped.
+                // The highlight is cleared on leave. When the pointer exits, the pen gets its own
+                // colour back and the tracked marker is dropped.
                 CurentRectMarker = null;
                 // The as cast cannot return null here, because the type was checked just above.
                 Map_text.CustomMarkers.GMapMarkerRect rc = item as Map_text.CustomMarkers.GMapMarkerRect;
-                rc.Pen.Color = Color.Red;
+                rc.Pen.Color = hoverRectColors[rc];
+                hoverRectColors.Remove(rc);
             }
             if (item is CustomMarkers1.GMapMarkerCircle)
             {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GMap.NET;
@@ -72,7 +73,8 @@ namespace Map__text
                 int temp = i;
                 int count = 0;
                 // 以下语句是寻找prev里一条路径，并保存在path的第i行
-                while (temp != start) {
+                // Only a node that start reaches has a walk back to start.
+                while (temp != start && dist[i] <= MaxSize) {
                     count++;
                     path[i, count] = prev[temp];
                     temp = prev[temp];
@@ -223,14 +225,19 @@ namespace Map__text
                     datatabletopolygon(tableschemakml[2]);
                 } else if (openFileDialog1.FileName.EndsWith(".kmz")) {
                     kmlpath = ExtractKMZ(openFileDialog1.FileName, out shouldreturn);
+                    if (shouldreturn) {
+                        MessageBox.Show("kmz文件中没有kml文件");
+                        return;
+                    }
                     var tableschemakml = explorer.Open(kmlpath, true);
                     datatabletopoint(tableschemakml[0]);
                     datatabletopline(tableschemakml[1]);
                     datatabletopolygon(tableschemakml[2]);
                     // The KMZ is unpacked into a folder next to it, and that folder is removed
-                    // once the tables are read. This assumes the KML sits directly in that folder;
-                    // one found in a subfolder only removes the subfolder.
+                    // once the tables are read, also when the KML was found in a subfolder of it.
                     System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(kmlpath));
+                    while (di.Parent.FullName != System.IO.Path.GetDirectoryName(openFileDialog1.FileName))
+                        di = di.Parent;
                     di.Delete(true);
                 }
             }
@@ -258,11 +265,13 @@ namespace Map__text
             bError = false;
 
             // The extract folder is the archive's own folder plus its name without the extension,
-            // e.g. C:\maps\a.kmz extracts to C:\maps\a.
+            // e.g. C:\maps\a.kmz extracts to C:\maps\a. A folder of that name that already exists
+            // is left alone: "_" is added until the name is free, as the folder is deleted later.
             string ExtractPath = System.IO.Path.GetDirectoryName(filename) + System.IO.Path.DirectorySeparatorChar +
                                System.IO.Path.GetFileNameWithoutExtension(filename);
-            if (!System.IO.Directory.Exists(ExtractPath))
-                System.IO.Directory.CreateDirectory(ExtractPath);
+            while (System.IO.Directory.Exists(ExtractPath))
+                ExtractPath += "_";
+            System.IO.Directory.CreateDirectory(ExtractPath);
             MessageBox.Show(ExtractPath);
             unzip(filename, ExtractPath);
 
@@ -273,8 +282,10 @@ namespace Map__text
                 kmlfile = System.IO.Path.Combine(ExtractPath, "doc.kml");
             } else {
                 kmlfile = GetKMLFromDirectory(ExtractPath);
-                if (kmlfile == null)
+                if (kmlfile == null) {
                     bError = true;
+                    System.IO.Directory.Delete(ExtractPath, true);
+                }
             }
             return kmlfile;
         }
@@ -433,7 +444,7 @@ namespace Map__text
             for (int i = 0; i < dt.Rows.Count; i++) {
                 points.Clear();
                 if (dt.Rows[i][1].ToString().Trim() != "") {
-                    string[] dian = dt.Rows[i][1].ToString().Split(new char[] { ' ' });
+                    string[] dian = dt.Rows[i][1].ToString().Split(new char[] { ' ', '\n' });
 
                     foreach (string item in dian) {
                         if (item.Trim() != "") {
@@ -447,9 +458,9 @@ namespace Map__text
                     var polygons1 = new GMapPolygon(points, string.Empty);
 
                     polygons1.Stroke.Color = 大奇地图.颜色转换.HexStringToColor(dt.Rows[i][7].ToString());
-                    // Width is converted with Convert.ToInt32 here, while lines use ToSingle, so a
-                    // value like "2.5" fails here but works for lines.
-                    polygons1.Stroke.Width = Convert.ToInt32(dt.Rows[i][8]);
+                    // Width is converted with Convert.ToSingle, as for lines, so a value like "2.5"
+                    // works.
+                    polygons1.Stroke.Width = Convert.ToSingle(dt.Rows[i][8].ToString());
                     polygons1.Fill = new SolidBrush(大奇地图.颜色转换.HexStringToColor(dt.Rows[i][9].ToString()));
 
                     polygons1.Stroke.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
@@ -587,12 +598,11 @@ namespace Map__text
                             tooltiptexttemp = tooltiptexttemp ?? "";
                         }
 
-                        // Splitting on the CR and LF characters yields empty pieces between them;
-                        // those pieces give one empty token, which the check below skips, but each
-                        // piece still produces a route.
-                        String[] coordss = match2.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray());
+                        // The whole <coordinates> text is one line, its tuples separated by any
+                        // white space; the empty tokens between them are skipped below.
+                        String[] coordss = { match2.Groups[1].Value.ToString().Trim() };
                         foreach (string Linet in coordss) {
-                            string[] coords_txt = Linet.Split(' ');
+                            string[] coords_txt = Linet.Split(new char[] { ' ', '\t', '\r', '\n' });
                             for (i = 0; i < coords_txt.Length; i++) {
                                 if (coords_txt[i].ToString() != "") {
                                     String[] coordsxy = coords_txt[i].Split(new char[] { ',' });
@@ -603,9 +613,8 @@ namespace Map__text
                                     j1++;
                                 }
                             }//完成每一条线的记录
-                            // One route is made per coordinate line, and points is cleared
-                            // afterwards. A line whose coordinates span several text lines
-                            // therefore becomes several routes, and empty routes can appear.
+                            // One route is made per <coordinates>, and points is cleared
+                            // afterwards.
                             GMapRoute polygons2 = new GMapRoute(points, string.Empty);
                             polygons2.Stroke = new Pen(Color.FromArgb(144, Color.Red));
                             polygons2.Stroke.Width = 5;
@@ -664,11 +673,10 @@ namespace Map__text
                             j1++;
                         }
 
-                        // Same splitting as for lines: each text line in the coordinates becomes a
-                        // separate polygon.
-                        String[] coordss = match2.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray());
+                        // Same splitting as for lines: each <coordinates> becomes one polygon.
+                        String[] coordss = { match2.Groups[1].Value.ToString().Trim() };
                         foreach (string Linet in coordss) {
-                            string[] coords_txt = Linet.Split(' ');
+                            string[] coords_txt = Linet.Split(new char[] { ' ', '\t', '\r', '\n' });
                             for (i = 0; i < coords_txt.Length; i++) {
                                 if (coords_txt[i].ToString() != "") {
                                     String[] coordsxy = coords_txt[i].Split(new char[] { ',' });
@@ -746,11 +754,13 @@ namespace Map__text
         private void button8_Click(object sender, EventArgs e)
         {
             calculate += 1;
-            // From the second calculation on, the route drawn last time is removed before the new
-            // one is added.
+            // From the second calculation on, the path drawn last time (named "ff") is removed
+            // before the new one is added, if it is still on the map.
             if (calculate > 1) {
-                routes.Routes.RemoveAt(routes.Routes.Count - 1);
+                routes.Routes.Remove(routes.Routes.LastOrDefault(r => r.Name == "ff"));
             }
+            // The message shows this run's path only.
+            outputtext = "";
 
             // Indices are 1-based in the text boxes and 0-based in the matrix.
             from = Convert.ToInt32(this.textBox2.Text) - 1;
@@ -778,8 +788,6 @@ namespace Map__text
 
             points4.Clear();
 
-            // outputtext is never reset here, so each run's result is appended to all the earlier
-            // ones.
             outputtext += " 长度:" + min1 + "\r\n";
 
             MessageBox.Show(outputtext);
@@ -826,13 +834,13 @@ namespace Map__text
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK) {
                 a = System.IO.File.ReadAllLines(openFileDialog1.FileName);             // 按行读取txt文件数据
-                // The matrix is read as a fixed 100 × 100 grid. A file with fewer rows or columns
-                // throws.
+                // The matrix is read as a fixed 100 × 100 grid. Rows and columns that the file
+                // does not give are 2000 (no road), so a matrix of fewer nodes loads too.
                 for (int i = 0; i < 100; i++) {
-                    String b = a[i];           // 定义字符串变量存储每行数据
+                    String b = i < a.Length ? a[i] : "";           // 定义字符串变量存储每行数据
                     c = b.Split(',');          // 用逗号分隔每行数据
                     for (int j = 0; j < 100; j++) {
-                        G[i, j] = Convert.ToDouble(c[j]);          // 读取每行数据中的第j列，并转换为double型
+                        G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;          // 读取每行数据中的第j列，并转换为double型
 
                         // 2000 marks a missing edge. Every other entry draws a green segment
                         // between markers i and j.
@@ -850,8 +858,8 @@ namespace Map__text
                         }
                     }
                 }
+                isopenmatrix = true;
             }
-            isopenmatrix = true;
         }
         #endregion
 

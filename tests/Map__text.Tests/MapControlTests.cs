@@ -159,8 +159,13 @@ namespace Map__text.Tests
                 Assert.Empty(w.currentOverlay.Markers);
                 Assert.Single(other.Routes);
 
+                // Every layer is emptied and stays on the map and current as before.
+                GMapOverlay current = w.currentOverlay;
                 Click(w, "清空所有图层ToolStripMenuItem");
-                Assert.Empty(w.MainMap.Overlays);
+                Assert.Empty(other.Routes);
+                Assert.Contains(other, w.MainMap.Overlays);
+                Assert.Same(current, w.currentOverlay);
+                Assert.Contains(current, w.MainMap.Overlays);
             }
         }
 
@@ -290,6 +295,29 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void KmzBesideAFolderOfItsNameImportsLeavesTheFolderAndDeletesItsOwn()
+        {
+            string dir = Directory.CreateDirectory(Files.Temp("")).FullName;
+            string kmz = Path.Combine(dir, "图层.kmz"), own = Path.Combine(dir, "图层", "自己的.txt");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("files/图层.kml", ThreeShapes);
+                zip.Save(kmz);
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(own));
+            File.WriteAllText(own, "用户的文件");
+            using (new BesideProgram("图标/shapes/placemark_circle_highlight.png"))
+            using (mapcontrol w = WindowWithLayer("导入"))
+            {
+                Dialogs.Answer(() => w.openkml(), DialogResult.OK, kmz);
+
+                Assert.Equal("甲", w.currentOverlay.Markers.OfType<GMapMarkerBS>().Single().ToolTipText);
+                Assert.Equal("用户的文件", File.ReadAllText(own));
+                Assert.Equal(new[] { Path.GetDirectoryName(own) }, Directory.GetDirectories(dir));
+            }
+        }
+
+        [Fact]
         public void DataWindowPreviewsTheRowDoubleClickedInTheSortedPointGrid()
         {
             using (new BesideProgram("转点设置.ini"))
@@ -359,6 +387,25 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void KmlTextWithOneTuplePerLineGivesOneLineAndOnePolygon()
+        {
+            string kml = Files.Temp(".kml", "<kml><Document>"
+                + "<Placemark><name>路</name><LineString><coordinates>\n\t114.4,30.5,0\n\t114.5,30.6,0\n\t114.6,30.5,0\n</coordinates></LineString></Placemark>"
+                + "<Placemark><name>面</name><Polygon><outerBoundaryIs><LinearRing><coordinates>\r\n114.4,30.5,0\r\n114.5,30.6,0\r\n114.6,30.5,0\r\n114.4,30.5,0\r\n</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>"
+                + "</Document></kml>");
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                Dialogs.Answer(() => typeof(mapcontrol).GetMethod("addkml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, null), DialogResult.OK, kml);
+
+                GMapRoute line = Field<GMapOverlay>(w, "templines").Routes.Single();
+                Assert.Equal("路", line.Name);
+                Assert.Equal(new[] { 30.5, 30.6, 30.5 }, line.Points.Select(p => p.Lat));
+                Assert.Equal(4, Field<GMapOverlay>(w, "temppolygons").Polygons.Single().Points.Count);
+            }
+        }
+
+        [Fact]
         public void StartsWithItsLayersListedAndTheFirstCurrent()
         {
             using (new BesideProgram("已经导入的数据库", "图标/shapes/placemark_circle_highlight.png"))
@@ -407,7 +454,7 @@ namespace Map__text.Tests
         }
 
         [Fact]
-        public void DeletingALayerLeavesTheSelectedNodesLayerCurrent()
+        public void DeletingALayerLeavesTheSelectedNodesLayerCurrentAndDeletingTheLastLeavesNone()
         {
             using (mapcontrol w = WindowWithLayer("图层1"))
             {
@@ -415,6 +462,16 @@ namespace Map__text.Tests
                 TreeView tree = Field<TreeView>(w, "treeView_layerManager");
                 Assert.DoesNotContain(w.MainMap.Overlays, o => o.Id == "图层1");
                 Assert.Equal(tree.SelectedNode.Text, w.currentOverlay.Id);
+
+                for (int k = tree.Nodes.Count; k > 0; k--)
+                {
+                    Click(w, "删除ToolStripMenuItem2");
+                }
+                Assert.Empty(w.MainMap.Overlays);
+                Assert.Null(w.currentOverlay);
+                Click(w, "隐藏ToolStripMenuItem");
+                Click(w, "显示ToolStripMenuItem");
+                Click(w, "清空当前图层ToolStripMenuItem");
             }
         }
 
@@ -465,6 +522,80 @@ namespace Map__text.Tests
                 double[,] g = Field<double[,]>(w, "G");
                 Assert.InRange(g[1, 2], 10, 20);
                 Assert.Equal(g[1, 2], g[2, 1]);
+            }
+        }
+
+        [Fact]
+        public void LinkModeAloneGivesThePathAlongTheLinkedRoads()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                GMapOverlay objects = Field<GMapOverlay>(w, "objects"), routes = Field<GMapOverlay>(w, "routes");
+                Dialogs.Answer(() => Click(w, "打开坐标ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Nodes(4));
+                Call(w, "button7_Click");
+                Call(w, "button11_Click");
+                // A drawn point is no node: clicking it links nothing. Then roads 1-2 and 2-4 only.
+                Call(w, "MainMap_OnMarkerClick", new GMapMarkerBS(w.MainMap.Position, new Bitmap(8, 8), 1), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Dialogs.Answer(() => Array.ForEach(new[] { 0, 1, 1, 3 }, k => Call(w, "MainMap_OnMarkerClick", objects.Markers[k], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))), DialogResult.OK);
+                Field<TextBox>(w, "textBox2").Text = "1";
+                Field<TextBox>(w, "textBox3").Text = "4";
+
+                Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+                Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
+
+                // The routes cleared, the path is computed again.
+                Call(w, "button20_Click");
+                Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+                Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Single().Points.Select(p => p.Lat));
+            }
+        }
+
+        [Fact]
+        public void BothMatrixOpenersReadAMatrixOfFewerNodesAsSaved()
+        {
+            using (mapcontrol w = new mapcontrol())
+            {
+                w.Show();
+                GMapOverlay routes = Field<GMapOverlay>(w, "routes");
+                Dialogs.Answer(() => Click(w, "打开坐标ToolStripMenuItem"), DialogResult.OK, MainWindowTests.Nodes(4));
+                // Four nodes, each value followed by a comma as 保存矩阵 writes them: roads 1-2, 2-4 and 1-4.
+                string matrix = Files.Temp(".txt", "0,1,2000,5,\r\n1,0,2000,1,\r\n2000,2000,0,2000,\r\n5,1,2000,0,\r\n");
+                Field<TextBox>(w, "textBox2").Text = "1";
+                Field<TextBox>(w, "textBox3").Text = "4";
+                foreach (string open in new[] { "打开矩阵ToolStripMenuItem_Click", "button13_Click" })
+                {
+                    Dialogs.Answer(() => Call(w, open), DialogResult.OK, matrix);
+                    Dialogs.Answer(() => Call(w, "button8_Click"), DialogResult.OK);
+
+                    Assert.Equal(2000, Field<double[,]>(w, "G")[0, 4]);
+                    Assert.Equal(new[] { 30.0, 30.1, 30.3 }, routes.Routes.Last().Points.Select(p => p.Lat));
+                }
+            }
+        }
+
+        [Fact]
+        public void DrawingALineAfterPointsAndAKmlImportJoinsItsOwnClicks()
+        {
+            using (new BesideProgram("图标/shapes/placemark_circle_highlight.png"))
+            using (mapcontrol w = WindowWithLayer("图层1"))
+            {
+                Click(w, "鼠标勾绘ToolStripMenuItem");
+                w.bugsetting.btn_drawPoint.PerformClick();
+                foreach (int x in new[] { 100, 120, 140, 160, 180, 0 })
+                {
+                    Call(w, "MainMap_MouseUp", w.MainMap, new MouseEventArgs(x == 0 ? MouseButtons.Right : MouseButtons.Left, 1, x, 100, 0));
+                }
+                Dialogs.Answer(() => w.openkml(), DialogResult.OK, Files.Temp(".kml", ThreeShapes));
+
+                w.bugsetting.btn_drawLine.PerformClick();
+                foreach (int x in new[] { 200, 240, 0 })
+                {
+                    Call(w, "MainMap_MouseUp", w.MainMap, new MouseEventArgs(x == 0 ? MouseButtons.Right : MouseButtons.Left, 1, x, 200, 0));
+                }
+
+                Assert.Equal(new[] { 200, 240 }, w.currentOverlay.Routes.Last().Points.Select(p => (int)w.MainMap.FromLatLngToLocal(p).X));
+                w.bugsetting.Close();
             }
         }
 
