@@ -144,13 +144,13 @@ namespace Map__text
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (xyht)
+                int number;
+                if (xyht && int.TryParse(item.ToolTipText, out number))
                 {
                     // tempabc keeps the previously clicked marker number so two successive clicks
-                    // define one edge. Marker tooltip text must be an integer, or Convert.ToInt32
-                    // throws.
+                    // define one edge. Only markers whose tooltip is a node number take part.
                     tempabc = currentnumber;
-                    currentnumber = Convert.ToInt32(item.ToolTipText);
+                    currentnumber = number;
                     MessageBox.Show("已经吸引");
                     if (jjms)
                     {

@@ -419,8 +419,9 @@ namespace Map__text
             int m = end;
             int l = 0;
             // Follow predecessors back from end until start is reached. l ends as the index of the
-            // last vertex written, which is start.
-            while (m != start)
+            // last vertex written, which is start. An unreachable end (above MaxSize) has no
+            // predecessors to follow, and path holds end alone.
+            while (m != start && D[end] <= MaxSize)
             {
                 l++;
                 path[l] = p[m];
@@ -487,12 +488,13 @@ namespace Map__text
                 }
             }
             // Each row is rebuilt by walking predecessors from vertex p1 back to start, then
-            // reversed the same way as in the single-target overload.
+            // reversed the same way as in the single-target overload. The row of an unreachable
+            // vertex holds that vertex alone.
             for (int p1 = 0; p1 < length; p1++)
             {
                 int m = p1;
                 int l = 0;
-                while (m != start)
+                while (m != start && D[p1] <= MaxSize)
                 {
                     l++;
                     path[p1, l] = p[m];

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GMap.NET;
@@ -320,13 +321,14 @@ namespace Map__text
         private void button8_Click(object sender, EventArgs e)
         {
             calculate += 1;
-            // From the second run on, the last route in routes is removed first so only one
-            // shortest path stays drawn. This relies on that path still being the last route
-            // added.
+            // From the second run on, the last shortest path drawn (the route "ff") is removed
+            // first so only one stays drawn, whatever routes were added or cleared since.
             if (calculate > 1)
             {
-                routes.Routes.RemoveAt(routes.Routes.Count - 1);
+                routes.Routes.Remove(routes.Routes.LastOrDefault(r => r.Name == "ff"));
             }
+            // The message shows this run's path only.
+            outputtext = "";
             // The text boxes hold 1-based node numbers, while G and path1 use 0-based indices.
             // Entering 1 and 5 searches from 0 to 4.
             from = Convert.ToInt32(textBox2.Text) - 1;//起点
@@ -399,17 +401,17 @@ namespace Map__text
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 a = System.IO.File.ReadAllLines(openFileDialog1.FileName);
-                // Exactly 100 rows of 100 values are read. A shorter file or row throws before
-                // isopenmatrix is set, and extra rows or columns are ignored.
+                // Exactly 100 rows of 100 values are read; rows and columns that the file does not
+                // give are 2000 (no road), and extra rows or columns are ignored.
                 for (int i = 0; i < 100; i++)
                 {
 
-                    string animal = a[i];
+                    string animal = i < a.Length ? a[i] : "";
 
                     c = animal.Split(',');
                     for (int j = 0; j < 100; j++)
                     {
-                        G[i, j] = Convert.ToDouble(c[j]);
+                        G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;
 
                         // 2000 marks a pair with no road. Any other value draws a green segment
                         // from marker i to marker j, so a symmetric matrix draws each road
@@ -428,8 +430,8 @@ namespace Map__text
                     }
 
                 }
+                isopenmatrix = true;
             }
-            isopenmatrix = true;
 
         }
 

@@ -118,15 +118,15 @@ namespace Map__text
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.a = File.ReadAllLines(this.openFileDialog1.FileName);
-                // The file must have at least 100 lines of at least 100 comma-separated numbers
-                // each; shorter input throws on the index.
+                // 100 lines of 100 comma-separated numbers are read; rows and columns that the file
+                // does not give are 2000 (no road), so a matrix of fewer nodes loads too.
                 for (int j = 0; j < 100; j++)
                 {
-                    string input = this.a[j];
+                    string input = j < this.a.Length ? this.a[j] : "";
                     this.c = Regex.Split(input, ",", RegexOptions.IgnoreCase);
                     for (int m = 0; m < 100; m++)
                     {
-                        this.G[j, m] = Convert.ToDouble(this.c[m]);
+                        this.G[j, m] = m < this.c.Length && this.c[m] != "" ? Convert.ToDouble(this.c[m]) : 2000;
                         // Only entries other than 2000.0 draw a route, so a row that is all 2000.0
                         // leaves its marker without lines.
                         if (this.G[j, m] != 2000.0)
@@ -145,10 +145,8 @@ namespace Map__text
                         }
                     }
                 }
+                this.isopenmatrix = true;
             }
-            // Set even when the dialog is cancelled, so the flag does not by itself mean a matrix
-            // was loaded.
-            this.isopenmatrix = true;
         }
 
         private void 打开坐标ToolStripMenuItem_Click(object sender, EventArgs e)

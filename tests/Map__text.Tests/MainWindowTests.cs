@@ -300,6 +300,20 @@ namespace Map__text.Tests
             Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
             Assert.Equal(new[] { 30.0, 30.1, 30.3 }, w.currentOverlay.Routes.Last().Points.Select(p => p.Lat));
 
+            // After 清除路线 the path is drawn again; a matrix file of the six nodes then adds its roads, and
+            // the next path replaces the last one, not the last road.
+            Handler(w, "button20_Click");
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK), s => s.Contains("1,2,4, 长度:2"));
+            string six = Files.Temp(".txt", "0,1,1,5,2000,2000\n1,0,2000,1,2000,2000\n1,2000,0,3,2000,2000\n5,1,3,0,2000,2000\n2000,2000,2000,2000,0,2000\n2000,2000,2000,2000,2000,0\n");
+            Dialogs.Answer(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, six);
+            Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK);
+            Assert.Equal(new[] { 30.0, 30.1, 30.3 }, w.currentOverlay.Routes.Single(r => r.Name == "ff").Points.Select(p => p.Lat));
+
+            // No road leads from node 6 to node 1.
+            Field<TextBox>(w, "textBox2").Text = "6";
+            Field<TextBox>(w, "textBox3").Text = "1";
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK), s => s.Contains("长度:2000"));
+
             // Link mode: the markers labelled 2 and 5 store their distance (km) at G[1,4] and G[4,1].
             Handler(w, "button7_Click");
             Handler(w, "button11_Click");
@@ -308,6 +322,9 @@ namespace Map__text.Tests
             double[,] g = Field<double[,]>(w, "G");
             Assert.InRange(g[1, 4], 40, 50);
             Assert.Equal(g[1, 4], g[4, 1]);
+            // A rectangle's tooltip is no node number: clicking it links nothing.
+            click.Invoke(w, new object[] { new Map_text.CustomMarkers.GMapMarkerRect(w.MainMap.Position) { ToolTipText = "good" }, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.Empty(Field<List<GMap.NET.PointLatLng>>(w, "points2"));
             w.Close();
         }
 
