@@ -242,10 +242,14 @@ namespace Map__text
 
         public void insertPicToDataBase(string picPath)
         {
-            // The path must end in zoom\x\y.png, and the last three parts must parse as integers,
-            // or Convert throws. The split is on both path separators.
+            // A tile's path ends in zoom\x\y.png; a png whose last three parts are not integers is
+            // no tile and is skipped. The split is on both path separators.
             string[] ls = picPath.Split('\\', '/');
-            int zoom = Convert.ToInt32(ls[ls.Length - 3]);
+            int zoom, x, y;
+            if (!int.TryParse(ls[ls.Length - 3], out zoom) || !int.TryParse(ls[ls.Length - 2], out x) || !int.TryParse(ls[ls.Length - 1].Replace(".png", ""), out y))
+            {
+                return;
+            }
 
             GPoint p;
             p = new GPoint();
@@ -255,11 +259,11 @@ namespace Map__text
             // below.
             GMap.NET.GSize img = MainMap.MapProvider.Projection.GetTileMatrixSizeXY(zoom);
 
-            p.X = Convert.ToInt32(ls[ls.Length - 2]);
+            p.X = x;
             // Folders give tiles a bottom-up row number, while the cache wants top-down rows, so
             // the row is flipped. For example, at zoom 3 the matrix is 8 tiles high, so file 2.png
             // goes to row 8 - 2 - 1 = 5.
-            p.Y = img.Height - Convert.ToInt32(ls[ls.Length - 1].Replace(".png", "")) - 1;
+            p.Y = img.Height - y - 1;
 
             // The value 253259331 is stored as the tile's type id. Tiles are only read back for a
             // provider whose DbId is that number.
@@ -268,8 +272,9 @@ namespace Map__text
 
         public byte[] GetPictureData(string imagePath)
         {
-            // The whole file is read into memory with one Read call, sized by the file length.
-            FileStream fs = new FileStream(imagePath, FileMode.Open);
+            // The whole file is read into memory with one Read call, sized by the file length; it is
+            // opened for reading only, so read-only tiles are read too.
+            FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
             byte[] byteData = new byte[fs.Length];
             fs.Read(byteData, 0, byteData.Length);
             fs.Close();

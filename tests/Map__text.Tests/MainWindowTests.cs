@@ -54,10 +54,33 @@ namespace Map__text.Tests
         }
 
         // The window as the program starts it: constructor (folder dialog) and Load (start-up messages).
-        private static 林业病虫害地理信息系统 NewWindow(List<string> seen = null)
+        // The folder dialog is cancelled, or answered with the folder tiles when that is given.
+        private static 林业病虫害地理信息系统 NewWindow(List<string> seen = null, string tiles = null)
         {
             林业病虫害地理信息系统 w = null;
-            List<string> s = Dialogs.Answer(() => { w = new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
+            if (tiles != null)
+            {
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Text == "Browse For Folder").ToList())
+                    {
+                        ((FolderBrowserDialog)f.GetType().GetField("owner", Any).GetValue(f)).SelectedPath = tiles;
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    w = new 林业病虫害地理信息系统();
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            }
+            List<string> s = Dialogs.Answer(() => { w = w ?? new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
             if (seen != null)
             {
                 seen.AddRange(s);
@@ -208,15 +231,17 @@ namespace Map__text.Tests
         [Fact]
         public void TileImportStoresZoomXYPngAsATopDownTile()
         {
-            林业病虫害地理信息系统 w = NewWindow();
-            string png = Path.Combine(Files.Temp(""), "3", "2", "5.png");
+            // The folder chosen at start-up holds the tile 3/2/5.png and a picture that is no tile.
+            string folder = Files.Temp("");
+            string png = Path.Combine(folder, "3", "2", "5.png");
             Directory.CreateDirectory(Path.GetDirectoryName(png));
             using (Bitmap b = new Bitmap(4, 4))
             {
                 b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                b.Save(Path.Combine(folder, "logo.png"), System.Drawing.Imaging.ImageFormat.Png);
             }
 
-            w.insertPicToDataBase(png);
+            林业病虫害地理信息系统 w = NewWindow(null, folder);
 
             string db = Path.Combine(((GMap.NET.CacheProviders.SQLitePureImageCache)w.MainMap.Manager.PrimaryCache).CacheLocation, "TileDB.gmdb");
             using (SqliteConnection c = new SqliteConnection("Data Source=" + db))
