@@ -637,15 +637,24 @@ namespace Map__text
                 else if (openFileDialog1.FileName.EndsWith(".kmz"))
                 {
                     kmlpath = ExtractKMZ(openFileDialog1.FileName, out shouldreturn);
+                    if (shouldreturn)
+                    {
+                        MessageBox.Show("kmz文件中没有kml文件");
+                        return;
+                    }
                     List<System.Data.DataTable> dt = xmlExp.Open(kmlpath, true);
                     datatabletopoint(dt[0]);
                     datatabletopline(dt[1]);
                     datatabletopolygon(dt[2]);
 
 
-                    // The extraction folder is removed once the tables are read, taking the
-                    // extracted KML with it.
+                    // The extraction folder beside the kmz is removed once the tables are read,
+                    // taking the extracted KML with it, also when the KML lies in a subfolder.
                     DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(kmlpath));
+                    while (dir.Parent.FullName != Path.GetDirectoryName(openFileDialog1.FileName))
+                    {
+                        dir = dir.Parent;
+                    }
                     dir.Delete(true);
                 }
             }
@@ -673,10 +682,11 @@ namespace Map__text
         }
         #region 解压文件夹到临时文件夹
         /// <summary>
-        /// The KMZ is unpacked into a folder next to it named after the file without its extension.
+        /// The KMZ is unpacked into a new folder next to it named after the file without its
+        /// extension, with "_" added while a folder of that name exists.
         /// doc.kml is preferred. Otherwise the first .kml found is used, with subfolders searched
-        /// depth-first before the folder's own files. bError is set, and null returned, when no
-        /// .kml exists.
+        /// depth-first before the folder's own files. bError is set, the folder deleted and null
+        /// returned, when no .kml exists.
         /// </summary>
         internal string ExtractKMZ(string filename, out bool bError)
         {
@@ -686,10 +696,11 @@ namespace Map__text
                 + System.IO.Path.DirectorySeparatorChar
                 + System.IO.Path.GetFileNameWithoutExtension(filename);
 
-            if (!System.IO.Directory.Exists(DirectoryName))
+            while (System.IO.Directory.Exists(DirectoryName))
             {
-                System.IO.Directory.CreateDirectory(DirectoryName);
+                DirectoryName += "_";
             }
+            System.IO.Directory.CreateDirectory(DirectoryName);
             MessageBox.Show(DirectoryName);
             unzip(filename, DirectoryName);
 
@@ -701,7 +712,10 @@ namespace Map__text
             {
                 ExtractPath = GetKMLFromDirectory(DirectoryName);
                 if (ExtractPath == null)
+                {
                     bError = true;
+                    System.IO.Directory.Delete(DirectoryName, true);
+                }
             }
             return ExtractPath;
 

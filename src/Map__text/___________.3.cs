@@ -177,12 +177,11 @@ namespace Map__text
 
                         }
 
-                        // Splitting on the characters of Environment.NewLine splits on \r and \n
-                        // separately. Each piece becomes its own route, and points is emptied
-                        // after each one.
-                        foreach (string str in matchhh.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray()))
+                        // The whole <coordinates> text is one route, its tuples separated by any
+                        // white space; points is emptied after it.
+                        foreach (string str in new string[] { matchhh.Groups[1].Value.ToString().Trim() })
                         {
-                            string[] ss = str.Split(' ');
+                            string[] ss = str.Split(new char[] { ' ', '\t', '\r', '\n' });
                             j = 0;
 
                             for (; j < ss.Length; j++)
@@ -209,8 +208,8 @@ namespace Map__text
 
                             points.Clear();
 
-                            // The label is set once per coordinates block and cleared here, so
-                            // only the first route built from a block carries the name.
+                            // The label is set once per coordinates block and cleared here, after
+                            // the block's route took it.
                             tooltiptexttemp = "";
                         }
                     }
@@ -248,9 +247,10 @@ namespace Map__text
 
                         }
 
-                        foreach (string str in matchhh.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray()))
+                        // The whole <coordinates> text is one polygon, as for lines.
+                        foreach (string str in new string[] { matchhh.Groups[1].Value.ToString().Trim() })
                         {
-                            string[] ss = str.Split(' ');
+                            string[] ss = str.Split(new char[] { ' ', '\t', '\r', '\n' });
                             j = 0;
 
                             for (; j < ss.Length; j++)

@@ -399,6 +399,54 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void KmzImportUnpacksBesideTheUsersFolderAndTakesAllItUnpackedAway()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            // The kml lies in a subfolder of the kmz, and beside the kmz is a folder of the user's with its name.
+            string kmz = Files.Temp(".kmz");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("files/x.kml", Kml);
+                zip.AddEntry("i.png", "");
+                zip.Save(kmz);
+            }
+            string mine = Path.ChangeExtension(kmz, null);
+            Directory.CreateDirectory(mine);
+            File.WriteAllText(Path.Combine(mine, "a.txt"), "");
+
+            Dialogs.Answer(() => Handler(w, "导入KMLToolStripMenuItem_Click"), DialogResult.OK, kmz);
+
+            Assert.Single(w.currentOverlay.Polygons);
+            Assert.Equal(new[] { Path.Combine(mine, "a.txt") }, Directory.GetFileSystemEntries(mine));
+            Assert.Equal(new[] { mine }, Directory.GetDirectories(Path.GetDirectoryName(kmz), Path.GetFileName(mine) + "*"));
+
+            // A kmz without a kml: said, and nothing more is put on the map.
+            string empty = Files.Temp(".kmz");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("i.png", "");
+                zip.Save(empty);
+            }
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "导入KMLToolStripMenuItem_Click"), DialogResult.OK, empty), s => s.Contains("没有kml文件"));
+            Assert.Single(w.currentOverlay.Polygons);
+            Assert.Empty(Directory.GetDirectories(Path.GetDirectoryName(empty), Path.GetFileNameWithoutExtension(empty) + "*"));
+            w.Close();
+        }
+
+        [Fact]
+        public void KmlTextWithOneTuplePerLineGivesOneLineAndOnePolygon()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            string kml = Files.Temp(".kml", Kml.Replace(",0 ", ",0\r\n\t"));
+
+            Dialogs.Answer(() => w.GetType().GetMethod("addkml", Any).Invoke(w, null), DialogResult.OK, kml);
+
+            Assert.Equal(3, Field<GMapOverlay>(w, "templines").Routes.Single().Points.Count);
+            Assert.Equal(4, Field<GMapOverlay>(w, "temppolygons").Polygons.Single().Points.Count);
+            w.Close();
+        }
+
+        [Fact]
         public void DeletingAHoveredPointAfterDrawingACircleLeavesTheCircle()
         {
             林业病虫害地理信息系统 w = NewWindow();
