@@ -532,18 +532,17 @@ namespace Map__text
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
                 objects.Markers.RemoveAt(index);
-                // After a node is removed, SelectedNode may change or become null before the next
-                // Parent check runs.
+                // Removing the node moves the selection, so the checks below are not made again.
                 node.Remove();
             }
-            if (treeView1.SelectedNode.Parent == treeView1.Nodes[1])
+            else if (treeView1.SelectedNode.Parent == treeView1.Nodes[1])
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
                 routes.Routes.RemoveAt(index);
                 node.Remove();
             }
-            if (treeView1.SelectedNode.Parent == treeView1.Nodes[2])
+            else if (treeView1.SelectedNode.Parent == treeView1.Nodes[2])
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);

@@ -51,7 +51,8 @@ namespace Map__text
             string[,] shuzu = null;
             shuzu = GetShuzu(aFile);
 
-            GMapMarker[] marker = new GMapMarker[1000];
+            // One marker for each data row after the header row.
+            GMapMarker[] marker = new GMapMarker[TotolNum];
             //点坐标
             if (treeView1.SelectedNode.Parent == treeView1.Nodes[0] || treeView1.SelectedNode == treeView1.Nodes[0])
             {

@@ -838,16 +838,15 @@ namespace Map__text
         }
 
         /// <summary>
-        /// Sets isTreeViewContainString when any node text at any depth contains s; the caller must
+        /// Sets isTreeViewContainString when any node text at any depth equals s; the caller must
         /// reset the flag first because this method never clears it.
         /// </summary>
         public void PrintTreeViewNode(TreeNodeCollection node, string s)
         {
             foreach (TreeNode items in node)
             {
-                // Contains is a substring test, so a new layer named "a" is refused if any layer
-                // name contains "a".
-                if (items.Text.Contains(s))
+                // Only a layer of the same name refuses the new one.
+                if (items.Text == s)
                 {
                     this.isTreeViewContainString = true;
                     break;
@@ -893,12 +892,19 @@ namespace Map__text
 
         private void 隐藏ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.currentOverlay.IsVisibile = false;
+            // There is no current layer once every layer was deleted.
+            if (this.currentOverlay != null)
+            {
+                this.currentOverlay.IsVisibile = false;
+            }
         }
 
         private void 显示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.currentOverlay.IsVisibile = true;
+            if (this.currentOverlay != null)
+            {
+                this.currentOverlay.IsVisibile = true;
+            }
         }
 
         private void 删除ToolStripMenuItem2_Click(object sender, EventArgs e)
@@ -911,11 +917,11 @@ namespace Map__text
                     {
                         this.MainMap.Overlays.Remove(overlay);
                         this.treeView_layerManager.Nodes.Remove(this.treeView_layerManager.SelectedNode);
-                        // Selection falls back to the first node and first overlay, so at least
-                        // one layer must remain after the delete.
-                        this.treeView_layerManager.SelectedNode = this.treeView_layerManager.Nodes[0];
-                        this.currentOverlay = this.MainMap.Overlays[0];
-                        this.label5.Text = "当前选中图层为:" + this.currentOverlay.Id;
+                        // Selection falls back to the first node and first overlay; after the last
+                        // layer none is current.
+                        this.treeView_layerManager.SelectedNode = this.treeView_layerManager.Nodes.Count > 0 ? this.treeView_layerManager.Nodes[0] : null;
+                        this.currentOverlay = this.MainMap.Overlays.Count > 0 ? this.MainMap.Overlays[0] : null;
+                        this.label5.Text = "当前选中图层为:" + (this.currentOverlay == null ? "" : this.currentOverlay.Id);
                         break;
                     }
                 }

@@ -395,6 +395,12 @@ namespace Map__text.Tests
             Handler(w, "删除ToolStripMenuItem_Click");
             Assert.Equal(new[] { 30.5, 30.5, 30.6 }, objects.Markers.Select(m => m.Position.Lat));
             Assert.Equal(new[] { "01", "01", "02" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            // A file of more than 1000 points is read whole.
+            tree.SelectedNode = tree.Nodes[0];
+            string many = Files.Temp(".txt", "点名 纬度 经度\n" + string.Join("\n", Enumerable.Range(1, 1001).Select(k => k + " 30.5 114.2")));
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK, many);
+            Assert.Equal(1004, objects.Markers.Count);
             w.Close();
         }
 
@@ -443,6 +449,26 @@ namespace Map__text.Tests
 
             Assert.Equal(3, Field<GMapOverlay>(w, "templines").Routes.Single().Points.Count);
             Assert.Equal(4, Field<GMapOverlay>(w, "temppolygons").Polygons.Single().Points.Count);
+            w.Close();
+        }
+
+        [Fact]
+        public void DeletingEveryLayerLeavesNoneCurrent()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            TreeView layers = Field<TreeView>(w, "treeView_layerManager");
+
+            for (int k = layers.Nodes.Count; k > 0; k--)
+            {
+                Handler(w, "删除ToolStripMenuItem2_Click");
+            }
+
+            Assert.Empty(layers.Nodes);
+            Assert.Empty(w.MainMap.Overlays);
+            Assert.Null(w.currentOverlay);
+            // 隐藏 and 显示 have no layer to act on.
+            Handler(w, "隐藏ToolStripMenuItem_Click");
+            Handler(w, "显示ToolStripMenuItem_Click");
             w.Close();
         }
 
