@@ -508,6 +508,7 @@ namespace Map__text
             // Drawing straight onto the window handle is not kept; the next map repaint erases it.
             Graphics graphics = Graphics.FromHwnd(MainMap.Handle);
             OnRender(graphics);
+            graphics.Dispose();
         }
 
         public void OnRender(Graphics g)
@@ -521,6 +522,7 @@ namespace Map__text
             // These curve points are fixed screen pixels and do not move with the map.
             Point[] curvePoints = new Point[] { new Point(60, 60), new Point(150, 80), new Point(200, 40), new Point(180, 120), new Point(120, 100), new Point(80, 160) };
             g.DrawCurve(pen, curvePoints);
+            pen.Dispose();
         }
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -50,9 +50,8 @@ namespace Map__text
 
                     p.Stroke.Color = 大奇地图.颜色转换.HexStringToColor(dt.Rows[i][7].ToString());
 
-                    // Column 8 must convert to an int, so a text value such as "2.5" throws
-                    // FormatException.
-                    p.Stroke.Width = (float)Convert.ToInt32(dt.Rows[i][8]);
+                    // Column 8 is the KML width, which may have a fraction such as "2.5".
+                    p.Stroke.Width = Convert.ToSingle(dt.Rows[i][8]);
                     p.Fill = (Brush)new SolidBrush(大奇地图.颜色转换.HexStringToColor(dt.Rows[i][9].ToString()));
                     p.Stroke.DashStyle = DashStyle.Solid;
                     p.IsHitTestVisible = true;
@@ -752,8 +751,10 @@ namespace Map__text
                     r = null;
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void buttonExportToGpx_Click(object sender, EventArgs e)

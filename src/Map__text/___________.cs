@@ -294,7 +294,7 @@ namespace Map__text
 
         /// <summary>
         /// Clears the hover state and restores the idle color for each custom marker type set in
-        /// MainMap_OnMarkerEnter.
+        /// MainMap_OnMarkerEnter; a rectangle gets back its own pen color.
         /// </summary>
         void MainMap_OnMarkerLeave(GMap.NET.WindowsForms.GMapMarker item)
         {
@@ -309,7 +309,7 @@ namespace Map__text
                 CurentRectMarker = null;
 
                 Map_text.CustomMarkers.GMapMarkerRect m = item as Map_text.CustomMarkers.GMapMarkerRect;
-                m.Pen.Color = Color.Red;
+                m.Pen.Color = CurentRectColor;
             }
             if (item is CustomMarkers1.GMapMarkerCircle)
             {
@@ -398,6 +398,7 @@ namespace Map__text
             if (item is Map_text.CustomMarkers.GMapMarkerRect)
             {
                 Map_text.CustomMarkers.GMapMarkerRect m = item as Map_text.CustomMarkers.GMapMarkerRect;
+                CurentRectColor = m.Pen.Color;
                 m.Pen.Color = Color.Red;
                 CurentRectMarker = m;
             }
@@ -424,36 +425,38 @@ namespace Map__text
         }
 
         /// <summary>
-        /// Leaving restores the default fill. Entering sets it red and marks the polygon current
-        /// for other handlers.
+        /// Leaving restores the polygon's own fill. Entering keeps it, sets it red and marks the
+        /// polygon current for other handlers.
         /// </summary>
         void MainMap_OnPolygonLeave(GMapPolygon item)
         {
             currentPolygon = null;
 
-            item.Fill = System.Drawing.Brushes.Blue; // 面多边形填充颜色
+            item.Fill = currentPolygonFill; // 面多边形填充颜色
         }
 
         void MainMap_OnPolygonEnter(GMapPolygon item)
         {
             currentPolygon = item;
 
+            currentPolygonFill = item.Fill;
             item.Fill = System.Drawing.Brushes.Red; // 面多边形填充颜色
         }
         /// <summary>
-        /// Leaving restores the default stroke color set for hover highlighting in
-        /// MainMap_OnRouteEnter.
+        /// Leaving restores the route's own stroke color, kept in MainMap_OnRouteEnter before the
+        /// hover highlighting.
         /// </summary>
         void MainMap_OnRouteLeave(GMapRoute item)
         {
             currentRoute = null;
 
-            item.Stroke.Color = System.Drawing.Color.MidnightBlue; // 线颜色
+            item.Stroke.Color = currentRouteColor; // 线颜色
         }
 
         void MainMap_OnRouteEnter(GMapRoute item)
         {
             currentRoute = item;
+            currentRouteColor = item.Stroke.Color;
             item.Stroke.Color = System.Drawing.Color.Red; // 线颜色
         }
 

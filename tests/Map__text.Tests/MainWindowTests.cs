@@ -159,6 +159,8 @@ namespace Map__text.Tests
 
             w.datatabletopoint(t[0]);
             w.datatabletopline(t[1]);
+            // A KML width may have a fraction.
+            t[2].Rows[0][8] = "2.5";
             w.datatabletopolygon(t[2]);
 
             List<GMapMarkerBS> points = w.currentOverlay.Markers.OfType<GMapMarkerBS>().ToList();
@@ -167,6 +169,7 @@ namespace Map__text.Tests
             Assert.InRange(points[0].Position.Lat - 30.5, -0.01, 0.01);
             Assert.NotEqual(30.5, points[0].Position.Lat);
             Assert.Equal("线", w.currentOverlay.Routes.Single().Name);
+            Assert.Equal(2.5f, w.currentOverlay.Polygons.Single().Stroke.Width);
             Assert.Equal(Color.FromArgb(255, 255, 0, 0).ToArgb(), w.currentOverlay.Routes[0].Stroke.Color.ToArgb());
             Assert.Equal(3, w.currentOverlay.Routes[0].Points.Count);
             Assert.Equal(4, w.currentOverlay.Polygons.Single().Points.Count);
