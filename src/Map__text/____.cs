@@ -144,13 +144,13 @@ namespace Map__text
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (xyht)
+                int number;
+                if (xyht && int.TryParse(item.ToolTipText, out number))
                 {
                     // tempabc keeps the previously clicked marker number so two successive clicks
-                    // define one edge. Marker tooltip text must be an integer, or Convert.ToInt32
-                    // throws.
+                    // define one edge. Only markers whose tooltip is a node number take part.
                     tempabc = currentnumber;
-                    currentnumber = Convert.ToInt32(item.ToolTipText);
+                    currentnumber = number;
                     MessageBox.Show("已经吸引");
                     if (jjms)
                     {
@@ -508,6 +508,7 @@ namespace Map__text
             // Drawing straight onto the window handle is not kept; the next map repaint erases it.
             Graphics graphics = Graphics.FromHwnd(MainMap.Handle);
             OnRender(graphics);
+            graphics.Dispose();
         }
 
         public void OnRender(Graphics g)
@@ -521,6 +522,7 @@ namespace Map__text
             // These curve points are fixed screen pixels and do not move with the map.
             Point[] curvePoints = new Point[] { new Point(60, 60), new Point(150, 80), new Point(200, 40), new Point(180, 120), new Point(120, 100), new Point(80, 160) };
             g.DrawCurve(pen, curvePoints);
+            pen.Dispose();
         }
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -532,18 +534,17 @@ namespace Map__text
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
                 objects.Markers.RemoveAt(index);
-                // After a node is removed, SelectedNode may change or become null before the next
-                // Parent check runs.
+                // Removing the node moves the selection, so the checks below are not made again.
                 node.Remove();
             }
-            if (treeView1.SelectedNode.Parent == treeView1.Nodes[1])
+            else if (treeView1.SelectedNode.Parent == treeView1.Nodes[1])
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);
                 routes.Routes.RemoveAt(index);
                 node.Remove();
             }
-            if (treeView1.SelectedNode.Parent == treeView1.Nodes[2])
+            else if (treeView1.SelectedNode.Parent == treeView1.Nodes[2])
             {
                 TreeNode node = treeView1.SelectedNode;
                 int index = Convert.ToInt16(node.Index);

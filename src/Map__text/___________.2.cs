@@ -51,7 +51,8 @@ namespace Map__text
             string[,] shuzu = null;
             shuzu = GetShuzu(aFile);
 
-            GMapMarker[] marker = new GMapMarker[1000];
+            // One marker for each data row after the header row.
+            GMapMarker[] marker = new GMapMarker[TotolNum];
             //点坐标
             if (treeView1.SelectedNode.Parent == treeView1.Nodes[0] || treeView1.SelectedNode == treeView1.Nodes[0])
             {
@@ -419,8 +420,9 @@ namespace Map__text
             int m = end;
             int l = 0;
             // Follow predecessors back from end until start is reached. l ends as the index of the
-            // last vertex written, which is start.
-            while (m != start)
+            // last vertex written, which is start. An unreachable end (above MaxSize) has no
+            // predecessors to follow, and path holds end alone.
+            while (m != start && D[end] <= MaxSize)
             {
                 l++;
                 path[l] = p[m];
@@ -487,12 +489,13 @@ namespace Map__text
                 }
             }
             // Each row is rebuilt by walking predecessors from vertex p1 back to start, then
-            // reversed the same way as in the single-target overload.
+            // reversed the same way as in the single-target overload. The row of an unreachable
+            // vertex holds that vertex alone.
             for (int p1 = 0; p1 < length; p1++)
             {
                 int m = p1;
                 int l = 0;
-                while (m != start)
+                while (m != start && D[p1] <= MaxSize)
                 {
                     l++;
                     path[p1, l] = p[m];
@@ -635,15 +638,24 @@ namespace Map__text
                 else if (openFileDialog1.FileName.EndsWith(".kmz"))
                 {
                     kmlpath = ExtractKMZ(openFileDialog1.FileName, out shouldreturn);
+                    if (shouldreturn)
+                    {
+                        MessageBox.Show("kmz文件中没有kml文件");
+                        return;
+                    }
                     List<System.Data.DataTable> dt = xmlExp.Open(kmlpath, true);
                     datatabletopoint(dt[0]);
                     datatabletopline(dt[1]);
                     datatabletopolygon(dt[2]);
 
 
-                    // The extraction folder is removed once the tables are read, taking the
-                    // extracted KML with it.
+                    // The extraction folder beside the kmz is removed once the tables are read,
+                    // taking the extracted KML with it, also when the KML lies in a subfolder.
                     DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(kmlpath));
+                    while (dir.Parent.FullName != Path.GetDirectoryName(openFileDialog1.FileName))
+                    {
+                        dir = dir.Parent;
+                    }
                     dir.Delete(true);
                 }
             }
@@ -671,10 +683,11 @@ namespace Map__text
         }
         #region 解压文件夹到临时文件夹
         /// <summary>
-        /// The KMZ is unpacked into a folder next to it named after the file without its extension.
+        /// The KMZ is unpacked into a new folder next to it named after the file without its
+        /// extension, with "_" added while a folder of that name exists.
         /// doc.kml is preferred. Otherwise the first .kml found is used, with subfolders searched
-        /// depth-first before the folder's own files. bError is set, and null returned, when no
-        /// .kml exists.
+        /// depth-first before the folder's own files. bError is set, the folder deleted and null
+        /// returned, when no .kml exists.
         /// </summary>
         internal string ExtractKMZ(string filename, out bool bError)
         {
@@ -684,10 +697,11 @@ namespace Map__text
                 + System.IO.Path.DirectorySeparatorChar
                 + System.IO.Path.GetFileNameWithoutExtension(filename);
 
-            if (!System.IO.Directory.Exists(DirectoryName))
+            while (System.IO.Directory.Exists(DirectoryName))
             {
-                System.IO.Directory.CreateDirectory(DirectoryName);
+                DirectoryName += "_";
             }
+            System.IO.Directory.CreateDirectory(DirectoryName);
             MessageBox.Show(DirectoryName);
             unzip(filename, DirectoryName);
 
@@ -699,7 +713,10 @@ namespace Map__text
             {
                 ExtractPath = GetKMLFromDirectory(DirectoryName);
                 if (ExtractPath == null)
+                {
                     bError = true;
+                    System.IO.Directory.Delete(DirectoryName, true);
+                }
             }
             return ExtractPath;
 

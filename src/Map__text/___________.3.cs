@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GMap.NET;
@@ -49,9 +50,8 @@ namespace Map__text
 
                     p.Stroke.Color = 大奇地图.颜色转换.HexStringToColor(dt.Rows[i][7].ToString());
 
-                    // Column 8 must convert to an int, so a text value such as "2.5" throws
-                    // FormatException.
-                    p.Stroke.Width = (float)Convert.ToInt32(dt.Rows[i][8]);
+                    // Column 8 is the KML width, which may have a fraction such as "2.5".
+                    p.Stroke.Width = Convert.ToSingle(dt.Rows[i][8]);
                     p.Fill = (Brush)new SolidBrush(大奇地图.颜色转换.HexStringToColor(dt.Rows[i][9].ToString()));
                     p.Stroke.DashStyle = DashStyle.Solid;
                     p.IsHitTestVisible = true;
@@ -176,12 +176,11 @@ namespace Map__text
 
                         }
 
-                        // Splitting on the characters of Environment.NewLine splits on \r and \n
-                        // separately. Each piece becomes its own route, and points is emptied
-                        // after each one.
-                        foreach (string str in matchhh.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray()))
+                        // The whole <coordinates> text is one route, its tuples separated by any
+                        // white space; points is emptied after it.
+                        foreach (string str in new string[] { matchhh.Groups[1].Value.ToString().Trim() })
                         {
-                            string[] ss = str.Split(' ');
+                            string[] ss = str.Split(new char[] { ' ', '\t', '\r', '\n' });
                             j = 0;
 
                             for (; j < ss.Length; j++)
@@ -208,8 +207,8 @@ namespace Map__text
 
                             points.Clear();
 
-                            // The label is set once per coordinates block and cleared here, so
-                            // only the first route built from a block carries the name.
+                            // The label is set once per coordinates block and cleared here, after
+                            // the block's route took it.
                             tooltiptexttemp = "";
                         }
                     }
@@ -247,9 +246,10 @@ namespace Map__text
 
                         }
 
-                        foreach (string str in matchhh.Groups[1].Value.ToString().Trim().Split(Environment.NewLine.ToCharArray()))
+                        // The whole <coordinates> text is one polygon, as for lines.
+                        foreach (string str in new string[] { matchhh.Groups[1].Value.ToString().Trim() })
                         {
-                            string[] ss = str.Split(' ');
+                            string[] ss = str.Split(new char[] { ' ', '\t', '\r', '\n' });
                             j = 0;
 
                             for (; j < ss.Length; j++)
@@ -320,13 +320,14 @@ namespace Map__text
         private void button8_Click(object sender, EventArgs e)
         {
             calculate += 1;
-            // From the second run on, the last route in routes is removed first so only one
-            // shortest path stays drawn. This relies on that path still being the last route
-            // added.
+            // From the second run on, the last shortest path drawn (the route "ff") is removed
+            // first so only one stays drawn, whatever routes were added or cleared since.
             if (calculate > 1)
             {
-                routes.Routes.RemoveAt(routes.Routes.Count - 1);
+                routes.Routes.Remove(routes.Routes.LastOrDefault(r => r.Name == "ff"));
             }
+            // The message shows this run's path only.
+            outputtext = "";
             // The text boxes hold 1-based node numbers, while G and path1 use 0-based indices.
             // Entering 1 and 5 searches from 0 to 4.
             from = Convert.ToInt32(textBox2.Text) - 1;//起点
@@ -399,17 +400,17 @@ namespace Map__text
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 a = System.IO.File.ReadAllLines(openFileDialog1.FileName);
-                // Exactly 100 rows of 100 values are read. A shorter file or row throws before
-                // isopenmatrix is set, and extra rows or columns are ignored.
+                // Exactly 100 rows of 100 values are read; rows and columns that the file does not
+                // give are 2000 (no road), and extra rows or columns are ignored.
                 for (int i = 0; i < 100; i++)
                 {
 
-                    string animal = a[i];
+                    string animal = i < a.Length ? a[i] : "";
 
                     c = animal.Split(',');
                     for (int j = 0; j < 100; j++)
                     {
-                        G[i, j] = Convert.ToDouble(c[j]);
+                        G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;
 
                         // 2000 marks a pair with no road. Any other value draws a green segment
                         // from marker i to marker j, so a symmetric matrix draws each road
@@ -428,8 +429,8 @@ namespace Map__text
                     }
 
                 }
+                isopenmatrix = true;
             }
-            isopenmatrix = true;
 
         }
 
@@ -750,8 +751,10 @@ namespace Map__text
                     r = null;
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void buttonExportToGpx_Click(object sender, EventArgs e)

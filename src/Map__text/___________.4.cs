@@ -118,15 +118,15 @@ namespace Map__text
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.a = File.ReadAllLines(this.openFileDialog1.FileName);
-                // The file must have at least 100 lines of at least 100 comma-separated numbers
-                // each; shorter input throws on the index.
+                // 100 lines of 100 comma-separated numbers are read; rows and columns that the file
+                // does not give are 2000 (no road), so a matrix of fewer nodes loads too.
                 for (int j = 0; j < 100; j++)
                 {
-                    string input = this.a[j];
+                    string input = j < this.a.Length ? this.a[j] : "";
                     this.c = Regex.Split(input, ",", RegexOptions.IgnoreCase);
                     for (int m = 0; m < 100; m++)
                     {
-                        this.G[j, m] = Convert.ToDouble(this.c[m]);
+                        this.G[j, m] = m < this.c.Length && this.c[m] != "" ? Convert.ToDouble(this.c[m]) : 2000;
                         // Only entries other than 2000.0 draw a route, so a row that is all 2000.0
                         // leaves its marker without lines.
                         if (this.G[j, m] != 2000.0)
@@ -145,10 +145,8 @@ namespace Map__text
                         }
                     }
                 }
+                this.isopenmatrix = true;
             }
-            // Set even when the dialog is cancelled, so the flag does not by itself mean a matrix
-            // was loaded.
-            this.isopenmatrix = true;
         }
 
         private void 打开坐标ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -840,16 +838,15 @@ namespace Map__text
         }
 
         /// <summary>
-        /// Sets isTreeViewContainString when any node text at any depth contains s; the caller must
+        /// Sets isTreeViewContainString when any node text at any depth equals s; the caller must
         /// reset the flag first because this method never clears it.
         /// </summary>
         public void PrintTreeViewNode(TreeNodeCollection node, string s)
         {
             foreach (TreeNode items in node)
             {
-                // Contains is a substring test, so a new layer named "a" is refused if any layer
-                // name contains "a".
-                if (items.Text.Contains(s))
+                // Only a layer of the same name refuses the new one.
+                if (items.Text == s)
                 {
                     this.isTreeViewContainString = true;
                     break;
@@ -895,12 +892,19 @@ namespace Map__text
 
         private void 隐藏ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.currentOverlay.IsVisibile = false;
+            // There is no current layer once every layer was deleted.
+            if (this.currentOverlay != null)
+            {
+                this.currentOverlay.IsVisibile = false;
+            }
         }
 
         private void 显示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.currentOverlay.IsVisibile = true;
+            if (this.currentOverlay != null)
+            {
+                this.currentOverlay.IsVisibile = true;
+            }
         }
 
         private void 删除ToolStripMenuItem2_Click(object sender, EventArgs e)
@@ -913,11 +917,11 @@ namespace Map__text
                     {
                         this.MainMap.Overlays.Remove(overlay);
                         this.treeView_layerManager.Nodes.Remove(this.treeView_layerManager.SelectedNode);
-                        // Selection falls back to the first node and first overlay, so at least
-                        // one layer must remain after the delete.
-                        this.treeView_layerManager.SelectedNode = this.treeView_layerManager.Nodes[0];
-                        this.currentOverlay = this.MainMap.Overlays[0];
-                        this.label5.Text = "当前选中图层为:" + this.currentOverlay.Id;
+                        // Selection falls back to the first node and first overlay; after the last
+                        // layer none is current.
+                        this.treeView_layerManager.SelectedNode = this.treeView_layerManager.Nodes.Count > 0 ? this.treeView_layerManager.Nodes[0] : null;
+                        this.currentOverlay = this.MainMap.Overlays.Count > 0 ? this.MainMap.Overlays[0] : null;
+                        this.label5.Text = "当前选中图层为:" + (this.currentOverlay == null ? "" : this.currentOverlay.Id);
                         break;
                     }
                 }

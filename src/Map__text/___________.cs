@@ -242,10 +242,14 @@ namespace Map__text
 
         public void insertPicToDataBase(string picPath)
         {
-            // The path must end in zoom\x\y.png, and the last three parts must parse as integers,
-            // or Convert throws. The split is on both path separators.
+            // A tile's path ends in zoom\x\y.png; a png whose last three parts are not integers is
+            // no tile and is skipped. The split is on both path separators.
             string[] ls = picPath.Split('\\', '/');
-            int zoom = Convert.ToInt32(ls[ls.Length - 3]);
+            int zoom, x, y;
+            if (!int.TryParse(ls[ls.Length - 3], out zoom) || !int.TryParse(ls[ls.Length - 2], out x) || !int.TryParse(ls[ls.Length - 1].Replace(".png", ""), out y))
+            {
+                return;
+            }
 
             GPoint p;
             p = new GPoint();
@@ -255,11 +259,11 @@ namespace Map__text
             // below.
             GMap.NET.GSize img = MainMap.MapProvider.Projection.GetTileMatrixSizeXY(zoom);
 
-            p.X = Convert.ToInt32(ls[ls.Length - 2]);
+            p.X = x;
             // Folders give tiles a bottom-up row number, while the cache wants top-down rows, so
             // the row is flipped. For example, at zoom 3 the matrix is 8 tiles high, so file 2.png
             // goes to row 8 - 2 - 1 = 5.
-            p.Y = img.Height - Convert.ToInt32(ls[ls.Length - 1].Replace(".png", "")) - 1;
+            p.Y = img.Height - y - 1;
 
             // The value 253259331 is stored as the tile's type id. Tiles are only read back for a
             // provider whose DbId is that number.
@@ -268,8 +272,9 @@ namespace Map__text
 
         public byte[] GetPictureData(string imagePath)
         {
-            // The whole file is read into memory with one Read call, sized by the file length.
-            FileStream fs = new FileStream(imagePath, FileMode.Open);
+            // The whole file is read into memory with one Read call, sized by the file length; it is
+            // opened for reading only, so read-only tiles are read too.
+            FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
             byte[] byteData = new byte[fs.Length];
             fs.Read(byteData, 0, byteData.Length);
             fs.Close();
@@ -289,7 +294,7 @@ namespace Map__text
 
         /// <summary>
         /// Clears the hover state and restores the idle color for each custom marker type set in
-        /// MainMap_OnMarkerEnter.
+        /// MainMap_OnMarkerEnter; a rectangle gets back its own pen color.
         /// </summary>
         void MainMap_OnMarkerLeave(GMap.NET.WindowsForms.GMapMarker item)
         {
@@ -304,7 +309,7 @@ namespace Map__text
                 CurentRectMarker = null;
 
                 Map_text.CustomMarkers.GMapMarkerRect m = item as Map_text.CustomMarkers.GMapMarkerRect;
-                m.Pen.Color = Color.Red;
+                m.Pen.Color = CurentRectColor;
             }
             if (item is CustomMarkers1.GMapMarkerCircle)
             {
@@ -393,6 +398,7 @@ namespace Map__text
             if (item is Map_text.CustomMarkers.GMapMarkerRect)
             {
                 Map_text.CustomMarkers.GMapMarkerRect m = item as Map_text.CustomMarkers.GMapMarkerRect;
+                CurentRectColor = m.Pen.Color;
                 m.Pen.Color = Color.Red;
                 CurentRectMarker = m;
             }
@@ -419,36 +425,38 @@ namespace Map__text
         }
 
         /// <summary>
-        /// Leaving restores the default fill. Entering sets it red and marks the polygon current
-        /// for other handlers.
+        /// Leaving restores the polygon's own fill. Entering keeps it, sets it red and marks the
+        /// polygon current for other handlers.
         /// </summary>
         void MainMap_OnPolygonLeave(GMapPolygon item)
         {
             currentPolygon = null;
 
-            item.Fill = System.Drawing.Brushes.Blue; // 面多边形填充颜色
+            item.Fill = currentPolygonFill; // 面多边形填充颜色
         }
 
         void MainMap_OnPolygonEnter(GMapPolygon item)
         {
             currentPolygon = item;
 
+            currentPolygonFill = item.Fill;
             item.Fill = System.Drawing.Brushes.Red; // 面多边形填充颜色
         }
         /// <summary>
-        /// Leaving restores the default stroke color set for hover highlighting in
-        /// MainMap_OnRouteEnter.
+        /// Leaving restores the route's own stroke color, kept in MainMap_OnRouteEnter before the
+        /// hover highlighting.
         /// </summary>
         void MainMap_OnRouteLeave(GMapRoute item)
         {
             currentRoute = null;
 
-            item.Stroke.Color = System.Drawing.Color.MidnightBlue; // 线颜色
+            item.Stroke.Color = currentRouteColor; // 线颜色
         }
 
         void MainMap_OnRouteEnter(GMapRoute item)
         {
             currentRoute = item;
+            currentRouteColor = item.Stroke.Color;
             item.Stroke.Color = System.Drawing.Color.Red; // 线颜色
         }
 

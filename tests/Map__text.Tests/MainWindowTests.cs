@@ -71,10 +71,33 @@ namespace Map__text.Tests
         }
 
         // The window as the program starts it: constructor (folder dialog) and Load (start-up messages).
-        private static 林业病虫害地理信息系统 NewWindow(List<string> seen = null)
+        // The folder dialog is cancelled, or answered with the folder tiles when that is given.
+        private static 林业病虫害地理信息系统 NewWindow(List<string> seen = null, string tiles = null)
         {
             林业病虫害地理信息系统 w = null;
-            List<string> s = Dialogs.Answer(() => { w = new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
+            if (tiles != null)
+            {
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Text == "Browse For Folder").ToList())
+                    {
+                        ((FolderBrowserDialog)f.GetType().GetField("owner", Any).GetValue(f)).SelectedPath = tiles;
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    w = new 林业病虫害地理信息系统();
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            }
+            List<string> s = Dialogs.Answer(() => { w = w ?? new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
             if (seen != null)
             {
                 seen.AddRange(s);
@@ -237,6 +260,8 @@ namespace Map__text.Tests
 
             w.datatabletopoint(t[0]);
             w.datatabletopline(t[1]);
+            // A KML width may have a fraction.
+            t[2].Rows[0][8] = "2.5";
             w.datatabletopolygon(t[2]);
 
             List<GMapMarkerBS> points = w.currentOverlay.Markers.OfType<GMapMarkerBS>().ToList();
@@ -245,6 +270,7 @@ namespace Map__text.Tests
             Assert.InRange(points[0].Position.Lat - 30.5, -0.01, 0.01);
             Assert.NotEqual(30.5, points[0].Position.Lat);
             Assert.Equal("线", w.currentOverlay.Routes.Single().Name);
+            Assert.Equal(2.5f, w.currentOverlay.Polygons.Single().Stroke.Width);
             Assert.Equal(Color.FromArgb(255, 255, 0, 0).ToArgb(), w.currentOverlay.Routes[0].Stroke.Color.ToArgb());
             Assert.Equal(3, w.currentOverlay.Routes[0].Points.Count);
             Assert.Equal(4, w.currentOverlay.Polygons.Single().Points.Count);
@@ -309,15 +335,17 @@ namespace Map__text.Tests
         [Fact]
         public void TileImportStoresZoomXYPngAsATopDownTile()
         {
-            林业病虫害地理信息系统 w = NewWindow();
-            string png = Path.Combine(Files.Temp(""), "3", "2", "5.png");
+            // The folder chosen at start-up holds the tile 3/2/5.png and a picture that is no tile.
+            string folder = Files.Temp("");
+            string png = Path.Combine(folder, "3", "2", "5.png");
             Directory.CreateDirectory(Path.GetDirectoryName(png));
             using (Bitmap b = new Bitmap(4, 4))
             {
                 b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                b.Save(Path.Combine(folder, "logo.png"), System.Drawing.Imaging.ImageFormat.Png);
             }
 
-            w.insertPicToDataBase(png);
+            林业病虫害地理信息系统 w = NewWindow(null, folder);
 
             string db = Path.Combine(((GMap.NET.CacheProviders.SQLitePureImageCache)w.MainMap.Manager.PrimaryCache).CacheLocation, "TileDB.gmdb");
             using (SqliteConnection c = new SqliteConnection("Data Source=" + db))
@@ -401,6 +429,20 @@ namespace Map__text.Tests
             Assert.Contains(seen, s => s.Contains("1,2,4, 长度:2"));
             Assert.Equal(new[] { 30.0, 30.1, 30.3 }, w.currentOverlay.Routes.Last().Points.Select(p => p.Lat));
 
+            // After 清除路线 the path is drawn again; a matrix file of the six nodes then adds its roads, and
+            // the next path replaces the last one, not the last road.
+            Handler(w, "button20_Click");
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK), s => s.Contains("1,2,4, 长度:2"));
+            string six = Files.Temp(".txt", "0,1,1,5,2000,2000\n1,0,2000,1,2000,2000\n1,2000,0,3,2000,2000\n5,1,3,0,2000,2000\n2000,2000,2000,2000,0,2000\n2000,2000,2000,2000,2000,0\n");
+            Dialogs.Answer(() => Handler(w, "打开矩阵ToolStripMenuItem_Click"), DialogResult.OK, six);
+            Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK);
+            Assert.Equal(new[] { 30.0, 30.1, 30.3 }, w.currentOverlay.Routes.Single(r => r.Name == "ff").Points.Select(p => p.Lat));
+
+            // No road leads from node 6 to node 1.
+            Field<TextBox>(w, "textBox2").Text = "6";
+            Field<TextBox>(w, "textBox3").Text = "1";
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "button8_Click"), DialogResult.OK), s => s.Contains("长度:2000"));
+
             // Link mode: the markers labelled 2 and 5 store their distance (km) at G[1,4] and G[4,1].
             Handler(w, "button7_Click");
             Handler(w, "button11_Click");
@@ -409,6 +451,9 @@ namespace Map__text.Tests
             double[,] g = Field<double[,]>(w, "G");
             Assert.InRange(g[1, 4], 40, 50);
             Assert.Equal(g[1, 4], g[4, 1]);
+            // A rectangle's tooltip is no node number: clicking it links nothing.
+            click.Invoke(w, new object[] { new Map_text.CustomMarkers.GMapMarkerRect(w.MainMap.Position) { ToolTipText = "good" }, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.Empty(Field<List<GMap.NET.PointLatLng>>(w, "points2"));
             w.Close();
         }
 
@@ -454,6 +499,80 @@ namespace Map__text.Tests
             Handler(w, "删除ToolStripMenuItem_Click");
             Assert.Equal(new[] { 30.5, 30.5, 30.6 }, objects.Markers.Select(m => m.Position.Lat));
             Assert.Equal(new[] { "01", "01", "02" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            // A file of more than 1000 points is read whole.
+            tree.SelectedNode = tree.Nodes[0];
+            string many = Files.Temp(".txt", "点名 纬度 经度\n" + string.Join("\n", Enumerable.Range(1, 1001).Select(k => k + " 30.5 114.2")));
+            Dialogs.Answer(() => Handler(w, "导入ToolStripMenuItem_Click"), DialogResult.OK, many);
+            Assert.Equal(1004, objects.Markers.Count);
+            w.Close();
+        }
+
+        [Fact]
+        public void KmzImportUnpacksBesideTheUsersFolderAndTakesAllItUnpackedAway()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            // The kml lies in a subfolder of the kmz, and beside the kmz is a folder of the user's with its name.
+            string kmz = Files.Temp(".kmz");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("files/x.kml", Kml);
+                zip.AddEntry("i.png", "");
+                zip.Save(kmz);
+            }
+            string mine = Path.ChangeExtension(kmz, null);
+            Directory.CreateDirectory(mine);
+            File.WriteAllText(Path.Combine(mine, "a.txt"), "");
+
+            Dialogs.Answer(() => Handler(w, "导入KMLToolStripMenuItem_Click"), DialogResult.OK, kmz);
+
+            Assert.Single(w.currentOverlay.Polygons);
+            Assert.Equal(new[] { Path.Combine(mine, "a.txt") }, Directory.GetFileSystemEntries(mine));
+            Assert.Equal(new[] { mine }, Directory.GetDirectories(Path.GetDirectoryName(kmz), Path.GetFileName(mine) + "*"));
+
+            // A kmz without a kml: said, and nothing more is put on the map.
+            string empty = Files.Temp(".kmz");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("i.png", "");
+                zip.Save(empty);
+            }
+            Assert.Contains(Dialogs.Answer(() => Handler(w, "导入KMLToolStripMenuItem_Click"), DialogResult.OK, empty), s => s.Contains("没有kml文件"));
+            Assert.Single(w.currentOverlay.Polygons);
+            Assert.Empty(Directory.GetDirectories(Path.GetDirectoryName(empty), Path.GetFileNameWithoutExtension(empty) + "*"));
+            w.Close();
+        }
+
+        [Fact]
+        public void KmlTextWithOneTuplePerLineGivesOneLineAndOnePolygon()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            string kml = Files.Temp(".kml", Kml.Replace(",0 ", ",0\r\n\t"));
+
+            Dialogs.Answer(() => w.GetType().GetMethod("addkml", Any).Invoke(w, null), DialogResult.OK, kml);
+
+            Assert.Equal(3, Field<GMapOverlay>(w, "templines").Routes.Single().Points.Count);
+            Assert.Equal(4, Field<GMapOverlay>(w, "temppolygons").Polygons.Single().Points.Count);
+            w.Close();
+        }
+
+        [Fact]
+        public void DeletingEveryLayerLeavesNoneCurrent()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            TreeView layers = Field<TreeView>(w, "treeView_layerManager");
+
+            for (int k = layers.Nodes.Count; k > 0; k--)
+            {
+                Handler(w, "删除ToolStripMenuItem2_Click");
+            }
+
+            Assert.Empty(layers.Nodes);
+            Assert.Empty(w.MainMap.Overlays);
+            Assert.Null(w.currentOverlay);
+            // 隐藏 and 显示 have no layer to act on.
+            Handler(w, "隐藏ToolStripMenuItem_Click");
+            Handler(w, "显示ToolStripMenuItem_Click");
             w.Close();
         }
 
