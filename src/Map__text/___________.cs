@@ -309,7 +309,8 @@ namespace Map__text
                 CurentRectMarker = null;
 
                 Map_text.CustomMarkers.GMapMarkerRect m = item as Map_text.CustomMarkers.GMapMarkerRect;
-                m.Pen.Color = CurentRectColor;
+                m.Pen.Color = hoverRectColors[m];
+                hoverRectColors.Remove(m);
             }
             if (item is CustomMarkers1.GMapMarkerCircle)
             {
@@ -398,7 +399,7 @@ namespace Map__text
             if (item is Map_text.CustomMarkers.GMapMarkerRect)
             {
                 Map_text.CustomMarkers.GMapMarkerRect m = item as Map_text.CustomMarkers.GMapMarkerRect;
-                CurentRectColor = m.Pen.Color;
+                hoverRectColors[m] = m.Pen.Color;
                 m.Pen.Color = Color.Red;
                 CurentRectMarker = m;
             }
@@ -432,14 +433,15 @@ namespace Map__text
         {
             currentPolygon = null;
 
-            item.Fill = currentPolygonFill; // 面多边形填充颜色
+            item.Fill = hoverFills[item]; // 面多边形填充颜色
+            hoverFills.Remove(item);
         }
 
         void MainMap_OnPolygonEnter(GMapPolygon item)
         {
             currentPolygon = item;
 
-            currentPolygonFill = item.Fill;
+            hoverFills[item] = item.Fill;
             item.Fill = System.Drawing.Brushes.Red; // 面多边形填充颜色
         }
         /// <summary>
@@ -450,13 +452,14 @@ namespace Map__text
         {
             currentRoute = null;
 
-            item.Stroke.Color = currentRouteColor; // 线颜色
+            item.Stroke.Color = hoverColors[item]; // 线颜色
+            hoverColors.Remove(item);
         }
 
         void MainMap_OnRouteEnter(GMapRoute item)
         {
             currentRoute = item;
-            currentRouteColor = item.Stroke.Color;
+            hoverColors[item] = item.Stroke.Color;
             item.Stroke.Color = System.Drawing.Color.Red; // 线颜色
         }
 
@@ -592,13 +595,12 @@ namespace Map__text
                     linepointcount++;
                     i++;
                 }
-                // Segments only start with the second point. points[i - 2] and points[i - 1] are
-                // the last two clicks, which relies on i being advanced together with every
-                // points.Add.
+                // Segments only start with the second point. They join the last two positions in
+                // points, whatever else (a KML import) has cleared or added to points before.
                 if (linepointcount > 1)
                 {
-                    pointstemp.Add(points[i - 2]);
-                    pointstemp.Add(points[i - 1]);
+                    pointstemp.Add(points[points.Count - 2]);
+                    pointstemp.Add(points[points.Count - 1]);
                     GMapRoute lines = new GMapRoute(pointstemp, "temp");
 
                     lines.IsHitTestVisible = true;
