@@ -313,6 +313,32 @@ namespace Map__text.Tests
         }
 
         [Fact]
+        public void DrawingALineAfterAKmlImportJoinsItsOwnClicks()
+        {
+            林业病虫害地理信息系统 w = NewWindow();
+            Handler(w, "鼠标勾绘ToolStripMenuItem_Click");
+            MethodInfo up = w.GetType().GetMethod("MainMap_MouseUp", Any);
+            foreach (int[] line in new[] { new[] { 100, 120, 140 }, new[] { 200, 240 } })
+            {
+                w.bugsetting.btn_drawLine.PerformClick();
+                foreach (int x in line)
+                {
+                    up.Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Left, 1, x, 200, 0) });
+                }
+                if (line.Length == 3)
+                {
+                    up.Invoke(w, new object[] { w.MainMap, new MouseEventArgs(MouseButtons.Right, 1, 140, 200, 0) });
+                    Dialogs.Answer(() => w.openkml(), DialogResult.OK, Files.Temp(".kml", Kml));
+                }
+            }
+
+            // The preview segment of the second line joins its two clicks.
+            Assert.Equal(new[] { 200, 240 }, w.currentOverlay.Routes.Last().Points.Select(p => (int)w.MainMap.FromLatLngToLocal(p).X));
+            w.bugsetting.Close();
+            w.Close();
+        }
+
+        [Fact]
         public void RouteButtonDrawsTheRouteFromTheMarkedStartToTheMarkedEnd()
         {
             林业病虫害地理信息系统 w = NewWindow();
