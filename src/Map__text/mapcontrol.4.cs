@@ -258,6 +258,12 @@ namespace Map__text
                 string pageHtml = System.Text.Encoding.UTF8.GetString(pageData); //如果获取网站页面采用的是UTF-8，则使用这句
 
                 int i = pageHtml.IndexOf("~");
+                // A page without the marker and the seven characters of a version after it has no
+                // version to compare.
+                if (i < 0 || pageHtml.Length < i + 8)
+                {
+                    return;
+                }
 
                 string sd = pageHtml.Substring(i + 1, 7);
 
