@@ -759,9 +759,13 @@ namespace Map__text
                 client.Credentials = CredentialCache.DefaultCredentials;
                 byte[] pagedata = client.DownloadData("http://www.mapupdates.example/nd.jsp?id=25&moduleId=11&fromColId=4");
                 string defaultStyleSheet = Encoding.UTF8.GetString(pagedata);
-                // The version is the seven characters right after the first '~' on the page; if
-                // '~' is absent, IndexOf gives -1 and the text is taken from the start.
+                // The version is the seven characters right after the first '~' on the page; a page
+                // without them has no version to compare.
                 int k = defaultStyleSheet.IndexOf("~");
+                if (k < 0 || defaultStyleSheet.Length < k + 8)
+                {
+                    return;
+                }
                 string version = defaultStyleSheet.Substring(k + 1, 7);
 
                 // Any difference from ProductVersion, older or newer, is reported as a new
