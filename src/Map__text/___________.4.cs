@@ -722,17 +722,17 @@ namespace Map__text
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             // 215 and 0xd7 are the same value, keeping the map's left edge aligned with the panel
-            // width.
+            // width; the map is narrowed to the rest of the form again.
             this.tabControl1.Width = 215;
             this.MainMap.Left = 0xd7;
+            this.MainMap.Width = base.ClientSize.Width - 215;
         }
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
             this.tabControl1.Width = 20;
             this.MainMap.Left = 20;
-            // The map is widened to fill the space freed by the collapsed panel; the expand path
-            // above leaves the width unchanged.
+            // The map is widened to fill the space freed by the collapsed panel.
             this.MainMap.Width = base.Width - 20;
         }
 

@@ -558,7 +558,7 @@ namespace Map__text
                     currentOverlay.Markers.Add(m_bs);
                     //加入树节点
                     System.Windows.Forms.TreeNode n = treeView_layerManager.SelectedNode;
-                    n.Nodes.Add(new System.Windows.Forms.TreeNode("点"+pointcount.ToString()));
+                    n.Nodes.Add(new System.Windows.Forms.TreeNode("点"+(pointcount + 1).ToString()));
                     //加入属性表
                     bugsetting.dataGridView4.Rows.Add();
                     bugsetting.dataGridView4[0, pointcount].Value = (pointcount + 1).ToString();           //编号      
