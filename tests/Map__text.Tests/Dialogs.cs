@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -26,6 +28,20 @@ namespace Map__text.Tests
                 File.WriteAllText(path, text);
             }
             return path;
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        // How many of this process's open files are the file named.
+        public static int OpenHandles(string file)
+        {
+            byte[] target = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int n = readlink(fd, target, target.Length);
+                return n > 0 && Encoding.UTF8.GetString(target, 0, n).EndsWith(Path.GetFileName(file));
+            });
         }
     }
 

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -17,7 +15,6 @@ using GMap.NET.WindowsForms.Markers;
 using Map__text.CustomMarkers;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
-using WebRequestTest.Common;
 using WindowsFormsApplication1;
 using XmlExplorer.Controls;
 using Xunit;
@@ -49,20 +46,6 @@ namespace Map__text.Tests
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        [DllImport("libc")]
-        private static extern int readlink(string path, byte[] buffer, int size);
-
-        // How many of this process's open files are the file named.
-        private static int OpenHandles(string file)
-        {
-            byte[] target = new byte[4096];
-            return Directory.GetFiles("/proc/self/fd").Count(fd =>
-            {
-                int n = readlink(fd, target, target.Length);
-                return n > 0 && Encoding.UTF8.GetString(target, 0, n).EndsWith(Path.GetFileName(file));
-            });
         }
 
         private static void Handler(object o, string name, EventArgs e = null)
@@ -133,7 +116,7 @@ namespace Map__text.Tests
 
             Assert.Contains(seen, s => s.Contains("完成"));
             string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kmz) + ".mdb");
-            Assert.Equal(0, OpenHandles(mdb));
+            Assert.Equal(0, Files.OpenHandles(mdb));
             Assert.Equal(2, new AccessDbClass(mdb).SelectToDataTable("select * from 点数据").Rows.Count);
             Assert.Single(new AccessDbClass(mdb).SelectToDataTable("select * from 多边形数据").Rows.Cast<DataRow>());
             int[] rows = new[] { "dataGridView1", "dataGridView2", "dataGridView3" }
@@ -143,89 +126,6 @@ namespace Map__text.Tests
             Assert.Single(w.currentOverlay.Polygons);
             import.Close();
             w.Close();
-        }
-
-        [Fact]
-        public void PreviewOfASortedPointGridShowsTheRowDoubleClicked()
-        {
-            dataImport import = new dataImport { tempkml = Files.Temp(".kml") };
-            import.Show();
-            DataGridView grid = Field<DataGridView>(import, "dataGridView1");
-            grid.DataSource = Tables()[0];
-            grid.Sort(grid.Columns["经度"], ListSortDirection.Descending);
-
-            import.GetType().GetMethod("dataGridView1_CellMouseDoubleClick", Any).Invoke(import, new object[] { grid, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
-
-            Assert.Equal("乙", grid.Rows[0].Cells[0].Value);
-            Assert.Contains("乙", File.ReadAllText(import.tempkml));
-            Assert.DoesNotContain("甲", File.ReadAllText(import.tempkml));
-            import.Close();
-        }
-
-        // openkml keeps a copy of the source beside the database; the database list opens that copy in Google Earth.
-        [Fact]
-        public void KmlOpenedAgainAfterItsDatabaseWasDeletedIsImportedAndItsCopyIsShownFromTheList()
-        {
-            dataImport import = new dataImport();
-            import.Show();
-            Application.DoEvents();
-            string kml = Files.Temp(".kml", Kml);
-            string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kml) + ".mdb");
-            string copy = Path.Combine(Application.StartupPath, "已经导入的KML或KMZ文件", Path.GetFileName(kml));
-            Assert.Contains(Dialogs.Answer(() => import.openkml(), DialogResult.OK, kml), s => s.EndsWith("完成"));
-            File.Delete(mdb);
-
-            Assert.Contains(Dialogs.Answer(() => import.openkml(), DialogResult.OK, kml), s => s.EndsWith("完成"));
-
-            ListBox list = Field<ListBox>(import, "listBox1");
-            list.DataSource = new List<string> { mdb };
-            Dialogs.Answer(() => import.GetType().GetMethod("listBox1_MouseDoubleClick", Any).Invoke(import, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) }), DialogResult.OK);
-            Assert.Equal(copy, import.GeApp.OpenedFile);
-            File.Delete(copy);
-            import.Close();
-        }
-
-        [Fact]
-        public void OpenkmlorkmzReturnsTheTablesOfAFileOpenedFromItsDatabase()
-        {
-            dataImport import = new dataImport();
-            import.Show();
-            Application.DoEvents();
-            string two = Files.Temp(".kml", Kml), one = Files.Temp(".kml", string.Join("\n", Kml.Split('\n').Where(l => !l.Contains("乙"))));
-            List<DataTable> opened = null;
-
-            foreach (string kml in new[] { two, one, two })
-            {
-                Dialogs.Answer(() => opened = import.openkmlorkmz(), DialogResult.OK, kml);
-            }
-
-            Assert.Equal(2, opened[0].Rows.Count);
-            import.Close();
-        }
-
-        [Fact]
-        public void PointTableWrittenToADatabaseKeepsEachDescriptionAndSaysWhenARowCannotBeWritten()
-        {
-            dataImport import = new dataImport();
-            DataTable points = Tables()[0];
-            points.Rows[0][3] = "甲地的描述";
-            points.Rows[1][3] = "乙地的描述";
-            points.Rows[1]["高亮图标链接"] = "http://maps.google.com/mapfiles/kml/paddle/red-circle.png";
-            string mdb = Files.Temp(".mdb");
-            AccessDbHelper.CreateAccessTable(mdb, "点数据", points.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList());
-
-            Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => import.pointdatatabletoaccess(points, mdb)));
-
-            DataTable written = new AccessDbClass(mdb).SelectToDataTable("select * from 点数据");
-            Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, written.Rows.Cast<DataRow>().Select(r => r["描述文本"]));
-            Assert.Equal(points.Rows[1].ItemArray.Where((v, i) => i != 10 && i != 15), written.Rows[1].ItemArray.Where((v, i) => i != 10 && i != 15));
-            // A database without the table 点数据.
-            string empty = Files.Temp(".mdb");
-            AccessDbHelper.CreateAccessDb(empty);
-            List<string> seen = Dialogs.Answer(() => import.pointdatatabletoaccess(points, empty));
-            Assert.Contains(seen, s => s.Contains("点数据"));
-            Assert.DoesNotContain(":ok", seen);
-            import.Close();
         }
 
         // As Program starts it with the argument kml转access数据库查询: the map window is its buggis.

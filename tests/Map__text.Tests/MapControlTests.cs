@@ -1,20 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using Map__text.CustomMarkers;
-using WebRequestTest.Common;
 using WindowsFormsApplication1;
 using Xunit;
 
@@ -58,31 +53,6 @@ namespace Map__text.Tests
             return XDocument.Load(kml).Descendants(Kml + "Placemark").Single();
         }
 
-        // A field of the data window 数据导入查询分析, which mapcontrol opens.
-        static T Of<T>(数据导入查询分析 d, string name)
-        {
-            return (T)typeof(数据导入查询分析).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
-        }
-
-        static void Call(数据导入查询分析 d, string method, params object[] args)
-        {
-            typeof(数据导入查询分析).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, args);
-        }
-
-        [DllImport("libc")]
-        static extern int readlink(string path, byte[] buffer, int size);
-
-        // How many of this process's open files are the file named.
-        static int OpenHandles(string file)
-        {
-            byte[] target = new byte[4096];
-            return Directory.GetFiles("/proc/self/fd").Count(fd =>
-            {
-                int n = readlink(fd, target, target.Length);
-                return n > 0 && Encoding.UTF8.GetString(target, 0, n).EndsWith(Path.GetFileName(file));
-            });
-        }
-
         // A point 甲, a line 路一 and a polygon 面一.
         internal const string ThreeShapes =
               "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
@@ -90,22 +60,6 @@ namespace Map__text.Tests
             + "<Placemark><name>路一</name><LineString><coordinates>114.4,30.5,0 114.5,30.6,0</coordinates></LineString></Placemark>"
             + "<Placemark><name>面一</name><Polygon><outerBoundaryIs><LinearRing><coordinates>114.4,30.5,0 114.5,30.6,0 114.6,30.5,0 114.4,30.5,0</coordinates></LinearRing></outerBoundaryIs></Polygon></Placemark>"
             + "</Document></kml>";
-
-        // Two points, 甲 west of 乙.
-        internal const string TwoPoints =
-              "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
-            + "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>"
-            + "<Placemark><name>乙</name><Point><coordinates>114.5,30.6,0</coordinates></Point></Placemark>"
-            + "</Document></kml>";
-
-        internal static DataTable PointTable(string kml)
-        {
-            using (XmlExplorer.Controls.TabbedXmlExplorerWindow x = new XmlExplorer.Controls.TabbedXmlExplorerWindow())
-            {
-                x.Show();
-                return x.Open(Files.Temp(".kml", kml), true)[0];
-            }
-        }
 
         [Fact]
         public void ExportsAllLayersPointsLinesAndPolygonsToKml()
@@ -253,7 +207,7 @@ namespace Map__text.Tests
                 List<string> seen = Dialogs.Answer(() => Field<Button>(w, "button4").PerformClick(), DialogResult.OK, kml);
 
                 Assert.Contains(seen, s => s.EndsWith("完成"));
-                Assert.Equal(0, OpenHandles(Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kml) + ".mdb")));
+                Assert.Equal(0, Files.OpenHandles(Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(kml) + ".mdb")));
                 GMapMarkerBS point = w.currentOverlay.Markers.OfType<GMapMarkerBS>().Single();
                 Assert.Equal("甲", point.ToolTipText);
                 // WGS-84 in the file, GCJ-02 on the map
@@ -261,36 +215,6 @@ namespace Map__text.Tests
                 Assert.NotEqual(114.4, point.Position.Lng);
                 Assert.Equal("路一", w.currentOverlay.Routes.Single().Name);
                 Assert.Equal(4, w.currentOverlay.Polygons.Single().Points.Count);
-            }
-        }
-
-        [Fact]
-        public void DataWindowReopensACachedFileWithItsTablesAndShowsItsKeptCopyFromTheList()
-        {
-            string one = Files.Temp(".kml", ThreeShapes), two = Files.Temp(".kml", TwoPoints);
-            string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(two) + ".mdb");
-            string copy = Path.Combine(Application.StartupPath, "已经导入的KML或KMZ文件", Path.GetFileName(two));
-            using (new BesideProgram("已经导入的数据库", "已经导入的KML或KMZ文件"))
-            using (数据导入查询分析 d = new 数据导入查询分析())
-            {
-                d.Show();
-                Application.DoEvents();
-                // openkml keeps a copy of the file; opened again after its database was deleted, it is imported again.
-                Dialogs.Answer(() => d.openkml(), DialogResult.OK, two);
-                File.Delete(mdb);
-                Assert.Contains(Dialogs.Answer(() => d.openkml(), DialogResult.OK, two), s => s.EndsWith("完成"));
-
-                // openkmlorkmz returns the opened file's tables, also when they come from its database.
-                Dialogs.Answer(() => d.openkmlorkmz(), DialogResult.OK, one);
-                List<DataTable> tables = null;
-                Dialogs.Answer(() => tables = d.openkmlorkmz(), DialogResult.OK, two);
-                Assert.Equal(2, tables[0].Rows.Count);
-
-                // A database of the list is shown in Google Earth through the copy of its file.
-                Of<ListBox>(d, "listBox1").DataSource = new List<string> { mdb };
-                Dialogs.Answer(() => Call(d, "listBox1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), DialogResult.OK);
-                Assert.Equal(copy, d.GeApp.OpenedFile);
-                File.Delete(copy);
             }
         }
 
@@ -314,75 +238,6 @@ namespace Map__text.Tests
                 Assert.Equal("甲", w.currentOverlay.Markers.OfType<GMapMarkerBS>().Single().ToolTipText);
                 Assert.Equal("用户的文件", File.ReadAllText(own));
                 Assert.Equal(new[] { Path.GetDirectoryName(own) }, Directory.GetDirectories(dir));
-            }
-        }
-
-        [Fact]
-        public void DataWindowPreviewsTheRowDoubleClickedInTheSortedPointGrid()
-        {
-            using (new BesideProgram("转点设置.ini"))
-            using (数据导入查询分析 d = new 数据导入查询分析 { tempkml = Files.Temp(".kml") })
-            {
-                d.Show();
-                DataGridView grid = Of<DataGridView>(d, "dataGridView1");
-                grid.DataSource = PointTable(TwoPoints);
-                grid.Sort(grid.Columns["经度"], ListSortDirection.Descending);
-
-                // The header (-1) and the new-row line (2) have no row to preview.
-                foreach (int row in new[] { -1, 2, 0 })
-                {
-                    Call(d, "dataGridView1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
-                }
-
-                Assert.Equal(new[] { "乙" }, XDocument.Load(d.tempkml).Descendants(Kml + "Placemark").Select(p => p.Element(Kml + "name").Value));
-            }
-        }
-
-        [Fact]
-        public void DataWindowWritesPointRowsWithTheirOwnDescriptionsAndSaysWhenARowCannotBeWritten()
-        {
-            DataTable points = PointTable(TwoPoints);
-            points.Rows[0]["描述文本"] = "甲地的描述";
-            points.Rows[1]["描述文本"] = "乙地的描述";
-            points.Rows[1]["高亮图标链接"] = "乙.png";
-            string mdb = Files.Temp(".mdb");
-            AccessDbHelper.CreateAccessTable(mdb, "点数据", points.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList());
-            using (数据导入查询分析 d = new 数据导入查询分析())
-            {
-                Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => d.pointdatatabletoaccess(points, mdb)));
-
-                DataTable stored = new AccessDb.AccessDbClass(mdb).SelectToDataTable("select * from 点数据");
-                Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, stored.Rows.Cast<DataRow>().Select(r => r["描述文本"]));
-                Assert.Equal("乙.png", stored.Rows[1]["高亮图标链接"]);
-
-                // A database without the table 点数据.
-                string empty = Files.Temp(".mdb");
-                AccessDbHelper.CreateAccessDb(empty);
-                List<string> seen = Dialogs.Answer(() => d.pointdatatabletoaccess(points, empty));
-                Assert.Contains(seen, s => s.Contains("点数据"));
-                Assert.DoesNotContain(":ok", seen);
-            }
-        }
-
-        [Fact]
-        public void DataWindowWritesTablesOf26And27ColumnsToExcelWithAllTheirRows()
-        {
-            // Column Z, then AA: the last column of one and of two letters.
-            foreach (int columns in new[] { 26, 27 })
-            {
-                DataTable dt = new DataTable();
-                for (int c = 1; c <= columns; c++)
-                {
-                    dt.Columns.Add("列" + c);
-                }
-                dt.Rows.Add(Enumerable.Range(1, columns).Select(c => (object)("甲" + c)).ToArray());
-                dt.Rows.Add(Enumerable.Range(1, columns).Select(c => (object)("乙" + c)).ToArray());
-                string xls = Files.Temp(".xls");
-
-                数据导入查询分析.OutDataToExcel(dt, xls);
-
-                Microsoft.Office.Interop.Excel.Range cells = ((Microsoft.Office.Interop.Excel.Worksheet)new Microsoft.Office.Interop.Excel.ApplicationClass().Workbooks.Open(xls).Worksheets[1]).Cells;
-                Assert.Equal(new object[] { "列" + columns, "甲" + columns, "乙" + columns }, new[] { 1, 2, 3 }.Select(r => ((Microsoft.Office.Interop.Excel.Range)cells[r, columns]).Value2));
             }
         }
 

@@ -46,15 +46,33 @@ namespace Map__text.Tests
             return XDocument.Load(kml).Descendants(k + "Placemark").Select(p => (string)p.Element(k + "name"));
         }
 
-        // A field or handler of the data window kml转access数据库查询.
-        static T Of<T>(kml转access数据库查询 q, string name)
+        // Two points, 甲 west of 乙.
+        const string TwoPoints =
+              "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
+            + "<Placemark><name>甲</name><Point><coordinates>114.4,30.5,0</coordinates></Point></Placemark>"
+            + "<Placemark><name>乙</name><Point><coordinates>114.5,30.6,0</coordinates></Point></Placemark>"
+            + "</Document></kml>";
+
+        static DataTable PointTable(string kml)
         {
-            return (T)typeof(kml转access数据库查询).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(q);
+            using (XmlExplorer.Controls.TabbedXmlExplorerWindow x = new XmlExplorer.Controls.TabbedXmlExplorerWindow())
+            {
+                x.Show();
+                return x.Open(Files.Temp(".kml", kml), true)[0];
+            }
         }
 
-        static void Call(kml转access数据库查询 q, string method, params object[] args)
+        // The three data windows, dataImport, 数据导入查询分析 and kml转access数据库查询, share no base type:
+        // their fields and methods are reached by name.
+        static T Of<T>(object w, string name)
         {
-            typeof(kml转access数据库查询).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(q, args);
+            return (T)w.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+        }
+
+        // Runs the window's method of that name that takes as many arguments as given.
+        static object Call(object w, string method, params object[] args)
+        {
+            return w.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(w, args);
         }
 
         [Fact]
@@ -105,85 +123,106 @@ namespace Map__text.Tests
             Assert.Equal(0, fs.dataGridView2.Rows.Count);
         }
 
-        [Fact]
-        public void QueryWindowReopensACachedFileWithItsTablesAndShowsItsKeptCopyFromTheList()
+        [Theory]
+        [InlineData(typeof(dataImport))]
+        [InlineData(typeof(数据导入查询分析))]
+        [InlineData(typeof(kml转access数据库查询))]
+        public void DataWindowReopensACachedFileWithItsTablesAndShowsItsKeptCopyFromTheList(Type window)
         {
-            string one = Files.Temp(".kml", MapControlTests.ThreeShapes), two = Files.Temp(".kml", MapControlTests.TwoPoints);
+            string one = Files.Temp(".kml", MapControlTests.ThreeShapes), two = Files.Temp(".kml", TwoPoints);
             string mdb = Path.Combine(Application.StartupPath, "已经导入的数据库", Path.GetFileName(two) + ".mdb");
             string copy = Path.Combine(Application.StartupPath, "已经导入的KML或KMZ文件", Path.GetFileName(two));
             using (new BesideProgram("已经导入的数据库", "已经导入的KML或KMZ文件"))
-            using (kml转access数据库查询 q = new kml转access数据库查询())
+            using (Form w = (Form)Activator.CreateInstance(window))
             {
-                q.Show();
+                w.Show();
                 Application.DoEvents();
                 // openkml keeps a copy of the file; opened again after its database was deleted, it is imported again.
-                Dialogs.Answer(() => q.openkml(), DialogResult.OK, two);
+                Assert.Contains(Dialogs.Answer(() => Call(w, "openkml"), DialogResult.OK, two), s => s.EndsWith("完成"));
                 File.Delete(mdb);
-                Assert.Contains(Dialogs.Answer(() => q.openkml(), DialogResult.OK, two), s => s.EndsWith("完成"));
+                Assert.Contains(Dialogs.Answer(() => Call(w, "openkml"), DialogResult.OK, two), s => s.EndsWith("完成"));
 
                 // openkmlorkmz returns the opened file's tables, also when they come from its database.
-                Dialogs.Answer(() => q.openkmlorkmz(), DialogResult.OK, one);
                 List<DataTable> tables = null;
-                Dialogs.Answer(() => tables = q.openkmlorkmz(), DialogResult.OK, two);
+                foreach (string kml in new[] { one, two })
+                {
+                    Dialogs.Answer(() => tables = (List<DataTable>)Call(w, "openkmlorkmz"), DialogResult.OK, kml);
+                }
                 Assert.Equal(2, tables[0].Rows.Count);
 
                 // A database of the list is shown in Google Earth through the copy of its file.
-                Of<ListBox>(q, "listBox1").DataSource = new List<string> { mdb };
-                Dialogs.Answer(() => Call(q, "listBox1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), DialogResult.OK);
-                Assert.Equal(copy, q.GeApp.OpenedFile);
+                ListBox list = Of<ListBox>(w, "listBox1");
+                list.DataSource = new List<string> { mdb };
+                Dialogs.Answer(() => Call(w, "listBox1_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), DialogResult.OK);
+                Assert.Equal(copy, Of<EARTHLib.ApplicationGEClass>(w, "GeApp").OpenedFile);
                 File.Delete(copy);
             }
         }
 
-        [Fact]
-        public void QueryWindowPreviewsTheRowDoubleClickedInTheSortedPointGrid()
+        [Theory]
+        [InlineData(typeof(dataImport))]
+        [InlineData(typeof(数据导入查询分析))]
+        [InlineData(typeof(kml转access数据库查询))]
+        public void DataWindowPreviewsTheRowDoubleClickedInTheSortedPointGrid(Type window)
         {
+            string kml = Files.Temp(".kml");
             using (new BesideProgram("转点设置.ini"))
-            using (kml转access数据库查询 q = new kml转access数据库查询 { tempkml = Files.Temp(".kml") })
+            using (Form w = (Form)Activator.CreateInstance(window))
             {
-                q.Show();
-                DataGridView grid = Of<DataGridView>(q, "dataGridView1");
-                grid.DataSource = MapControlTests.PointTable(MapControlTests.TwoPoints);
+                window.GetField("tempkml").SetValue(w, kml);
+                w.Show();
+                DataGridView grid = Of<DataGridView>(w, "dataGridView1");
+                grid.DataSource = PointTable(TwoPoints);
                 grid.Sort(grid.Columns["经度"], ListSortDirection.Descending);
 
                 // The header (-1) and the new-row line (2) have no row to preview.
                 foreach (int row in new[] { -1, 2, 0 })
                 {
-                    Call(q, "dataGridView1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                    Call(w, "dataGridView1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
                 }
 
-                Assert.Equal(new[] { "乙" }, PlacemarkNames(q.tempkml));
+                Assert.Equal("乙", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(new[] { "乙" }, PlacemarkNames(kml));
+                Assert.DoesNotContain("甲", File.ReadAllText(kml));
             }
         }
 
-        [Fact]
-        public void QueryWindowWritesPointRowsWithTheirOwnDescriptionsAndSaysWhenARowCannotBeWritten()
+        [Theory]
+        [InlineData(typeof(dataImport))]
+        [InlineData(typeof(数据导入查询分析))]
+        [InlineData(typeof(kml转access数据库查询))]
+        public void DataWindowWritesPointRowsWithTheirOwnDescriptionsAndSaysWhenARowCannotBeWritten(Type window)
         {
-            DataTable points = MapControlTests.PointTable(MapControlTests.TwoPoints);
+            DataTable points = PointTable(TwoPoints);
             points.Rows[0]["描述文本"] = "甲地的描述";
             points.Rows[1]["描述文本"] = "乙地的描述";
-            points.Rows[1]["高亮图标链接"] = "乙.png";
+            points.Rows[1]["高亮图标链接"] = "http://maps.google.com/mapfiles/kml/paddle/red-circle.png";
             string mdb = Files.Temp(".mdb");
             AccessDbHelper.CreateAccessTable(mdb, "点数据", points.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList());
-            using (kml转access数据库查询 q = new kml转access数据库查询())
+            using (Form w = (Form)Activator.CreateInstance(window))
             {
-                Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => q.pointdatatabletoaccess(points, mdb)));
+                Assert.Equal(new[] { ":ok" }, Dialogs.Answer(() => Call(w, "pointdatatabletoaccess", points, mdb)));
 
                 DataTable stored = new AccessDb.AccessDbClass(mdb).SelectToDataTable("select * from 点数据");
                 Assert.Equal(new object[] { "甲地的描述", "乙地的描述" }, stored.Rows.Cast<DataRow>().Select(r => r["描述文本"]));
-                Assert.Equal("乙.png", stored.Rows[1]["高亮图标链接"]);
+                Assert.Equal("http://maps.google.com/mapfiles/kml/paddle/red-circle.png", stored.Rows[1]["高亮图标链接"]);
+                // Each cell but the two icon colours (正常图标颜色, 高亮图标颜色), which are not written.
+                Assert.Equal(points.Rows[1].ItemArray.Where((v, i) => i != 10 && i != 15), stored.Rows[1].ItemArray.Where((v, i) => i != 10 && i != 15));
 
                 // A database without the table 点数据.
                 string empty = Files.Temp(".mdb");
                 AccessDbHelper.CreateAccessDb(empty);
-                List<string> seen = Dialogs.Answer(() => q.pointdatatabletoaccess(points, empty));
+                List<string> seen = Dialogs.Answer(() => Call(w, "pointdatatabletoaccess", points, empty));
                 Assert.Contains(seen, s => s.Contains("点数据"));
                 Assert.DoesNotContain(":ok", seen);
             }
         }
 
-        [Fact]
-        public void QueryWindowWritesTablesOf26And27ColumnsToExcelWithAllTheirRows()
+        [Theory]
+        [InlineData(typeof(dataImport))]
+        [InlineData(typeof(数据导入查询分析))]
+        [InlineData(typeof(kml转access数据库查询))]
+        public void DataWindowWritesTablesOf26And27ColumnsToExcelWithAllTheirRows(Type window)
         {
             // Column Z, then AA: the last column of one and of two letters.
             foreach (int columns in new[] { 26, 27 })
@@ -197,7 +236,7 @@ namespace Map__text.Tests
                 dt.Rows.Add(Enumerable.Range(1, columns).Select(c => (object)("乙" + c)).ToArray());
                 string xls = Files.Temp(".xls");
 
-                kml转access数据库查询.OutDataToExcel(dt, xls);
+                window.GetMethod("OutDataToExcel").Invoke(null, new object[] { dt, xls });
 
                 Microsoft.Office.Interop.Excel.Range cells = ((Microsoft.Office.Interop.Excel.Worksheet)new Microsoft.Office.Interop.Excel.ApplicationClass().Workbooks.Open(xls).Worksheets[1]).Cells;
                 Assert.Equal(new object[] { "列" + columns, "甲" + columns, "乙" + columns }, new[] { 1, 2, 3 }.Select(r => ((Microsoft.Office.Interop.Excel.Range)cells[r, columns]).Value2));
