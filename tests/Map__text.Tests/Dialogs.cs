@@ -55,8 +55,9 @@ namespace Map__text.Tests
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
-        // Runs action: each file dialog gets the next of files typed into its name box and Open/Save pressed,
-        // the start-up folder dialog is cancelled, message boxes are answered with box; returns their texts.
+        // Runs action: each file or folder dialog gets the next of files (typed into a file dialog's name box and
+        // Open/Save pressed), and is cancelled when none is left; message boxes are answered with box; returns
+        // their texts.
         public static List<string> Answer(Action action, DialogResult box = DialogResult.Cancel, params string[] files)
         {
             Queue<string> queue = new Queue<string>(files);
@@ -84,6 +85,13 @@ namespace Map__text.Tests
                             All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = queue.Dequeue();
                             ok.PerformClick();
                         }
+                        continue;
+                    }
+                    if (f.Text == "Browse For Folder" && queue.Count > 0)
+                    {
+                        ((FolderBrowserDialog)f.GetType().GetField("owner", Any).GetValue(f)).SelectedPath = queue.Dequeue();
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
                         continue;
                     }
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any);

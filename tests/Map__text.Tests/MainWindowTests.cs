@@ -58,29 +58,7 @@ namespace Map__text.Tests
         private static 林业病虫害地理信息系统 NewWindow(List<string> seen = null, string tiles = null)
         {
             林业病虫害地理信息系统 w = null;
-            if (tiles != null)
-            {
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += (o, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Text == "Browse For Folder").ToList())
-                    {
-                        ((FolderBrowserDialog)f.GetType().GetField("owner", Any).GetValue(f)).SelectedPath = tiles;
-                        f.DialogResult = DialogResult.OK;
-                        f.Close();
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    w = new 林业病虫害地理信息系统();
-                }
-                finally
-                {
-                    timer.Dispose();
-                }
-            }
-            List<string> s = Dialogs.Answer(() => { w = w ?? new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK);
+            List<string> s = Dialogs.Answer(() => { w = new 林业病虫害地理信息系统(); w.Show(); }, DialogResult.OK, tiles == null ? new string[0] : new[] { tiles });
             if (seen != null)
             {
                 seen.AddRange(s);
