@@ -576,8 +576,8 @@ namespace Map__text
                 TreeNode newTreeNode = new TreeNode();
                 newTreeNode.Text = name;
 
-                // i counts points added to points and must stay in step with it, because line
-                // drawing indexes points with it.
+                // i counts the points added to points; line drawing takes the last two of points
+                // themselves.
                 i++;
                 pointcount++;
             }
