@@ -24,7 +24,7 @@ namespace Map__text
             polygon.Stroke.Color = bugsetting.btn_StrokeColor.BackColor;
             polygon.Fill = new SolidBrush(bugsetting.btn_FillColor.BackColor);
             polygon.Stroke.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
-            polygon.Stroke.Width = (float)bugsetting.trackBar1.Value;
+            polygon.Stroke.Width = bugsetting.trackBar1.Value;
             // Each vertex drawn so far left one temporary polygon in currentOverlay; with N
             // points, N-1 are removed so only the finished polygon stays. If the preview count
             // drifts from this, other polygons get removed instead.
@@ -72,7 +72,7 @@ namespace Map__text
             if (e.Button == MouseButtons.Left && isDrawRect)
             {
                 currentDrawingRect = new Map_text.CustomMarkers.GMapMarkerRect(MainMap.FromLocalToLatLng(e.X, e.Y));
-                currentDrawingRect.Pen.Width = (float)bugsetting.trackBar1.Value;
+                currentDrawingRect.Pen.Width = bugsetting.trackBar1.Value;
                 currentDrawingRect.Pen.Color = bugsetting.btn_StrokeColor.BackColor;
                 currentDrawingRect.ToolTipText = "good";
                 currentDrawingRect.ToolTipMode = MarkerTooltipMode.Always;
@@ -82,7 +82,7 @@ namespace Map__text
             if (e.Button == MouseButtons.Left && isDrawCircle)
             {
                 currentDrawingCircle = new CustomMarkers1.GMapMarkerCircle(MainMap.FromLocalToLatLng(e.X, e.Y));
-                currentDrawingCircle.Stroke.Width = (float)bugsetting.trackBar1.Value;
+                currentDrawingCircle.Stroke.Width = bugsetting.trackBar1.Value;
                 currentDrawingCircle.Stroke.Color = bugsetting.btn_StrokeColor.BackColor;
                 currentDrawingCircle.Fill = new SolidBrush(bugsetting.btn_FillColor.BackColor);
                 currentDrawingCircle.ToolTipText = "good";
@@ -518,7 +518,7 @@ namespace Map__text
             GPoint fromLocal = MainMap.FromLatLngToLocal(from);
             PointLatLng to = new PointLatLng(30.715, 114.897);
             GPoint toLocal = MainMap.FromLatLngToLocal(to);
-            g.DrawLine(pen, (float)fromLocal.X, (float)fromLocal.Y, (float)toLocal.X, (float)toLocal.Y);
+            g.DrawLine(pen, fromLocal.X, fromLocal.Y, toLocal.X, toLocal.Y);
             // These curve points are fixed screen pixels and do not move with the map.
             Point[] curvePoints = new Point[] { new Point(60, 60), new Point(150, 80), new Point(200, 40), new Point(180, 120), new Point(120, 100), new Point(80, 160) };
             g.DrawCurve(pen, curvePoints);

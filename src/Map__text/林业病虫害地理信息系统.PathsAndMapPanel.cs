@@ -46,13 +46,13 @@ namespace Map__text
                         }
                     }
 
-                    GMapPolygon p = new GMapPolygon((IEnumerable<PointLatLng>)points, string.Empty);
+                    GMapPolygon p = new GMapPolygon(points, string.Empty);
 
                     p.Stroke.Color = 大奇地图.颜色转换.HexStringToColor(dt.Rows[i][7].ToString());
 
                     // Column 8 is the KML width, which may have a fraction such as "2.5".
                     p.Stroke.Width = Convert.ToSingle(dt.Rows[i][8]);
-                    p.Fill = (Brush)new SolidBrush(大奇地图.颜色转换.HexStringToColor(dt.Rows[i][9].ToString()));
+                    p.Fill = new SolidBrush(大奇地图.颜色转换.HexStringToColor(dt.Rows[i][9].ToString()));
                     p.Stroke.DashStyle = DashStyle.Solid;
                     p.IsHitTestVisible = true;
 
