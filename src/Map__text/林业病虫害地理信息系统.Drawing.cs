@@ -161,8 +161,7 @@ namespace Map__text
                         // of 0 gives index -1.
                         if (points2.Count == 2)
                         {
-                            int previous = tempabc - 1;
-                            MessageBox.Show(previous.ToString() + "," + (currentnumber - 1).ToString());
+                            MessageBox.Show((tempabc - 1).ToString() + "," + (currentnumber - 1).ToString());
                             G[tempabc - 1, currentnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
                             G[currentnumber - 1, tempabc - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
                             GMapRoute route = new GMapRoute(points2, "abc");

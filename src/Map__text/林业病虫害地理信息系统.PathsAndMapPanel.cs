@@ -448,8 +448,7 @@ namespace Map__text
                 for (int i = 1; i < a.Length; i++)
                 {
                     m++;
-                    string animal = a[i];
-                    c = animal.Split(' ');
+                    c = a[i].Split(' ');
 
                     GMarkerGoogle current = new GMarkerGoogle(new PointLatLng() { Lat = Convert.ToDouble(c[1]), Lng = Convert.ToDouble(c[2]) }, GMarkerGoogleType.green);
                     current.ToolTipText = m.ToString();
@@ -721,8 +720,7 @@ namespace Map__text
                 // null.
                 if (MobileLogFrom.Checked)
                 {
-                    DateTime dt = MobileLogFrom.Value;
-                    from = dt.ToUniversalTime();
+                    from = MobileLogFrom.Value.ToUniversalTime();
                 }
 
                 if (MobileLogTo.Checked)

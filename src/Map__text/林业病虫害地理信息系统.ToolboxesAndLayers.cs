@@ -162,8 +162,7 @@ namespace Map__text
                     // m counts parsed lines from 1, so the tooltip shows the node's number, one
                     // more than its matrix row.
                     this.m++;
-                    string input = this.a[i];
-                    this.c = Regex.Split(input, " ", RegexOptions.IgnoreCase);
+                    this.c = Regex.Split(this.a[i], " ", RegexOptions.IgnoreCase);
                     GMarkerGoogle item = new GMarkerGoogle(new PointLatLng { Lat = Convert.ToDouble(this.c[1]), Lng = Convert.ToDouble(this.c[2]) }, GMarkerGoogleType.green)
                     {
                         ToolTipText = this.m.ToString(),
