@@ -402,20 +402,20 @@ namespace Map__text
                 a = System.IO.File.ReadAllLines(openFileDialog1.FileName);
                 // Exactly 100 rows of 100 values are read; rows and columns that the file does not
                 // give are 2000 (no road), and extra rows or columns are ignored.
-                for (int i = 0; i < 100; i++)
+                for (int i = 0; i < length; i++)
                 {
 
                     string animal = i < a.Length ? a[i] : "";
 
                     c = animal.Split(',');
-                    for (int j = 0; j < 100; j++)
+                    for (int j = 0; j < length; j++)
                     {
-                        G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;
+                        G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : noPath;
 
                         // 2000 marks a pair with no road. Any other value draws a green segment
                         // from marker i to marker j, so a symmetric matrix draws each road
                         // twice.
-                        if (G[i, j] != 2000)
+                        if (G[i, j] != noPath)
                         {
 
                             points3.Add(objects.Markers[i].Position);

@@ -120,16 +120,16 @@ namespace Map__text
                 this.a = File.ReadAllLines(this.openFileDialog1.FileName);
                 // 100 lines of 100 comma-separated numbers are read; rows and columns that the file
                 // does not give are 2000 (no road), so a matrix of fewer nodes loads too.
-                for (int j = 0; j < 100; j++)
+                for (int j = 0; j < length; j++)
                 {
                     string input = j < this.a.Length ? this.a[j] : "";
                     this.c = Regex.Split(input, ",", RegexOptions.IgnoreCase);
-                    for (int m = 0; m < 100; m++)
+                    for (int m = 0; m < length; m++)
                     {
-                        this.G[j, m] = m < this.c.Length && this.c[m] != "" ? Convert.ToDouble(this.c[m]) : 2000;
+                        this.G[j, m] = m < this.c.Length && this.c[m] != "" ? Convert.ToDouble(this.c[m]) : noPath;
                         // Only entries other than 2000.0 draw a route, so a row that is all 2000.0
                         // leaves its marker without lines.
-                        if (this.G[j, m] != 2000.0)
+                        if (this.G[j, m] != noPath)
                         {
                             // Markers j and m are the ends of edge (j, m); a road to a node that
                             // was not loaded throws on the index.
