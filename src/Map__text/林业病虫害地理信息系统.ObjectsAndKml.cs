@@ -124,13 +124,13 @@ namespace Map__text
                     tNoderegion.Text = str3;
                     treeView1.Nodes[0].Nodes.Add(tNoderegion);
                 }
-                GMapPolygon myRoute = new GMapPolygon(polygon_points, "mypolygon");
-                myRoute = new GMapPolygon(polygon_points, "mypolygon");
+                GMapPolygon myPolygon = new GMapPolygon(polygon_points, "mypolygon");
+                myPolygon = new GMapPolygon(polygon_points, "mypolygon");
 
-                myRoute.Fill = new SolidBrush(Color.FromArgb(50, Color.Red));
-                myRoute.Stroke = new Pen(Color.Red, 1);
+                myPolygon.Fill = new SolidBrush(Color.FromArgb(50, Color.Red));
+                myPolygon.Stroke = new Pen(Color.Red, 1);
 
-                polygons.Polygons.Add(myRoute);
+                polygons.Polygons.Add(myPolygon);
                 MainMap.Overlays.Add(polyOverlay);
                 MainMap.Zoom = MainMap.Zoom + 1;
 

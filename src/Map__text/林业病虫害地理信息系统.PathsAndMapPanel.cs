@@ -349,10 +349,10 @@ namespace Map__text
                 }
             }
 
-            GMapRoute points5 = new GMapRoute(points4, "ff");
-            points5.Stroke.Color = Color.Red;
-            points5.Stroke.Width = 5;
-            routes.Routes.Add(points5);
+            GMapRoute route = new GMapRoute(points4, "ff");
+            route.Stroke.Color = Color.Red;
+            route.Stroke.Width = 5;
+            routes.Routes.Add(route);
             points4.Clear();
             outputtext += " 长度:" + shortl + "\r\n";
             MessageBox.Show(outputtext);
@@ -405,9 +405,9 @@ namespace Map__text
                 for (int i = 0; i < length; i++)
                 {
 
-                    string animal = i < a.Length ? a[i] : "";
+                    string line = i < a.Length ? a[i] : "";
 
-                    c = animal.Split(',');
+                    c = line.Split(',');
                     for (int j = 0; j < length; j++)
                     {
                         G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : noPath;
@@ -420,10 +420,10 @@ namespace Map__text
 
                             points3.Add(objects.Markers[i].Position);
                             points3.Add(objects.Markers[j].Position);
-                            GMapRoute points4 = new GMapRoute(points3, "abc");
-                            points4.Stroke.Color = Color.Green;
-                            points4.Stroke.Width = 5;
-                            routes.Routes.Add(points4);
+                            GMapRoute route = new GMapRoute(points3, "abc");
+                            route.Stroke.Color = Color.Green;
+                            route.Stroke.Width = 5;
+                            routes.Routes.Add(route);
                             points3.Clear();
                         }
                     }

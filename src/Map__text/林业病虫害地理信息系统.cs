@@ -625,15 +625,15 @@ namespace Map__text
                 // another polygon over the same list of points.
                 if (currentDrawPolygonpoints.Count > 1)
                 {
-                    GMapPolygon polygons = new GMapPolygon(currentDrawPolygonpoints, polygoncount.ToString());
-                    polygons.IsHitTestVisible = true;
+                    GMapPolygon polygon = new GMapPolygon(currentDrawPolygonpoints, polygoncount.ToString());
+                    polygon.IsHitTestVisible = true;
 
-                    polygons.Fill = new SolidBrush(bugsetting.btn_FillColor.BackColor); // 面多边形填充颜色
-                    polygons.Stroke = new Pen(bugsetting.btn_StrokeColor.BackColor, 1); // 线轮廓颜色
-                    polygons.Stroke.Width = bugsetting.trackBar1.Value;// 线轮廓宽度
+                    polygon.Fill = new SolidBrush(bugsetting.btn_FillColor.BackColor); // 面多边形填充颜色
+                    polygon.Stroke = new Pen(bugsetting.btn_StrokeColor.BackColor, 1); // 线轮廓颜色
+                    polygon.Stroke.Width = bugsetting.trackBar1.Value;// 线轮廓宽度
 
-                    polygons.Name = polygoncount.ToString();
-                    currentOverlay.Polygons.Add(polygons);
+                    polygon.Name = polygoncount.ToString();
+                    currentOverlay.Polygons.Add(polygon);
                 }
             }
             #endregion
