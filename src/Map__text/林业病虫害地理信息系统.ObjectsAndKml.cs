@@ -13,7 +13,6 @@ using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
 using System.Globalization;
 using GMapRoute = GMap.NET.WindowsForms.GMapRoute;
-using double2string = System.Convert;
 using System.IO;
 using System.Management;
 using System.Net.Mail;
@@ -60,7 +59,7 @@ namespace Map__text
                 {
                     // Row 0 of shuzu is skipped as a header. Column 1 is read as latitude and
                     // column 2 as longitude.
-                    PointLatLng point = new PointLatLng((double2string.ToDouble(shuzu[i, 1])), (double2string.ToDouble(shuzu[i, 2])));
+                    PointLatLng point = new PointLatLng((Convert.ToDouble(shuzu[i, 1])), (Convert.ToDouble(shuzu[i, 2])));
 
                     marker[i - 1] = new GMarkerGoogle(point, GMarkerGoogleType.green);
                     objects.Markers.Add(marker[i - 1]);
@@ -81,7 +80,7 @@ namespace Map__text
 
                 for (int i = 1; i < TotolNum; i++)
                 {
-                    line_points.Add(new PointLatLng((double2string.ToDouble(shuzu[i, 1])), (double2string.ToDouble(shuzu[i, 2]))));
+                    line_points.Add(new PointLatLng((Convert.ToDouble(shuzu[i, 1])), (Convert.ToDouble(shuzu[i, 2]))));
                     marker[i - 1] = new GMarkerGoogle(line_points[i - 1], GMarkerGoogleType.green);
                     objects.Markers.Add(marker[i - 1]);
                     marker[i - 1].ToolTipText = "00" + i.ToString() + "号点" + marker[i - 1].Position.Lat.ToString() + " " + marker[i - 1].Position.Lng.ToString();
@@ -113,7 +112,7 @@ namespace Map__text
 
                 for (int i = 1; i < TotolNum; i++)
                 {
-                    PointLatLng point = new PointLatLng((double2string.ToDouble(shuzu[i, 1])), (double2string.ToDouble(shuzu[i, 2])));
+                    PointLatLng point = new PointLatLng((Convert.ToDouble(shuzu[i, 1])), (Convert.ToDouble(shuzu[i, 2])));
                     polygon_points.Add(point);
 
                     marker[i - 1] = new GMarkerGoogle(polygon_points[i - 1], GMarkerGoogleType.green);
@@ -789,7 +788,7 @@ namespace Map__text
                     // Column 2 is passed as latitude and column 1 as longitude, and the point is
                     // converted from WGS-84 to GCJ-02 before display. Rows with an empty column 2
                     // are skipped.
-                    Gps p = 纠偏算法待测试.gps84_To_Gcj02(double2string.ToDouble(dt.Rows[i][2].ToString()), double2string.ToDouble(dt.Rows[i][1].ToString()));
+                    Gps p = 纠偏算法待测试.gps84_To_Gcj02(Convert.ToDouble(dt.Rows[i][2].ToString()), Convert.ToDouble(dt.Rows[i][1].ToString()));
                     CustomMarkers.GMapMarkerBS marker = new CustomMarkers.GMapMarkerBS(new PointLatLng(p.getWgLat(), p.getWgLon()), dt.Rows[i][12].ToString(), i);
                     marker.ToolTipMode = MarkerTooltipMode.Always;
                     marker.ToolTipText = dt.Rows[i][0].ToString();
@@ -822,7 +821,7 @@ namespace Map__text
                         {
                             // KML puts longitude first, so gps[1] is latitude and gps[0] is
                             // longitude.
-                            Gps p = 纠偏算法待测试.gps84_To_Gcj02(double2string.ToDouble(gps[1]), double2string.ToDouble(gps[0]));
+                            Gps p = 纠偏算法待测试.gps84_To_Gcj02(Convert.ToDouble(gps[1]), Convert.ToDouble(gps[0]));
                             PointLatLng pp = new PointLatLng(p.getWgLat(), p.getWgLon());
                             rttemp.Points.Add(pp);
                             points.Add(pp);
@@ -834,7 +833,7 @@ namespace Map__text
                                 string[] gps1 = gps_str[j + 1].Split(',');
                                 if (gps1.Length >= 2)
                                 {
-                                    Gps p1 = 纠偏算法待测试.gps84_To_Gcj02(double2string.ToDouble(gps1[1]), double2string.ToDouble(gps1[0]));
+                                    Gps p1 = 纠偏算法待测试.gps84_To_Gcj02(Convert.ToDouble(gps1[1]), Convert.ToDouble(gps1[0]));
                                     PointLatLng pp1 = new PointLatLng(p1.getWgLat(), p1.getWgLon());
                                     GMarkerGoogle marker1 = new GMarkerGoogle(pp1, GMarkerGoogleType.red_pushpin);
                                     // GetDistance returns kilometres. It is turned into metres and
@@ -856,7 +855,7 @@ namespace Map__text
                     // Column 7 holds the stroke colour as a hex string, column 8 the stroke width,
                     // and column 0 the route name.
                     r.Stroke.Color = 大奇地图.颜色转换.HexStringToColor(dt.Rows[i][7].ToString());
-                    r.Stroke.Width = double2string.ToSingle(dt.Rows[i][8].ToString());
+                    r.Stroke.Width = Convert.ToSingle(dt.Rows[i][8].ToString());
                     r.Name = dt.Rows[i][0].ToString();
                     r.Stroke.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                     r.IsHitTestVisible = true;
