@@ -147,9 +147,9 @@ namespace Map__text
                 int number;
                 if (xyht && int.TryParse(item.ToolTipText, out number))
                 {
-                    // tempabc keeps the previously clicked marker number so two successive clicks
+                    // previousnumber keeps the previously clicked marker number so two successive clicks
                     // define one edge. Only markers whose tooltip is a node number take part.
-                    tempabc = currentnumber;
+                    previousnumber = currentnumber;
                     currentnumber = number;
                     MessageBox.Show("已经吸引");
                     if (jjms)
@@ -161,9 +161,9 @@ namespace Map__text
                         // of 0 gives index -1.
                         if (points2.Count == 2)
                         {
-                            MessageBox.Show((tempabc - 1).ToString() + "," + (currentnumber - 1).ToString());
-                            G[tempabc - 1, currentnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
-                            G[currentnumber - 1, tempabc - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
+                            MessageBox.Show((previousnumber - 1).ToString() + "," + (currentnumber - 1).ToString());
+                            G[previousnumber - 1, currentnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
+                            G[currentnumber - 1, previousnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
                             GMapRoute route = new GMapRoute(points2, "abc");
                             route.IsHitTestVisible = true;
                             route.Stroke.Color = Color.Green;
