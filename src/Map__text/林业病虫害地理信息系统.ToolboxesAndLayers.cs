@@ -844,7 +844,7 @@ namespace Map__text
         /// Sets isTreeViewContainString when any node text at any depth equals s; the caller must
         /// reset the flag first because this method never clears it.
         /// </summary>
-        public void PrintTreeViewNode(TreeNodeCollection node, string s)
+        public void FindTreeViewNode(TreeNodeCollection node, string s)
         {
             foreach (TreeNode items in node)
             {
@@ -854,18 +854,18 @@ namespace Map__text
                     this.isTreeViewContainString = true;
                     break;
                 }
-                this.PrintTreeViewNode(items.Nodes, s);
+                this.FindTreeViewNode(items.Nodes, s);
             }
         }
 
         private void button44_Click(object sender, EventArgs e)
         {
-            // Reset before the search because PrintTreeViewNode only ever sets the flag.
+            // Reset before the search because FindTreeViewNode only ever sets the flag.
             this.isTreeViewContainString = false;
             if (this.textBox6.Text != "")
             {
                 GMapOverlay overlay = new GMapOverlay(this.textBox6.Text);
-                this.PrintTreeViewNode(this.treeView_layerManager.Nodes, this.textBox6.Text);
+                this.FindTreeViewNode(this.treeView_layerManager.Nodes, this.textBox6.Text);
                 if (!this.isTreeViewContainString)
                 {
                     // Overlay and tree node are added together so that node text always equals
