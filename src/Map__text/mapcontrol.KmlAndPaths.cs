@@ -836,10 +836,10 @@ namespace Map__text
                 a = System.IO.File.ReadAllLines(openFileDialog1.FileName);             // 按行读取txt文件数据
                 // The matrix is read as a fixed 100 × 100 grid. Rows and columns that the file
                 // does not give are 2000 (no road), so a matrix of fewer nodes loads too.
-                for (int i = 0; i < 100; i++) {
+                for (int i = 0; i < length; i++) {
                     String b = i < a.Length ? a[i] : "";           // 定义字符串变量存储每行数据
                     c = b.Split(',');          // 用逗号分隔每行数据
-                    for (int j = 0; j < 100; j++) {
+                    for (int j = 0; j < length; j++) {
                         G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;          // 读取每行数据中的第j列，并转换为double型
 
                         // 2000 marks a missing edge. Every other entry draws a green segment

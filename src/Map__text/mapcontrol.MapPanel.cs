@@ -809,13 +809,13 @@ namespace Map__text
             {
                 a = File.ReadAllLines(openFileDialog1.FileName);
 
-                for (int i = 0; i <100; i++)
+                for (int i = 0; i < length; i++)
                 {
                     // Rows and columns that the file does not give are 2000 (no road), so a
                     // matrix of fewer nodes loads too.
                     string b = i < a.Length ? a[i] : "";
                     c = b.Split(',');
-                    for (int j = 0; j <100; j++)
+                    for (int j = 0; j < length; j++)
                     {
                         
                         G[i, j] = j < c.Length && c[j] != "" ? Convert.ToDouble(c[j]) : 2000;
