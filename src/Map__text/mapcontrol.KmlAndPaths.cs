@@ -171,7 +171,7 @@ namespace Map__text
             // The settings in the braces below apply to this dialog, not to an object initializer.
             // Because CheckFileExists is false, a name that does not exist can be returned and
             // ReadAllText will then throw.
-            FileDialog fileDialog = (FileDialog)new OpenFileDialog();
+            FileDialog fileDialog = new OpenFileDialog();
             {
                 fileDialog.CheckPathExists = true;
                 fileDialog.CheckFileExists = false;
