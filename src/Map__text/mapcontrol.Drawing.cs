@@ -543,8 +543,7 @@ namespace Map__text
                         // pair starts fresh.
                         if (points2.Count == 2)
                         {
-                            int fromIndex = tempabc - 1;
-                            MessageBox.Show(fromIndex.ToString() + "," + (currentnumber - 1).ToString());
+                            MessageBox.Show((tempabc - 1).ToString() + "," + (currentnumber - 1).ToString());
                             // The distance is stored in both directions, so G stays symmetric.
                             G[tempabc - 1, currentnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
                             G[currentnumber - 1, tempabc - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
