@@ -953,9 +953,7 @@ namespace Map__text
             string pointlinetxt = KM.kmlpointtoline(kmltxt);
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string path = this.saveFileDialog1.FileName;
-
-                File.WriteAllText(path, pointlinetxt);
+                File.WriteAllText(this.saveFileDialog1.FileName, pointlinetxt);
                 MessageBox.Show("ok");
 
 
@@ -970,9 +968,7 @@ namespace Map__text
              string pointlinetxt = KM.kmlpointtomanyline(kmltxt);
              if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
              {
-                 string path = this.saveFileDialog1.FileName;
-
-                 File.WriteAllText(path, pointlinetxt);
+                 File.WriteAllText(this.saveFileDialog1.FileName, pointlinetxt);
                  MessageBox.Show("ok");
 
 
@@ -986,9 +982,7 @@ namespace Map__text
             string pointlinearringtxt = KM.kmlpointtoLinearRing(kmltxt);
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string path = this.saveFileDialog1.FileName;
-
-                File.WriteAllText(path, pointlinearringtxt);
+                File.WriteAllText(this.saveFileDialog1.FileName, pointlinearringtxt);
                 MessageBox.Show("ok");
 
 
@@ -1003,9 +997,7 @@ namespace Map__text
            string g= cr.pointandlinehead+KM.kmllinetopoint(kmltxt)+cr.pointandlineend;
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string path = this.saveFileDialog1.FileName;
-
-                File.WriteAllText(path, g);
+                File.WriteAllText(this.saveFileDialog1.FileName, g);
                 MessageBox.Show("ok");
 
 

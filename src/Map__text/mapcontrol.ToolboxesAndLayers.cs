@@ -30,8 +30,7 @@ namespace Map__text
             
             if (saveFileDialog1.ShowDialog() == DialogResult.OK) //显示保存文件对话框
             {
-                string stp = saveFileDialog1.FileName;
-                System.IO.File.WriteAllText(@stp, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
+                System.IO.File.WriteAllText(saveFileDialog1.FileName, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
                 MessageBox.Show("ok");
 
             }
@@ -45,8 +44,7 @@ namespace Map__text
             string kdata = KM.kmllinetomanylines(kmltxt);
             if (saveFileDialog1.ShowDialog() == DialogResult.OK) //显示保存文件对话框
             {
-                string stp = saveFileDialog1.FileName;
-                System.IO.File.WriteAllText(@stp, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
+                System.IO.File.WriteAllText(saveFileDialog1.FileName, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
                 MessageBox.Show("ok");
             }
 
@@ -57,8 +55,7 @@ namespace Map__text
             string kdata = KM.kmllinearringtomanylines(kmltxt);
             if (saveFileDialog1.ShowDialog() == DialogResult.OK) //显示保存文件对话框
             {
-                string stp = saveFileDialog1.FileName;
-                System.IO.File.WriteAllText(@stp, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
+                System.IO.File.WriteAllText(saveFileDialog1.FileName, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
                 MessageBox.Show("ok");
             }
 
@@ -108,8 +105,7 @@ namespace Map__text
             string kdata = KM.kmlpointtomif(kmltxt);
             if (saveFileDialog1.ShowDialog() == DialogResult.OK) //显示保存文件对话框
             {
-                string stp = saveFileDialog1.FileName;
-                System.IO.File.WriteAllText(@stp, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
+                System.IO.File.WriteAllText(saveFileDialog1.FileName, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
                 MessageBox.Show("ok");
 
             }
@@ -122,8 +118,7 @@ namespace Map__text
             string kdata = KM.kmllinetomif(kmltxt);
             if (saveFileDialog1.ShowDialog() == DialogResult.OK) //显示保存文件对话框
             {
-                string stp = saveFileDialog1.FileName;
-                System.IO.File.WriteAllText(@stp, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
+                System.IO.File.WriteAllText(saveFileDialog1.FileName, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
                 MessageBox.Show("ok");
             }
         }
@@ -133,8 +128,7 @@ namespace Map__text
             string kdata = KM.kmllinearringtomif(kmltxt);
             if (saveFileDialog1.ShowDialog() == DialogResult.OK) //显示保存文件对话框
             {
-                string stp = saveFileDialog1.FileName;
-                System.IO.File.WriteAllText(@stp, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
+                System.IO.File.WriteAllText(saveFileDialog1.FileName, kdata);//将字符串转换为连续的数据块，然后将其写入到指定的文件中
                 MessageBox.Show("ok");
             }
         }
