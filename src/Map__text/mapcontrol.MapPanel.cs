@@ -488,13 +488,13 @@ namespace Map__text
                     res =MessageBox.Show("Ready ripp at Zoom = " + i + " ?", "GMap.NET", MessageBoxButtons.YesNoCancel);
                     if (res == DialogResult.Yes)
                     {
-                        using (TilePrefetcher obj = new TilePrefetcher())
+                        using (TilePrefetcher prefetcher = new TilePrefetcher())
                         {
-                            obj.Owner = this;
-                            obj.ShowCompleteMessage = true;
+                            prefetcher.Owner = this;
+                            prefetcher.ShowCompleteMessage = true;
                             // The using disposes the prefetcher when the call returns, so each
                             // level is started and disposed before the next question.
-                            obj.Start(area, i, MainMap.MapProvider, 100);
+                            prefetcher.Start(area, i, MainMap.MapProvider, 100);
                         }
                     }
                     else if (res == DialogResult.No)
