@@ -615,13 +615,13 @@ namespace Map__text
                             }//完成每一条线的记录
                             // One route is made per <coordinates>, and points is cleared
                             // afterwards.
-                            GMapRoute polygons2 = new GMapRoute(points, string.Empty);
-                            polygons2.Stroke = new Pen(Color.FromArgb(144, Color.Red));
-                            polygons2.Stroke.Width = 5;
-                            polygons2.Name = tooltiptexttemp;
-                            polygons2.Stroke.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
-                            polygons2.IsHitTestVisible = true;
-                            templines.Routes.Add(polygons2);
+                            GMapRoute route = new GMapRoute(points, string.Empty);
+                            route.Stroke = new Pen(Color.FromArgb(144, Color.Red));
+                            route.Stroke.Width = 5;
+                            route.Name = tooltiptexttemp;
+                            route.Stroke.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                            route.IsHitTestVisible = true;
+                            templines.Routes.Add(route);
                             points.Clear();
                             tooltiptexttemp = "";
                         }
