@@ -75,8 +75,8 @@ namespace Map__text
 
         private void button39_Click(object sender, EventArgs e)
         {
-            System.Threading.Thread parameterizedThreadStart = new System.Threading.Thread(new System.Threading.ThreadStart(threadtest));
-            parameterizedThreadStart.Start();
+            System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(threadtest));
+            thread.Start();
         }
         private void threadtest()
         {
