@@ -533,7 +533,7 @@ namespace Map__text
                 int number;
                 if (xyht == true && int.TryParse(item.ToolTipText, out number))
                 {
-                    tempabc = currentnumber;//保存之前
+                    previousnumber = currentnumber;//保存之前
                     currentnumber = number;
                     MessageBox.Show("已经吸引");
                     if (jjms)
@@ -543,10 +543,10 @@ namespace Map__text
                         // pair starts fresh.
                         if (points2.Count == 2)
                         {
-                            MessageBox.Show((tempabc - 1).ToString() + "," + (currentnumber - 1).ToString());
+                            MessageBox.Show((previousnumber - 1).ToString() + "," + (currentnumber - 1).ToString());
                             // The distance is stored in both directions, so G stays symmetric.
-                            G[tempabc - 1, currentnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
-                            G[currentnumber - 1, tempabc - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
+                            G[previousnumber - 1, currentnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
+                            G[currentnumber - 1, previousnumber - 1] = GMapProviders.EmptyProvider.Projection.GetDistance(points2[points2.Count - 2], points2[points2.Count - 1]);
                             GMapRoute r = new GMapRoute(points2, "abc");
                             r.IsHitTestVisible = true;
                             r.Stroke.Color = Color.Green;

@@ -118,7 +118,7 @@ namespace Map__text
         private int currentnumber = 0;
         private ComboBox comboBoxMapType;
         private Label label8;
-        private int tempabc = 0;
+        private int previousnumber = 0;
         private TabControl tabControl1;
         private TabPage tabPage1;
         private TabPage tabPage2;
