@@ -369,7 +369,7 @@ namespace Map__text
           
         }
 
-        public void PrintTreeViewNode(TreeNodeCollection node, string s)
+        public void FindTreeViewNode(TreeNodeCollection node, string s)
         {
             foreach (TreeNode n in node)
             {
@@ -382,7 +382,7 @@ namespace Map__text
                     // harmless because the flag is a field that stays true.
                     break;
                 }
-                PrintTreeViewNode(n.Nodes, s);
+                FindTreeViewNode(n.Nodes, s);
             }
         }
 
@@ -396,7 +396,7 @@ namespace Map__text
             {
             GMapOverlay layer = new GMapOverlay(textBox6.Text);
 
-            PrintTreeViewNode(treeView_layerManager.Nodes, textBox6.Text);
+            FindTreeViewNode(treeView_layerManager.Nodes, textBox6.Text);
 
            
             if (isTreeViewContainString==false)
