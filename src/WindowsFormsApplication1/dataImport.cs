@@ -971,7 +971,7 @@ namespace WindowsFormsApplication1
                 int k = (srcDataTable.Columns.Count - 1) / 26;
                 string byk = k == 0 ? "" : ((char)('A' + (k - 1))).ToString();
                 string str_Column_End = byk + ((char)('A' + srcDataTable.Columns.Count - k * 26 - 1)).ToString();
-                Microsoft.Office.Interop.Excel.Range Full_Range = (Microsoft.Office.Interop.Excel.Range)xlsstt.get_Range(Begin_Row + "1", str_Column_End + (srcDataTable.Rows.Count + 1).ToString());
+                Microsoft.Office.Interop.Excel.Range Full_Range = xlsstt.get_Range(Begin_Row + "1", str_Column_End + (srcDataTable.Rows.Count + 1).ToString());
                 Full_Range.set_Value(System.Reflection.Missing.Value, objData);
                 Full_Range.EntireColumn.AutoFit();
                 xlsstt.get_Range(Begin_Row + "1", str_Column_End + "1").Font.Bold = true;//标题粗体
@@ -1018,7 +1018,7 @@ namespace WindowsFormsApplication1
                 }
                 //应用程序进度
                 progressCount++;
-                int percentProgess = (int)(((float)(100 * progressCount)) / ((float)rowCount));
+                int percentProgess = (int)(((float)(100 * progressCount)) / rowCount);
                 Application.DoEvents();
             }
             int colCount = dt.Columns.Count;

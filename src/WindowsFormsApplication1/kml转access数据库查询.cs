@@ -565,7 +565,7 @@ namespace WindowsFormsApplication1
 
                 String[] columnNames = new string[iAllFieldLength];
                 int index1 = schemaTable.Columns.IndexOf("COLUMN_NAME");
-                int index2 = (int)schemaTable.Columns.IndexOf("ORDINAL_POSITION");
+                int index2 = schemaTable.Columns.IndexOf("ORDINAL_POSITION");
 
                 for (int i = 0; i < iAllFieldLength; i++)
                 {
@@ -926,7 +926,7 @@ namespace WindowsFormsApplication1
                     Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range)xSt.Cells[i + 2, j + 1];
                 }
                 sp++;
-                float p = (float)(100 * sp) / (float)mrow;
+                float p = (float)(100 * sp) / mrow;
                 Application.DoEvents();
             }
             int UrlX = dt.Columns.Count;

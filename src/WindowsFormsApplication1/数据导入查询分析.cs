@@ -1308,7 +1308,7 @@ namespace WindowsFormsApplication1
                     Microsoft.Office.Interop.Excel.Range range1 = (Microsoft.Office.Interop.Excel.Range)tmp_sheet.Cells[i + 2, j + 1]; //防止nnn.nnn.nnnn被当成日期
                 }
                 tmp_count++;
-                float process = (float)(100 * tmp_count) / (float)counter;
+                float process = (float)(100 * tmp_count) / counter;
                 // DoEvents runs once per row so the window keeps repainting while cells are
                 // written one by one.
                 Application.DoEvents();
