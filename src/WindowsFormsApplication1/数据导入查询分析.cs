@@ -881,15 +881,15 @@ namespace WindowsFormsApplication1
                 varSchemaTable = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, varTableName });
                 int varSchemaTableRowCount = varSchemaTable.Rows.Count;
                 string[] ret = new string[varSchemaTableRowCount];
-                int varOrdinalPosition = varSchemaTable.Columns.IndexOf("COLUMN_NAME");
-                int varOrdinalPosition1 = varSchemaTable.Columns.IndexOf("ORDINAL_POSITION");//依指定顺序
+                int varColumnNameIndex = varSchemaTable.Columns.IndexOf("COLUMN_NAME");
+                int varOrdinalPositionIndex = varSchemaTable.Columns.IndexOf("ORDINAL_POSITION");//依指定顺序
                 for (int i = 0; i < varSchemaTableRowCount; i++)
                 {
                     DataRow varDataRow = varSchemaTable.Rows[i];
                     // ORDINAL_POSITION is 1-based, so a column at position 3 goes to ret[2]. This
                     // keeps the names in table order whatever order the schema rows arrive in.
-                    int item = Convert.ToInt32(varDataRow[varOrdinalPosition1]) - 1;
-                    ret[item] = varDataRow.ItemArray.GetValue(varOrdinalPosition).ToString();
+                    int item = Convert.ToInt32(varDataRow[varOrdinalPositionIndex]) - 1;
+                    ret[item] = varDataRow.ItemArray.GetValue(varColumnNameIndex).ToString();
                 }
                 return ret;
             }
