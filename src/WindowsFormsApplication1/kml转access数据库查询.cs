@@ -929,7 +929,7 @@ namespace WindowsFormsApplication1
                 float p = (float)(100 * sp) / mrow;
                 Application.DoEvents();
             }
-            int UrlX = dt.Columns.Count;
+            int colCount = dt.Columns.Count;
             bool saved = true;
             try
             {
