@@ -11,11 +11,11 @@ namespace GMap.NET.ObjectModel
     }
 
     // An ordered list that reports Add, Remove and Clear; onAdd lets the owner adopt each new item.
-    public class ObservableList<T> : Collection<T>
+    public class ObservableCollectionThreadSafe<T> : Collection<T>
     {
         readonly Action<T> onAdd;
 
-        internal ObservableList(Action<T> onAdd)
+        internal ObservableCollectionThreadSafe(Action<T> onAdd)
         {
             this.onAdd = onAdd;
         }

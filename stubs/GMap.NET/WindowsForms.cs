@@ -107,9 +107,9 @@ namespace GMap.NET.WindowsForms
         {
             Id = id;
             IsVisibile = true;
-            Markers = new ObservableList<GMapMarker>(m => m.Overlay = this);
-            Routes = new ObservableList<GMapRoute>(null);
-            Polygons = new ObservableList<GMapPolygon>(null);
+            Markers = new ObservableCollectionThreadSafe<GMapMarker>(m => m.Overlay = this);
+            Routes = new ObservableCollectionThreadSafe<GMapRoute>(null);
+            Polygons = new ObservableCollectionThreadSafe<GMapPolygon>(null);
             Markers.CollectionChanged += Repaint;
             Routes.CollectionChanged += Repaint;
             Polygons.CollectionChanged += Repaint;
@@ -128,9 +128,9 @@ namespace GMap.NET.WindowsForms
             }
         }
 
-        public ObservableList<GMapMarker> Markers { get; private set; }
-        public ObservableList<GMapRoute> Routes { get; private set; }
-        public ObservableList<GMapPolygon> Polygons { get; private set; }
+        public ObservableCollectionThreadSafe<GMapMarker> Markers { get; private set; }
+        public ObservableCollectionThreadSafe<GMapRoute> Routes { get; private set; }
+        public ObservableCollectionThreadSafe<GMapPolygon> Polygons { get; private set; }
 
         // The control the overlay was last added to.
         public GMapControl Control { get; internal set; }
@@ -164,7 +164,7 @@ namespace GMap.NET.WindowsForms
             CanDragMap = true;
             DragButton = MouseButtons.Right;
             MarkersEnabled = true;
-            Overlays = new ObservableList<GMapOverlay>(o => o.Control = this);
+            Overlays = new ObservableCollectionThreadSafe<GMapOverlay>(o => o.Control = this);
             Overlays.CollectionChanged += (s, e) => Invalidate();
             DoubleBuffered = true;
         }
@@ -218,7 +218,7 @@ namespace GMap.NET.WindowsForms
 
         public int MinZoom { get; set; }
         public int MaxZoom { get; set; }
-        public ObservableList<GMapOverlay> Overlays { get; private set; }
+        public ObservableCollectionThreadSafe<GMapOverlay> Overlays { get; private set; }
         public bool CanDragMap { get; set; }
         public MouseButtons DragButton { get; set; }
         public bool MarkersEnabled { get; set; }
